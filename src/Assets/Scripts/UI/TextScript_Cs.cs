@@ -1,0 +1,100 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class TextScript: MonoBehaviour {
+	
+	public int MessageBoxStringNum;
+	public string TextColor;
+	public int TextMaxSize;
+	public bool Talk_Text_On;
+	float TextColor_0;
+	float TextColor_1;
+	float TextColor_2;
+	
+	public virtual void  Awake (){
+	}
+	
+	public virtual void  Start (){
+
+		TextLoad();
+	
+	}
+	
+	public virtual void  Update (){
+		bool Now_Lang_Change_Check = true;
+		if ( SceneManager.GetActiveScene().name == "00_Title" || StaticSystemFunction.Gamming_Change_Language == Now_Lang_Change_Check) { 
+			TextLoad();
+		}
+	}
+
+	public virtual void  TextLoad (){
+		bool Talk_Text_On_Active = true;
+			if ( Talk_Text_On == Talk_Text_On_Active) {
+				GetComponent<Text>().text = StaticData.TalkStringArray[MessageBoxStringNum];
+			} else GetComponent<Text>().text = StaticData.MessageBoxStringArray[MessageBoxStringNum];
+		
+		ChageTextColor(TextColor);
+		GetComponent<Text>().color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+		GetComponent<Text>().resizeTextMaxSize = (int)(TextMaxSize * (StaticData.Screen_H/StaticData.Text_Size_Scrren));
+	}
+	
+
+	public virtual void  ChageTextColor (string ChageColor){
+		switch (ChageColor) {
+		case "Black":
+			TextColor_0 = (float)0;
+			TextColor_1 = (float)0;
+			TextColor_2 = (float)0;
+			break;
+			
+		case "Yellow":
+			TextColor_0 = (float)1;
+			TextColor_1 = (float)0.94;
+			TextColor_2 = (float)0.03;
+			break;
+			
+		case "Purple":
+			TextColor_0 = (float)1;
+			TextColor_1 = (float)0;
+			TextColor_2 = (float)0.89;
+			break;
+			
+		case "Blue":
+			TextColor_0 = (float)0.13;
+			TextColor_1 = (float)0.5;
+			TextColor_2 = (float)1;
+			break;
+			
+		case "Green":
+			TextColor_0 = (float)0.28;
+			TextColor_1 = (float)1;
+			TextColor_2 = (float)0.2;
+			break;
+			
+		case "White":
+			TextColor_0 = (float)1;
+			TextColor_1 = (float)1;
+			TextColor_2 = (float)1;
+			break;
+			
+		case "Red":
+			TextColor_0 = (float)1;
+			TextColor_1 = (float)0;
+			TextColor_2 = (float)0;
+			break;
+			
+		case "Gold":
+			TextColor_0 = (float)1;
+			TextColor_1 = (float)0.7;
+			TextColor_2 = (float)0;
+			break;
+
+		case "Pink":
+			TextColor_0 = (float)1;
+			TextColor_1 = (float)0.7;
+			TextColor_2 = (float)0.95;
+			break;
+		}
+	}
+ }

@@ -1,0 +1,81 @@
+using UnityEngine; using UnityEngine.Events; using System.Collections; using System.Collections.Generic; using Boo.Lang.Runtime;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+[System.Serializable]
+public class StageClose : MonoBehaviour{
+	private float alpha_Continue;
+	private bool BlackScreen;
+	private bool Victory_Page_On;
+
+	public  StageClose()
+	{
+	}
+
+	public virtual void Start()
+	{
+		alpha_Continue = 0;
+		BlackScreen = false;
+		Victory_Page_On = true;
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnGUI()
+	{
+		bool flag_On = true;
+		if (Victory_Page_On == flag_On)
+		{
+			alpha_Continue += 0.5f * Time.deltaTime;
+			float a = alpha_Continue;
+			Color white = GUI.color;
+			float alphaValue;
+			white.a = alphaValue = a;
+			Color appliedColor;
+			GUI.color = appliedColor = white;
+			GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
+			if (!(alpha_Continue < 1))
+			{
+				BlackScreen = true;
+				Victory_Page_On = false;
+				if (StageSettingData.StageBonusItemData != null)
+				{
+					SceneManager.LoadScene(RuntimeServices.op_Addition("Victory_Scene", StaticData.Canvas_Screen_Data));
+				}
+				else
+				{
+					GoNextStage();
+				}
+				Destroy(gameObject);
+			}
+		}
+		if (BlackScreen == flag_On)
+		{
+			GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
+		}
+	}
+
+	public virtual void GoNextStage()
+	{
+		bool flag_On = true;
+		if (GameManager.StageEndShop == flag_On)
+		{
+			SceneManager.LoadScene(StaticData.StageShopScene);
+		}
+		else if (GameManager.NextStage.Contains("Stage"))
+		{
+			StaticSystemFunction.GameNextStage_Target = "Stage";
+			StaticSystemFunction.GameNextStage_Target_Num = GameManager.NextStage.Replace("Stage", null);
+			SceneManager.LoadScene("00_LoadingScene");
+		}
+		else
+		{
+			SceneManager.LoadScene(GameManager.NextStage);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
