@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.IO; // 파일에 접근하기 위해
+using UnityEngine.SceneManagement;
 
 public partial class ButtleData : MonoBehaviour {
 	public TextAsset EnemyData_File; // 파일의 위치(EnemyData.cs) 지정
@@ -283,6 +284,22 @@ public partial class ButtleData : MonoBehaviour {
         OneCubeLand_ColRow = OneCubeLand.Length.ToString(); // 배열의 크기를 담을 변수
 		ToolBox_Script.print_string(OneCubeLand_ColRow); // 배열의 크기 화면에 출력함수 실행
 		OneCubeLand_Test = true;
+	}
+	
+	void EnemyData_DataSet () //각각의 파일을 열어서 배열에 자료를 담기 위한 함수
+	{
+		EnemyData = new int[EnemyCol, EnemyRow];
+        string allData = EnemyData_File.text; // 텍스트를 읽어옴
+        data = allData.Split ('\n');  //한줄씩 읽어온 자료를 "\n"으로 나눠 임시 배열에 담음
+        for(int i = 0; i < EnemyCol; i++)
+        {
+            lineToken = data[i].Split('_');//한줄씩 읽어온 자료를 "_"으로 나눠 배열에 담음
+			for(int j = 0; j < EnemyRow; j++)
+			{
+				EnemyData[i,j] = int.Parse(lineToken[j]);//배열에 담아진 자료를 각각의 Cell에 삽입
+			}
+        }
+		EnemyData_Test = true;
 	}
 	
 	void FriendData_DataSet () //각각의 파일을 열어서 배열에 자료를 담기 위한 함수

@@ -1,78 +1,7 @@
 using UnityEngine;
 
-[System.Serializable]
 public partial class GameManager : MonoBehaviour
 {
-    [System.NonSerialized]
-    public static int[] StageTileSetArray;
-
-    private GameObject[,] StageTileVectorArray;
-
-    [System.NonSerialized]
-    public static string[,] StageTileCharArray;
-
-    //타일의 최고 x축과 y축 값
-    [System.NonSerialized]
-    public static int tileMaxX;
-
-    [System.NonSerialized]
-    public static int tileMaxY;
-
-    [System.NonSerialized]
-    public static GameObject[] StageHeroImgArray;
-
-    [System.NonSerialized]
-    public static string[,] StageHeroArray;
-
-    [System.NonSerialized]
-    public static GameObject[] StageEnemyImgArray;
-
-    [System.NonSerialized]
-    public static string[,] StageEnemyArray;
-
-    // for gameTurn 2세대 팀 개념의 동적 캐릭터 처리
-    [System.NonSerialized]
-    public static GameObject[] StageFriendImgArray;
-    // 2세대 팀 개념의 동적 캐릭터를 위한 2차배열 형태의 정적 배열화
-    [System.NonSerialized]
-    public static string[,] StageFriendArray;
-
-    /**
-     * x축 끝의 지점으로 인식(편의 상의 이미 2차 배열에 된 값들을 가지고 이동함)
-     * **/
-    [System.NonSerialized]
-    public static int MoveTargetX;
-
-    /**
-     * y축 끝의 지점으로 인식(편의 상의 이미 2차 배열에 된 값들을 가지고 이동함)
-     * **/
-    [System.NonSerialized]
-    public static int MoveTargetY;
-
-    private GameObject[] MoveGuidArray;
-
-    [System.NonSerialized]
-    public static int DirectionBackup;
-
-    //for 걸음 수 구하는 용도
-    [System.NonSerialized]
-    public static int[,] MoveGuidArrayCount;
-
-    private int MoveTileLoopInt;
-    private int MoveGuidTileArrayCountInt;
-
-    private int DirectionXpoint;
-    private int DirectionYpoint;
-
-    private int CharacterMove_Count_i;
-    private int CMove_i;
-
-    private int tileSet_Move_ANI;
-
-
-    [System.NonSerialized]
-    public static CharacterState CharacterState_MoveScript;
-
     public virtual void CharacterMove_Update(int MoveCharacterArrayType, int CharacterMoveCheckInt, int MoveTargetxxTo, int MoveTargetyyTo)
     {
         switch (MoveCharacterArrayType)

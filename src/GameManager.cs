@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-[System.Serializable]
 public partial class GameManager : MonoBehaviour {
 	public static void CreatPlayerButton(string CharacterType, int CharacterNum, string CPB_Turn_Phase)
 	{

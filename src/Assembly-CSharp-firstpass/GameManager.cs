@@ -119,7 +119,7 @@ public partial class GameManager : MonoBehaviour
 		{
 			char.Parse("/")
 		});
-		GameManager.StrongWeakType = GameManager.CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 66].Split(new char[]
+		GameManager.StrongWeakType = CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 66].Split(new char[]
 		{
 			char.Parse("_")
 		});
@@ -203,7 +203,7 @@ public partial class GameManager : MonoBehaviour
 		GameManager.GUI_ManaDefense = "false";
 		GameManager.CharacterAttacktype[0] = null;
 		GameManager.CharacterAttacktype[1] = null;
-		if ((StaticFunction.CharacterR_HandInt >= 0 && GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 6] == "true") || (StaticFunction.CharacterL_HandInt >= 0 && GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 6] == "true"))
+		if ((StaticFunction.CharacterR_HandInt >= 0 && InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 6] == "true") || (StaticFunction.CharacterL_HandInt >= 0 && InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 6] == "true"))
 		{
 			StaticFunction.GUI_L_HandName = "(Two hands)";
 			StaticFunction.GUI_R_HandName = "(Two hands)";
@@ -245,16 +245,16 @@ public partial class GameManager : MonoBehaviour
 			GameManager.EquipConditionNum = GameManager.EquipConditionNum.Replace("U", string.Empty);
 			if ("P" + GameManager.EquipConditionNum == StaticFunction.CharacterHeadgearArray[1])
 			{
-				GameManager.EquipPlus_Attak = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]);
-				GameManager.EquipPlus_Critical = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
-				GameManager.EquipPlus_Acc = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
-				GameManager.EquipPlus_Defense = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
-				GameManager.EquipPlus_Counter = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
-				GameManager.EquipPlus_Resist = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
-				GameManager.EquipPlus_Evasion = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
-				GameManager.EquipPlus_Invest = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
-				GameManager.EquipPlus_Blood = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
-				GameManager.EquipPlus_CriticalBlock = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
+				GameManager.EquipPlus_Attak = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]);
+				GameManager.EquipPlus_Critical = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
+				GameManager.EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
+				GameManager.EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
+				GameManager.EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
+				GameManager.EquipPlus_Resist = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
+				GameManager.EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
+				GameManager.EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
+				GameManager.EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
+				GameManager.EquipPlus_CriticalBlock = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
 			}
 			else if ("U" + GameManager.EquipConditionNum == StaticFunction.CharacterHeadgearArray[1])
 			{
@@ -271,8 +271,8 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (StaticFunction.CharacterHeadgearInt >= 0)
 		{
-			MonoBehaviour.print(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 17]);
-			GameManager.StrongWeakSearch = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 17].Split(new char[]
+			MonoBehaviour.print(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 17]);
+			GameManager.StrongWeakSearch = InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 17].Split(new char[]
 			{
 				char.Parse("_")
 			});
@@ -285,22 +285,22 @@ public partial class GameManager : MonoBehaviour
 				}
 				GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 			}
-			StaticFunction.GUI_HeadgearName = StaticData.ArmorStringArray[int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 1])];
-			StaticFunction.GUI_HeadgearNum = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 0]);
-			GameManager.GUI_HalfMp_Use_Int = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 3]);
-			GameManager.GUI_HeadgearAttackInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 6]) + GameManager.EquipPlus_Attak);
-			GameManager.GUI_HeadgearDefenseInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 7]) * GameManager.EquipPlus_Defense);
-			GameManager.GUI_HeadgearCriticalInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 22]) + GameManager.EquipPlus_Critical);
-			GameManager.GUI_HeadgearCounterInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 8]) + GameManager.EquipPlus_Counter);
-			GameManager.GUI_HeadgearResistInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 9]) + GameManager.EquipPlus_Resist);
-			GameManager.GUI_HeadgearEvasionInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 16]) + GameManager.EquipPlus_Evasion);
-			GameManager.GUI_HeadgearMovePointInt = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 15]);
-			GameManager.GUI_HeadgearAccInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 13]) + GameManager.EquipPlus_Acc);
-			GameManager.CharacterStrongWeaktype[0] = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 17];
-			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 18]) + GameManager.EquipPlus_Blood);
-			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 20]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_HeadgearCriticalBlockInt = (int)((float)int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 21]) + GameManager.EquipPlus_CriticalBlock);
-			GameManager.GUI_EquipHP = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 23]) + GameManager.GUI_EquipHP;
+			StaticFunction.GUI_HeadgearName = StaticData.ArmorStringArray[int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 1])];
+			StaticFunction.GUI_HeadgearNum = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 0]);
+			GameManager.GUI_HalfMp_Use_Int = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 3]);
+			GameManager.GUI_HeadgearAttackInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 6]) + GameManager.EquipPlus_Attak);
+			GameManager.GUI_HeadgearDefenseInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 7]) * GameManager.EquipPlus_Defense);
+			GameManager.GUI_HeadgearCriticalInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 22]) + GameManager.EquipPlus_Critical);
+			GameManager.GUI_HeadgearCounterInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 8]) + GameManager.EquipPlus_Counter);
+			GameManager.GUI_HeadgearResistInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 9]) + GameManager.EquipPlus_Resist);
+			GameManager.GUI_HeadgearEvasionInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 16]) + GameManager.EquipPlus_Evasion);
+			GameManager.GUI_HeadgearMovePointInt = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 15]);
+			GameManager.GUI_HeadgearAccInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 13]) + GameManager.EquipPlus_Acc);
+			GameManager.CharacterStrongWeaktype[0] = InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 17];
+			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 18]) + GameManager.EquipPlus_Blood);
+			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 20]) - GameManager.EquipPlus_Invest;
+			GameManager.GUI_HeadgearCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 21]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_EquipHP = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 23]) + GameManager.GUI_EquipHP;
 		}
 		else
 		{
@@ -333,16 +333,16 @@ public partial class GameManager : MonoBehaviour
 			GameManager.EquipConditionNum = GameManager.EquipConditionNum.Replace("U", string.Empty);
 			if ("P" + GameManager.EquipConditionNum == StaticFunction.CharacterArmorArray[1])
 			{
-				GameManager.EquipPlus_Attak = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]);
-				GameManager.EquipPlus_Critical = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
-				GameManager.EquipPlus_Acc = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
-				GameManager.EquipPlus_Defense = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
-				GameManager.EquipPlus_Counter = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
-				GameManager.EquipPlus_Resist = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
-				GameManager.EquipPlus_Evasion = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
-				GameManager.EquipPlus_Invest = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
-				GameManager.EquipPlus_Blood = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
-				GameManager.EquipPlus_CriticalBlock = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
+				GameManager.EquipPlus_Attak = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]);
+				GameManager.EquipPlus_Critical = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
+				GameManager.EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
+				GameManager.EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
+				GameManager.EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
+				GameManager.EquipPlus_Resist = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
+				GameManager.EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
+				GameManager.EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
+				GameManager.EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
+				GameManager.EquipPlus_CriticalBlock = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
 			}
 			else if ("U" + GameManager.EquipConditionNum == StaticFunction.CharacterArmorArray[1])
 			{
@@ -359,7 +359,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (StaticFunction.CharacterArmorInt >= 0)
 		{
-			GameManager.StrongWeakSearch = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 17].Split(new char[]
+			GameManager.StrongWeakSearch = InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 17].Split(new char[]
 			{
 				char.Parse("_")
 			});
@@ -372,22 +372,22 @@ public partial class GameManager : MonoBehaviour
 				}
 				GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 			}
-			StaticFunction.GUI_ArmorName = StaticData.ArmorStringArray[int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 1])];
-			StaticFunction.GUI_ArmorNum = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 0]);
-			GameManager.GUI_HalfMp_Use_Int = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 3]) + GameManager.GUI_HalfMp_Use_Int;
-			GameManager.GUI_ArmorAttackInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 6]) + GameManager.EquipPlus_Attak);
-			GameManager.GUI_ArmorDefenseInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 7]) * GameManager.EquipPlus_Defense);
-			GameManager.GUI_ArmorCriticalInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 22]) + GameManager.EquipPlus_Critical);
-			GameManager.GUI_ArmorCounterInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 8]) + GameManager.EquipPlus_Counter);
-			GameManager.GUI_ArmorResistInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 9]) + GameManager.EquipPlus_Resist);
-			GameManager.GUI_ArmorEvasionInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 16]) + GameManager.EquipPlus_Evasion);
-			GameManager.GUI_ArmorMovePointInt = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 15]);
-			GameManager.GUI_ArmorAccInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 13]) + GameManager.EquipPlus_Acc);
-			GameManager.CharacterStrongWeaktype[1] = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 17];
-			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 18]) + GameManager.EquipPlus_Blood);
-			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 20]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_ArmorCriticalBlockInt = (int)((float)int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 21]) + GameManager.EquipPlus_CriticalBlock);
-			GameManager.GUI_EquipHP = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 23]) + GameManager.GUI_EquipHP;
+			StaticFunction.GUI_ArmorName = StaticData.ArmorStringArray[int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 1])];
+			StaticFunction.GUI_ArmorNum = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 0]);
+			GameManager.GUI_HalfMp_Use_Int = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 3]) + GameManager.GUI_HalfMp_Use_Int;
+			GameManager.GUI_ArmorAttackInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 6]) + GameManager.EquipPlus_Attak);
+			GameManager.GUI_ArmorDefenseInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 7]) * GameManager.EquipPlus_Defense);
+			GameManager.GUI_ArmorCriticalInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 22]) + GameManager.EquipPlus_Critical);
+			GameManager.GUI_ArmorCounterInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 8]) + GameManager.EquipPlus_Counter);
+			GameManager.GUI_ArmorResistInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 9]) + GameManager.EquipPlus_Resist);
+			GameManager.GUI_ArmorEvasionInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 16]) + GameManager.EquipPlus_Evasion);
+			GameManager.GUI_ArmorMovePointInt = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 15]);
+			GameManager.GUI_ArmorAccInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 13]) + GameManager.EquipPlus_Acc);
+			GameManager.CharacterStrongWeaktype[1] = InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 17];
+			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 18]) + GameManager.EquipPlus_Blood);
+			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 20]) - GameManager.EquipPlus_Invest;
+			GameManager.GUI_ArmorCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 21]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_EquipHP = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 23]) + GameManager.GUI_EquipHP;
 		}
 		else
 		{
@@ -420,16 +420,16 @@ public partial class GameManager : MonoBehaviour
 			GameManager.EquipConditionNum = GameManager.EquipConditionNum.Replace("U", string.Empty);
 			if ("P" + GameManager.EquipConditionNum == StaticFunction.CharacterR_HandArray[1])
 			{
-				GameManager.EquipPlus_Attak = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]) * 0.01f + 1f;
-				GameManager.EquipPlus_Critical = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
-				GameManager.EquipPlus_Acc = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
-				GameManager.EquipPlus_Defense = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
-				GameManager.EquipPlus_Counter = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
-				GameManager.EquipPlus_Resist = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
-				GameManager.EquipPlus_Evasion = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
-				GameManager.EquipPlus_Invest = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
-				GameManager.EquipPlus_Blood = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
-				GameManager.EquipPlus_CriticalBlock = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
+				GameManager.EquipPlus_Attak = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]) * 0.01f + 1f;
+				GameManager.EquipPlus_Critical = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
+				GameManager.EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
+				GameManager.EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
+				GameManager.EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
+				GameManager.EquipPlus_Resist = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
+				GameManager.EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
+				GameManager.EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
+				GameManager.EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
+				GameManager.EquipPlus_CriticalBlock = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
 			}
 			else if ("U" + GameManager.EquipConditionNum == StaticFunction.CharacterR_HandArray[1])
 			{
@@ -445,7 +445,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (StaticFunction.CharacterR_HandInt >= 0)
 		{
-			GameManager.StrongWeakSearch = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 23].Split(new char[]
+			GameManager.StrongWeakSearch = InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 23].Split(new char[]
 			{
 				char.Parse("_")
 			});
@@ -458,21 +458,21 @@ public partial class GameManager : MonoBehaviour
 				}
 				GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 			}
-			GameManager.CharacterAttacktype[0] = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 4];
-			StaticFunction.GUI_R_HandName = StaticData.WeaponStringArray[int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 1])];
-			StaticFunction.GUI_R_HandNum = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 0]);
-			GameManager.GUI_R_Hand_OffenseAttackStyle = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 22]);
-			GameManager.GUI_R_HandAttackInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 11]) * GameManager.EquipPlus_Attak);
-			GameManager.GUI_R_HandDefenseInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 15]) * GameManager.EquipPlus_Defense);
-			GameManager.GUI_R_HandCriticalInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 16]) + GameManager.EquipPlus_Critical);
-			GameManager.GUI_R_HandCounterInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 21]) + GameManager.EquipPlus_Counter);
-			GameManager.GUI_R_HandAccInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 20]) + GameManager.EquipPlus_Acc);
+			GameManager.CharacterAttacktype[0] = InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 4];
+			StaticFunction.GUI_R_HandName = StaticData.WeaponStringArray[int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 1])];
+			StaticFunction.GUI_R_HandNum = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 0]);
+			GameManager.GUI_R_Hand_OffenseAttackStyle = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 22]);
+			GameManager.GUI_R_HandAttackInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 11]) * GameManager.EquipPlus_Attak);
+			GameManager.GUI_R_HandDefenseInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 15]) * GameManager.EquipPlus_Defense);
+			GameManager.GUI_R_HandCriticalInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 16]) + GameManager.EquipPlus_Critical);
+			GameManager.GUI_R_HandCounterInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 21]) + GameManager.EquipPlus_Counter);
+			GameManager.GUI_R_HandAccInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 20]) + GameManager.EquipPlus_Acc);
 			GameManager.GUI_R_HandEvasionInt = Mathf.CeilToInt(GameManager.EquipPlus_Evasion);
-			GameManager.CharacterStrongWeaktype[2] = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 23];
-			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 24]) + GameManager.EquipPlus_Blood);
-			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 18]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_R_HandCriticalBlockInt = (int)((float)int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
-			GameManager.GUI_R_HandResist = (int)((float)int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 27]) + GameManager.EquipPlus_Resist);
+			GameManager.CharacterStrongWeaktype[2] = InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 23];
+			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 24]) + GameManager.EquipPlus_Blood);
+			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 18]) - GameManager.EquipPlus_Invest;
+			GameManager.GUI_R_HandCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_R_HandResist = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 27]) + GameManager.EquipPlus_Resist);
 		}
 		else
 		{
@@ -505,16 +505,16 @@ public partial class GameManager : MonoBehaviour
 			GameManager.EquipConditionNum = GameManager.EquipConditionNum.Replace("U", string.Empty);
 			if ("P" + GameManager.EquipConditionNum == StaticFunction.CharacterL_HandArray[1])
 			{
-				GameManager.EquipPlus_Attak = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]) * 0.01f + 1f;
-				GameManager.EquipPlus_Critical = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
-				GameManager.EquipPlus_Acc = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
-				GameManager.EquipPlus_Defense = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
-				GameManager.EquipPlus_Counter = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
-				GameManager.EquipPlus_Resist = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
-				GameManager.EquipPlus_Evasion = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
-				GameManager.EquipPlus_Invest = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
-				GameManager.EquipPlus_Blood = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
-				GameManager.EquipPlus_CriticalBlock = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
+				GameManager.EquipPlus_Attak = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]) * 0.01f + 1f;
+				GameManager.EquipPlus_Critical = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
+				GameManager.EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
+				GameManager.EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
+				GameManager.EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
+				GameManager.EquipPlus_Resist = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
+				GameManager.EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
+				GameManager.EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
+				GameManager.EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
+				GameManager.EquipPlus_CriticalBlock = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
 			}
 			else if ("U" + GameManager.EquipConditionNum == StaticFunction.CharacterL_HandArray[1])
 			{
@@ -531,7 +531,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (StaticFunction.CharacterL_HandInt >= 0)
 		{
-			GameManager.StrongWeakSearch = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 23].Split(new char[]
+			GameManager.StrongWeakSearch = InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 23].Split(new char[]
 			{
 				char.Parse("_")
 			});
@@ -544,21 +544,21 @@ public partial class GameManager : MonoBehaviour
 				}
 				GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 			}
-			GameManager.CharacterAttacktype[1] = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 4];
-			StaticFunction.GUI_L_HandName = StaticData.WeaponStringArray[int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 1])];
-			StaticFunction.GUI_L_HandNum = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 0]);
-			GameManager.GUI_L_Hand_OffenseAttackStyle = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 22]);
-			GameManager.GUI_L_HandAttackInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 11]) * GameManager.EquipPlus_Attak);
-			GameManager.GUI_L_HandDefenseInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 15]) * GameManager.EquipPlus_Defense);
-			GameManager.GUI_L_HandCriticalInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 16]) + GameManager.EquipPlus_Critical);
-			GameManager.GUI_L_HandCounterInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 21]) + GameManager.EquipPlus_Counter);
-			GameManager.GUI_L_HandAccInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 20]) + GameManager.EquipPlus_Acc);
+			GameManager.CharacterAttacktype[1] = InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 4];
+			StaticFunction.GUI_L_HandName = StaticData.WeaponStringArray[int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 1])];
+			StaticFunction.GUI_L_HandNum = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 0]);
+			GameManager.GUI_L_Hand_OffenseAttackStyle = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 22]);
+			GameManager.GUI_L_HandAttackInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 11]) * GameManager.EquipPlus_Attak);
+			GameManager.GUI_L_HandDefenseInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 15]) * GameManager.EquipPlus_Defense);
+			GameManager.GUI_L_HandCriticalInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 16]) + GameManager.EquipPlus_Critical);
+			GameManager.GUI_L_HandCounterInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 21]) + GameManager.EquipPlus_Counter);
+			GameManager.GUI_L_HandAccInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 20]) + GameManager.EquipPlus_Acc);
 			GameManager.GUI_L_HandEvasionInt = Mathf.CeilToInt(GameManager.EquipPlus_Evasion);
-			GameManager.CharacterStrongWeaktype[3] = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 23];
-			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 24]) + GameManager.EquipPlus_Blood);
-			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 18]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_L_HandCriticalBlockInt = (int)((float)int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
-			GameManager.GUI_L_HandResist = (int)((float)int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 27]) + GameManager.EquipPlus_Resist);
+			GameManager.CharacterStrongWeaktype[3] = InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 23];
+			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 24]) + GameManager.EquipPlus_Blood);
+			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 18]) - GameManager.EquipPlus_Invest;
+			GameManager.GUI_L_HandCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_L_HandResist = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 27]) + GameManager.EquipPlus_Resist);
 		}
 		else
 		{
@@ -591,16 +591,16 @@ public partial class GameManager : MonoBehaviour
 			GameManager.EquipConditionNum = GameManager.EquipConditionNum.Replace("U", string.Empty);
 			if ("P" + GameManager.EquipConditionNum == StaticFunction.CharacterAccessoryArray[1])
 			{
-				GameManager.EquipPlus_Attak = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]);
-				GameManager.EquipPlus_Critical = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
-				GameManager.EquipPlus_Acc = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
-				GameManager.EquipPlus_Defense = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
-				GameManager.EquipPlus_Counter = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
-				GameManager.EquipPlus_Resist = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
-				GameManager.EquipPlus_Evasion = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
-				GameManager.EquipPlus_Invest = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
-				GameManager.EquipPlus_Blood = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
-				GameManager.EquipPlus_CriticalBlock = float.Parse(GameManager.ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
+				GameManager.EquipPlus_Attak = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 2]);
+				GameManager.EquipPlus_Critical = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 3]);
+				GameManager.EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 4]);
+				GameManager.EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 5]) * 0.01f + 1f;
+				GameManager.EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 6]);
+				GameManager.EquipPlus_Resist = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 7]);
+				GameManager.EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 8]);
+				GameManager.EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 9]);
+				GameManager.EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 10]);
+				GameManager.EquipPlus_CriticalBlock = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(GameManager.EquipConditionNum), 11]);
 			}
 			else if ("U" + GameManager.EquipConditionNum == StaticFunction.CharacterAccessoryArray[1])
 			{
@@ -616,7 +616,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (StaticFunction.CharacterAccessoryInt >= 0)
 		{
-			GameManager.StrongWeakSearch = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 17].Split(new char[]
+			GameManager.StrongWeakSearch = InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 17].Split(new char[]
 			{
 				char.Parse("_")
 			});
@@ -629,22 +629,22 @@ public partial class GameManager : MonoBehaviour
 				}
 				GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 			}
-			StaticFunction.GUI_AccessoryName = StaticData.ArmorStringArray[int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 1])];
-			StaticFunction.GUI_AccessoryNum = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 0]);
-			GameManager.GUI_HalfMp_Use_Int = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 3]) + GameManager.GUI_HalfMp_Use_Int;
-			GameManager.GUI_AccessoryAttackInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 6]) + GameManager.EquipPlus_Attak);
-			GameManager.GUI_AccessoryDefenseInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 7]) * GameManager.EquipPlus_Defense);
-			GameManager.GUI_AccessoryCriticalInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 22]) + GameManager.EquipPlus_Critical);
-			GameManager.GUI_AccessoryCounterInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 8]) + GameManager.EquipPlus_Counter);
-			GameManager.GUI_AccessoryResistInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 9]) + GameManager.EquipPlus_Resist);
-			GameManager.GUI_AccessoryEvasionInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 16]) + GameManager.EquipPlus_Evasion);
-			GameManager.GUI_AccessoryMovePointInt = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 15]);
-			GameManager.GUI_AccessoryAccInt = Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 13]) + GameManager.EquipPlus_Acc);
-			GameManager.CharacterStrongWeaktype[4] = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 17];
-			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 18]) + GameManager.EquipPlus_Blood);
-			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + (float)int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 20]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_AccessoryCriticalBlockInt = (int)((float)int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 21]) + GameManager.EquipPlus_CriticalBlock);
-			GameManager.GUI_EquipHP = int.Parse(GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 23]) + GameManager.GUI_EquipHP;
+			StaticFunction.GUI_AccessoryName = StaticData.ArmorStringArray[int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 1])];
+			StaticFunction.GUI_AccessoryNum = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 0]);
+			GameManager.GUI_HalfMp_Use_Int = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 3]) + GameManager.GUI_HalfMp_Use_Int;
+			GameManager.GUI_AccessoryAttackInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 6]) + GameManager.EquipPlus_Attak);
+			GameManager.GUI_AccessoryDefenseInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 7]) * GameManager.EquipPlus_Defense);
+			GameManager.GUI_AccessoryCriticalInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 22]) + GameManager.EquipPlus_Critical);
+			GameManager.GUI_AccessoryCounterInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 8]) + GameManager.EquipPlus_Counter);
+			GameManager.GUI_AccessoryResistInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 9]) + GameManager.EquipPlus_Resist);
+			GameManager.GUI_AccessoryEvasionInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 16]) + GameManager.EquipPlus_Evasion);
+			GameManager.GUI_AccessoryMovePointInt = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 15]);
+			GameManager.GUI_AccessoryAccInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 13]) + GameManager.EquipPlus_Acc);
+			GameManager.CharacterStrongWeaktype[4] = InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 17];
+			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 18]) + GameManager.EquipPlus_Blood);
+			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + (float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 20]) - GameManager.EquipPlus_Invest;
+			GameManager.GUI_AccessoryCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 21]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_EquipHP = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 23]) + GameManager.GUI_EquipHP;
 		}
 		else
 		{
@@ -662,12 +662,12 @@ public partial class GameManager : MonoBehaviour
 		GameManager.GUI_CriticalBlockInt = GameManager.GUI_HeadgearCriticalBlockInt + GameManager.GUI_ArmorCriticalBlockInt + GameManager.GUI_R_HandCriticalBlockInt + GameManager.GUI_L_HandCriticalBlockInt + GameManager.GUI_AccessoryCriticalBlockInt;
 		if (StaticFunction.CharacterR_HandInt >= 0 && GameManager.GUI_R_HandAttackInt >= GameManager.GUI_L_HandAttackInt)
 		{
-			GameManager.HeroUseWeaponIcon[HeroCalculationCheckIntTo] = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 0]);
+			GameManager.HeroUseWeaponIcon[HeroCalculationCheckIntTo] = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 0]);
 			GameManager.GUI_OffenseAttackStyle = GameManager.GUI_R_Hand_OffenseAttackStyle;
 		}
 		else if (StaticFunction.CharacterL_HandInt >= 0 && GameManager.GUI_L_HandAttackInt >= GameManager.GUI_R_HandAttackInt)
 		{
-			GameManager.HeroUseWeaponIcon[HeroCalculationCheckIntTo] = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 0]);
+			GameManager.HeroUseWeaponIcon[HeroCalculationCheckIntTo] = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 0]);
 			GameManager.GUI_OffenseAttackStyle = GameManager.GUI_L_Hand_OffenseAttackStyle;
 		}
 		else
@@ -723,15 +723,15 @@ public partial class GameManager : MonoBehaviour
 		if (StaticFunction.CharacterHeadgearInt >= 0)
 		{
 			GameManager.CharacterP_ConditionSearch_Insert_Plus = null;
-			if (GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12] != null && GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12] != "false")
+			if (InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12] != null && InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12] != "false")
 			{
 				if (StaticFunction.CharacterHeadgearArray[1] == "null")
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12];
 				}
 				else
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12] + "/" + StaticFunction.CharacterHeadgearArray[1];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 12] + "/" + StaticFunction.CharacterHeadgearArray[1];
 				}
 				GameManager.CharacterP_ConditionSearch_Insert = GameManager.CharacterP_ConditionSearch_Insert_Plus.Split(new char[]
 				{
@@ -777,15 +777,15 @@ public partial class GameManager : MonoBehaviour
 		if (StaticFunction.CharacterArmorInt >= 0)
 		{
 			GameManager.CharacterP_ConditionSearch_Insert_Plus = null;
-			if (GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12] != null && GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12] != "false")
+			if (InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12] != null && InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12] != "false")
 			{
 				if (StaticFunction.CharacterArmorArray[1] == "null")
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12];
 				}
 				else
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12] + "/" + StaticFunction.CharacterArmorArray[1];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 12] + "/" + StaticFunction.CharacterArmorArray[1];
 				}
 				GameManager.CharacterP_ConditionSearch_Insert = GameManager.CharacterP_ConditionSearch_Insert_Plus.Split(new char[]
 				{
@@ -831,15 +831,15 @@ public partial class GameManager : MonoBehaviour
 		if (StaticFunction.CharacterR_HandInt >= 0)
 		{
 			GameManager.CharacterP_ConditionSearch_Insert_Plus = null;
-			if (GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14] != null && GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14] != "false")
+			if (InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14] != null && InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14] != "false")
 			{
 				if (StaticFunction.CharacterR_HandArray[1] == "null")
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14];
 				}
 				else
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14] + "/" + StaticFunction.CharacterR_HandArray[1];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 14] + "/" + StaticFunction.CharacterR_HandArray[1];
 				}
 				GameManager.CharacterP_ConditionSearch_Insert = GameManager.CharacterP_ConditionSearch_Insert_Plus.Split(new char[]
 				{
@@ -885,15 +885,15 @@ public partial class GameManager : MonoBehaviour
 		if (StaticFunction.CharacterL_HandInt >= 0)
 		{
 			GameManager.CharacterP_ConditionSearch_Insert_Plus = null;
-			if (GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14] != null && GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14] != "false")
+			if (InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14] != null && InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14] != "false")
 			{
 				if (StaticFunction.CharacterL_HandArray[1] == "null")
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14];
 				}
 				else
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14] + "/" + StaticFunction.CharacterL_HandArray[1];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 14] + "/" + StaticFunction.CharacterL_HandArray[1];
 				}
 				GameManager.CharacterP_ConditionSearch_Insert = GameManager.CharacterP_ConditionSearch_Insert_Plus.Split(new char[]
 				{
@@ -939,15 +939,15 @@ public partial class GameManager : MonoBehaviour
 		if (StaticFunction.CharacterAccessoryInt >= 0)
 		{
 			GameManager.CharacterP_ConditionSearch_Insert_Plus = null;
-			if (GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12] != null && GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12] != "false")
+			if (InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12] != null && InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12] != "false")
 			{
 				if (StaticFunction.CharacterAccessoryArray[1] == "null")
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12];
 				}
 				else
 				{
-					GameManager.CharacterP_ConditionSearch_Insert_Plus = GameManager.InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12] + "/" + StaticFunction.CharacterAccessoryArray[1];
+					GameManager.CharacterP_ConditionSearch_Insert_Plus = InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 12] + "/" + StaticFunction.CharacterAccessoryArray[1];
 				}
 				GameManager.CharacterP_ConditionSearch_Insert = GameManager.CharacterP_ConditionSearch_Insert_Plus.Split(new char[]
 				{
@@ -1014,7 +1014,7 @@ public partial class GameManager : MonoBehaviour
 			GameManager.HeroConditionNum_Dummy = GameManager.HeroConditionNum_Dummy.Replace("B", string.Empty);
 			if ("U" + GameManager.HeroConditionNum_Dummy == GameManager.StageHeroArray[HeroCalculationCheckIntTo, 75])
 			{
-				if (GameManager.ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == "All" || GameManager.ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[0] || GameManager.ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[1])
+				if (ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == "All" || ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[0] || ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[1])
 				{
 					GameManager.HeroConditionNum[HeroCalculationCheckIntTo, 0] = int.Parse(GameManager.HeroConditionNum_Dummy) + 1;
 				}
@@ -1025,7 +1025,7 @@ public partial class GameManager : MonoBehaviour
 			}
 			else if ("B" + GameManager.HeroConditionNum_Dummy == GameManager.StageHeroArray[HeroCalculationCheckIntTo, 75])
 			{
-				if (GameManager.ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == "All" || GameManager.ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[0] || GameManager.ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[1])
+				if (ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == "All" || ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[0] || ConditionDataSheet.ConditionData[int.Parse(GameManager.HeroConditionNum_Dummy), 22] == GameManager.CharacterAttacktype[1])
 				{
 					GameManager.HeroConditionNum[HeroCalculationCheckIntTo, 0] = (int.Parse(GameManager.HeroConditionNum_Dummy) + 1) * -1;
 				}
@@ -1051,11 +1051,11 @@ public partial class GameManager : MonoBehaviour
 		{
 			if (GameManager.PassiveStageHeroConditionArray[HeroCalculationCheckIntTo, GameManager.Calculation_i] == "U")
 			{
-				if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == "All" || GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[0] || GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[1])
+				if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == "All" || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[0] || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[1])
 				{
-					if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == flag)
+					if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == flag)
 					{
-						GameManager.StrongWeakSearch = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 18].Split(new char[]
+						GameManager.StrongWeakSearch = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 18].Split(new char[]
 						{
 							char.Parse("_")
 						});
@@ -1068,192 +1068,192 @@ public partial class GameManager : MonoBehaviour
 							}
 							GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" && GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "false" && GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "true")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" && ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "false" && ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "true")
 						{
-							GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] = GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36]);
+							GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] = GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36]);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37] != "false")
 						{
-							if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] != "All")
+							if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] != "All")
 							{
 								if (GameManager.ActiveConditionArrayDummy2 == null)
 								{
-									GameManager.ActiveConditionArrayDummy2 = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+									GameManager.ActiveConditionArrayDummy2 = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 								}
 								else
 								{
-									GameManager.ActiveConditionArrayDummy2 = GameManager.ActiveConditionArrayDummy2 + "/" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+									GameManager.ActiveConditionArrayDummy2 = GameManager.ActiveConditionArrayDummy2 + "/" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 								}
 							}
 							else if (GameManager.NormalActiveDebuff == null)
 							{
-								GameManager.NormalActiveDebuff = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+								GameManager.NormalActiveDebuff = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 							}
 							else
 							{
-								GameManager.NormalActiveDebuff = GameManager.NormalActiveDebuff + "/" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+								GameManager.NormalActiveDebuff = GameManager.NormalActiveDebuff + "/" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 							}
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49] != "false")
 						{
-							GameManager.DirectAttackDummy = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49].Split(new char[]
+							GameManager.DirectAttackDummy = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49].Split(new char[]
 							{
 								char.Parse("_")
 							});
 							GameManager.Hero_DirectAttack[HeroCalculationCheckIntTo, int.Parse(GameManager.DirectAttackDummy[0])] = GameManager.Hero_DirectAttack[HeroCalculationCheckIntTo, int.Parse(GameManager.DirectAttackDummy[0])] + int.Parse(GameManager.DirectAttackDummy[1]);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43] != "false")
 						{
-							GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo]) + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43])).ToString();
+							GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo]) + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43])).ToString();
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44] != "false")
 						{
-							GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo]) + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44])).ToString();
+							GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo]) + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44])).ToString();
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46] != "false")
 						{
-							GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] = GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46]);
+							GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] = GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46]);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] != "false")
 						{
-							if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] == "NEXT_DEAD")
+							if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] == "NEXT_DEAD")
 							{
 								GameManager.Hero_NotDead[HeroCalculationCheckIntTo] = true;
 							}
 							else
 							{
-								GameManager.Hero_NotKill[HeroCalculationCheckIntTo] = int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47]);
+								GameManager.Hero_NotKill[HeroCalculationCheckIntTo] = int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47]);
 							}
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45] != "false")
 						{
 							if (GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] == null)
 							{
-								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
+								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
 							}
-							else if (!GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo].Contains(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45]))
+							else if (!GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo].Contains(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45]))
 							{
-								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] + "_" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
+								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] + "_" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
 							}
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41] != "false")
 						{
-							GameManager.HP_PlusAttack += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41]);
+							GameManager.HP_PlusAttack += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41]);
 						}
-						GameManager.ActiveConditionManaSave += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 35]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33] != "false")
+						GameManager.ActiveConditionManaSave += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 35]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33] != "false")
 						{
 							if (GameManager.HeroConditionBlock == null)
 							{
-								GameManager.HeroConditionBlock = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
+								GameManager.HeroConditionBlock = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
 							}
 							else
 							{
-								GameManager.HeroConditionBlock = GameManager.HeroConditionBlock + "/" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
+								GameManager.HeroConditionBlock = GameManager.HeroConditionBlock + "/" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
 							}
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 3] == "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 3] == "false")
 						{
 							GameManager.HeroDebuffMove = false;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 4] == "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 4] == "false")
 						{
 							GameManager.HeroDebuffAction = false;
 						}
 						if (GameManager.PassiveProvoke == "0")
 						{
-							GameManager.PassiveProvoke = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27];
+							GameManager.PassiveProvoke = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27];
 						}
 						else
 						{
-							GameManager.PassiveProvoke = (int.Parse(GameManager.PassiveProvoke) + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27])).ToString();
+							GameManager.PassiveProvoke = (int.Parse(GameManager.PassiveProvoke) + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27])).ToString();
 						}
-						GameManager.ConditionMovePointInt = GameManager.ConditionMovePointInt + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 10]);
-						GameManager.ConditionMaxHPDummy = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5].Replace("%", string.Empty);
-						if (GameManager.ConditionMaxHPDummy == GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5])
+						GameManager.ConditionMovePointInt = GameManager.ConditionMovePointInt + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 10]);
+						GameManager.ConditionMaxHPDummy = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5].Replace("%", string.Empty);
+						if (GameManager.ConditionMaxHPDummy == ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5])
 						{
-							GameManager.ConditionMaxHp += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5]);
+							GameManager.ConditionMaxHp += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5]);
 						}
 						else
 						{
 							GameManager.ConditionPercentMaxHp *= float.Parse(GameManager.ConditionMaxHPDummy) * 0.01f;
 						}
-						GameManager.ConditionMaxMPDummy = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6].Replace("%", string.Empty);
-						if (GameManager.ConditionMaxMPDummy == GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6])
+						GameManager.ConditionMaxMPDummy = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6].Replace("%", string.Empty);
+						if (GameManager.ConditionMaxMPDummy == ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6])
 						{
-							GameManager.ConditionMaxMp += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6]);
+							GameManager.ConditionMaxMp += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6]);
 						}
 						else
 						{
 							GameManager.ConditionPercentMaxMp *= float.Parse(GameManager.ConditionMaxMPDummy) * 0.01f;
 						}
-						GameManager.ConditionAttack += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11]) * 0.01f * GameManager.StageInAttack_Equip;
-						GameManager.ConditionDefense += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12]) * 0.01f * GameManager.StageInDefense_Equip;
-						GameManager.ConditionAcc += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13]);
-						GameManager.ConditionCritical += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14]);
-						GameManager.ConditionCounter += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15]);
-						GameManager.ConditionResist += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16]);
-						GameManager.ConditionEvasion += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11] == "-100")
+						GameManager.ConditionAttack += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11]) * 0.01f * GameManager.StageInAttack_Equip;
+						GameManager.ConditionDefense += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12]) * 0.01f * GameManager.StageInDefense_Equip;
+						GameManager.ConditionAcc += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13]);
+						GameManager.ConditionCritical += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14]);
+						GameManager.ConditionCounter += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15]);
+						GameManager.ConditionResist += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16]);
+						GameManager.ConditionEvasion += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11] == "-100")
 						{
 							GameManager.Hero_Offense_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12] == "-100")
 						{
 							GameManager.Hero_Defense_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13] == "-100")
 						{
 							GameManager.Hero_Acc_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14] == "-100")
 						{
 							GameManager.Hero_Critical_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15] == "-100")
 						{
 							GameManager.Hero_Counter_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16] == "-100")
 						{
 							GameManager.Hero_Rasist_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17] == "-100")
 						{
 							GameManager.Hero_Evasion_Off = true;
 						}
-						GameManager.GUI_BloodsuckingInt += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 19]);
-						GameManager.StageInAttack_MinRange += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 28]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 30] == "true")
+						GameManager.GUI_BloodsuckingInt += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 19]);
+						GameManager.StageInAttack_MinRange += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 28]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 30] == "true")
 						{
 							GameManager.HeadshotBlock = "true";
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34] != "false")
 						{
-							GameManager.MagicAttackDown = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34];
+							GameManager.MagicAttackDown = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34];
 						}
-						GameManager.CharacterHeadShot += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 29]);
+						GameManager.CharacterHeadShot += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 29]);
 						if (GameManager.TwoHand_OneHand == "false")
 						{
-							GameManager.TwoHand_OneHand = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 23];
+							GameManager.TwoHand_OneHand = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 23];
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9] == "true")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9] == "true")
 						{
-							GameManager.GUI_ManaDefense = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9];
+							GameManager.GUI_ManaDefense = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9];
 						}
 						if (GameManager.GUI_TargetUseCounter == "true")
 						{
-							GameManager.GUI_TargetUseCounter = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 20];
+							GameManager.GUI_TargetUseCounter = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 20];
 						}
-						GameManager.GUI_CriticalBlockInt += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 21]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25] != "false")
+						GameManager.GUI_CriticalBlockInt += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 21]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25] != "false")
 						{
-							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 80] = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25];
+							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 80] = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25];
 							GameManager.Hero_Debuff_FaceChange = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26] != "false")
 						{
-							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 81] = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26];
+							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 81] = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26];
 							GameManager.Hero_Debuff_ImageChange = true;
 						}
 					}
@@ -1287,11 +1287,11 @@ public partial class GameManager : MonoBehaviour
 		{
 			if (GameManager.StageHeroConditionArray[HeroCalculationCheckIntTo, GameManager.Calculation_i] == "U")
 			{
-				if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == "All" || GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[0] || GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[1])
+				if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == "All" || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[0] || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[1])
 				{
-					if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == flag)
+					if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == flag)
 					{
-						GameManager.StrongWeakSearch = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 18].Split(new char[]
+						GameManager.StrongWeakSearch = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 18].Split(new char[]
 						{
 							char.Parse("_")
 						});
@@ -1304,192 +1304,192 @@ public partial class GameManager : MonoBehaviour
 							}
 							GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" && GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "false" && GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "true")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" && ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "false" && ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36] != "true")
 						{
-							GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] = GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36]);
+							GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] = GameManager.StageHeroActionFullPoint[HeroCalculationCheckIntTo] + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 36]);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37] != "false")
 						{
-							if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] != "All")
+							if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] != "All")
 							{
 								if (GameManager.ActiveConditionArrayDummy2 == null)
 								{
-									GameManager.ActiveConditionArrayDummy2 = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+									GameManager.ActiveConditionArrayDummy2 = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 								}
 								else
 								{
-									GameManager.ActiveConditionArrayDummy2 = GameManager.ActiveConditionArrayDummy2 + "/" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+									GameManager.ActiveConditionArrayDummy2 = GameManager.ActiveConditionArrayDummy2 + "/" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 								}
 							}
 							else if (GameManager.NormalActiveDebuff == null)
 							{
-								GameManager.NormalActiveDebuff = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+								GameManager.NormalActiveDebuff = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 							}
 							else
 							{
-								GameManager.NormalActiveDebuff = GameManager.NormalActiveDebuff + "/" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
+								GameManager.NormalActiveDebuff = GameManager.NormalActiveDebuff + "/" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 37];
 							}
 						}
-						GameManager.ActiveConditionManaSave += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 35]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49] != "false")
+						GameManager.ActiveConditionManaSave += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 35]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49] != "false")
 						{
-							GameManager.DirectAttackDummy = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49].Split(new char[]
+							GameManager.DirectAttackDummy = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 49].Split(new char[]
 							{
 								char.Parse("_")
 							});
 							GameManager.Hero_DirectAttack[HeroCalculationCheckIntTo, int.Parse(GameManager.DirectAttackDummy[0])] = GameManager.Hero_DirectAttack[HeroCalculationCheckIntTo, int.Parse(GameManager.DirectAttackDummy[0])] + int.Parse(GameManager.DirectAttackDummy[1]);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43] != "false")
 						{
-							GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo]) + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43])).ToString();
+							GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Exp[HeroCalculationCheckIntTo]) + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 43])).ToString();
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44] != "false")
 						{
-							GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo]) + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44])).ToString();
+							GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo] = (int.Parse(GameManager.Hero_Plus_Gold[HeroCalculationCheckIntTo]) + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 44])).ToString();
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46] != "false")
 						{
-							GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] = GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46]);
+							GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] = GameManager.Hero_Plus_Power[HeroCalculationCheckIntTo] + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 46]);
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] != "false")
 						{
-							if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] == "NEXT_DEAD")
+							if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47] == "NEXT_DEAD")
 							{
 								GameManager.Hero_NotDead[HeroCalculationCheckIntTo] = true;
 							}
 							else
 							{
-								GameManager.Hero_NotKill[HeroCalculationCheckIntTo] = int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47]);
+								GameManager.Hero_NotKill[HeroCalculationCheckIntTo] = int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 47]);
 							}
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45] != "false")
 						{
 							if (GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] == null)
 							{
-								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
+								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
 							}
-							else if (!GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo].Contains(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45]))
+							else if (!GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo].Contains(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45]))
 							{
-								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] + "_" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
+								GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] = GameManager.Hero_NotAction_Part[HeroCalculationCheckIntTo] + "_" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 45];
 							}
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 3] == "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 3] == "false")
 						{
 							GameManager.HeroDebuffMove = false;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 4] == "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 4] == "false")
 						{
 							GameManager.HeroDebuffAction = false;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33] != "false")
 						{
 							if (GameManager.HeroConditionBlock == null)
 							{
-								GameManager.HeroConditionBlock = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
+								GameManager.HeroConditionBlock = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
 							}
 							else
 							{
-								GameManager.HeroConditionBlock = GameManager.HeroConditionBlock + "/" + GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
+								GameManager.HeroConditionBlock = GameManager.HeroConditionBlock + "/" + ConditionDataSheet.ConditionData[GameManager.Calculation_i, 33];
 							}
 						}
 						if (GameManager.PassiveProvoke == "0")
 						{
-							GameManager.PassiveProvoke = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27];
+							GameManager.PassiveProvoke = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27];
 						}
 						else
 						{
-							GameManager.PassiveProvoke = (int.Parse(GameManager.PassiveProvoke) + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27])).ToString();
+							GameManager.PassiveProvoke = (int.Parse(GameManager.PassiveProvoke) + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 27])).ToString();
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41] != "false")
 						{
-							GameManager.HP_PlusAttack += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41]);
+							GameManager.HP_PlusAttack += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 41]);
 						}
-						GameManager.ConditionMovePointInt = GameManager.ConditionMovePointInt + int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 10]);
-						GameManager.ConditionMaxHPDummy = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5].Replace("%", string.Empty);
-						if (GameManager.ConditionMaxHPDummy == GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5])
+						GameManager.ConditionMovePointInt = GameManager.ConditionMovePointInt + int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 10]);
+						GameManager.ConditionMaxHPDummy = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5].Replace("%", string.Empty);
+						if (GameManager.ConditionMaxHPDummy == ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5])
 						{
-							GameManager.ConditionMaxHp += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5]);
+							GameManager.ConditionMaxHp += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 5]);
 						}
 						else
 						{
 							GameManager.ConditionPercentMaxHp *= float.Parse(GameManager.ConditionMaxHPDummy) * 0.01f;
 						}
-						GameManager.ConditionMaxMPDummy = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6].Replace("%", string.Empty);
-						if (GameManager.ConditionMaxMPDummy == GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6])
+						GameManager.ConditionMaxMPDummy = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6].Replace("%", string.Empty);
+						if (GameManager.ConditionMaxMPDummy == ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6])
 						{
-							GameManager.ConditionMaxMp += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6]);
+							GameManager.ConditionMaxMp += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 6]);
 						}
 						else
 						{
 							GameManager.ConditionPercentMaxMp *= float.Parse(GameManager.ConditionMaxMPDummy) * 0.01f;
 						}
-						GameManager.ConditionAttack += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11]) * 0.01f * GameManager.StageInAttack_Equip;
-						GameManager.ConditionDefense += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12]) * 0.01f * GameManager.StageInDefense_Equip;
-						GameManager.ConditionAcc += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13]);
-						GameManager.ConditionCritical += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14]);
-						GameManager.ConditionCounter += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15]);
-						GameManager.ConditionResist += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16]);
-						GameManager.ConditionEvasion += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11] == "-100")
+						GameManager.ConditionAttack += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11]) * 0.01f * GameManager.StageInAttack_Equip;
+						GameManager.ConditionDefense += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12]) * 0.01f * GameManager.StageInDefense_Equip;
+						GameManager.ConditionAcc += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13]);
+						GameManager.ConditionCritical += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14]);
+						GameManager.ConditionCounter += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15]);
+						GameManager.ConditionResist += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16]);
+						GameManager.ConditionEvasion += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 11] == "-100")
 						{
 							GameManager.Hero_Offense_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 12] == "-100")
 						{
 							GameManager.Hero_Defense_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 13] == "-100")
 						{
 							GameManager.Hero_Acc_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 14] == "-100")
 						{
 							GameManager.Hero_Critical_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 15] == "-100")
 						{
 							GameManager.Hero_Counter_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 16] == "-100")
 						{
 							GameManager.Hero_Rasist_Off = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17] == "-100")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 17] == "-100")
 						{
 							GameManager.Hero_Evasion_Off = true;
 						}
-						GameManager.StageInAttack_MinRange += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 28]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 30] == "true")
+						GameManager.StageInAttack_MinRange += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 28]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 30] == "true")
 						{
 							GameManager.HeadshotBlock = "true";
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34] != "false")
 						{
-							GameManager.MagicAttackDown = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34];
+							GameManager.MagicAttackDown = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 34];
 						}
-						GameManager.CharacterHeadShot += float.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 29]);
+						GameManager.CharacterHeadShot += float.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 29]);
 						if (GameManager.TwoHand_OneHand == "false")
 						{
-							GameManager.TwoHand_OneHand = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 23];
+							GameManager.TwoHand_OneHand = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 23];
 						}
-						GameManager.GUI_BloodsuckingInt += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 19]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9] == "true")
+						GameManager.GUI_BloodsuckingInt += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 19]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9] == "true")
 						{
-							GameManager.GUI_ManaDefense = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9];
+							GameManager.GUI_ManaDefense = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 9];
 						}
 						if (GameManager.GUI_TargetUseCounter == "true")
 						{
-							GameManager.GUI_TargetUseCounter = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 20];
+							GameManager.GUI_TargetUseCounter = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 20];
 						}
-						GameManager.GUI_CriticalBlockInt += int.Parse(GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 21]);
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25] != "false")
+						GameManager.GUI_CriticalBlockInt += int.Parse(ConditionDataSheet.ConditionData[GameManager.Calculation_i, 21]);
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25] != "false")
 						{
-							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 80] = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25];
+							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 80] = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 25];
 							GameManager.Hero_Debuff_FaceChange = true;
 						}
-						if (GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26] != "false")
+						if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26] != "false")
 						{
-							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 81] = GameManager.ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26];
+							GameManager.StageHeroArray[HeroCalculationCheckIntTo, 81] = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 26];
 							GameManager.Hero_Debuff_ImageChange = true;
 						}
 					}
@@ -1539,14 +1539,14 @@ public partial class GameManager : MonoBehaviour
 		if (HeroHpReset)
 		{
 			GameManager.StageHeroArray[HeroCalculationCheckIntTo, 7] = GameManager.StageInMaxHP.ToString();
-			GameManager.CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 50] = GameManager.StageInMaxHP.ToString();
-			GameManager.CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 7] = GameManager.StageInMaxHP.ToString();
+			CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 50] = GameManager.StageInMaxHP.ToString();
+			CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 7] = GameManager.StageInMaxHP.ToString();
 		}
 		if (HeroMpReset)
 		{
 			GameManager.StageHeroArray[HeroCalculationCheckIntTo, 8] = GameManager.StageInMaxMP.ToString();
-			GameManager.CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 51] = GameManager.StageInMaxMP.ToString();
-			GameManager.CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 8] = GameManager.StageInMaxMP.ToString();
+			CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 51] = GameManager.StageInMaxMP.ToString();
+			CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 8] = GameManager.StageInMaxMP.ToString();
 		}
 		MonoBehaviour.print(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 87]);
 		MonoBehaviour.print(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 7]);
@@ -1619,10 +1619,10 @@ public partial class GameManager : MonoBehaviour
 		{
 			GameManager.StageInMovePoint = 0;
 		}
-		GameManager.StageInMaxExp = GameManager.CharacterDataSheet.ExpArray[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 6]) + 1];
+		GameManager.StageInMaxExp = CharacterDataSheet.ExpArray[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 6]) + 1];
 		if (GameManager.GUI_R_HandAttackInt != 0)
 		{
-			GameManager.OffenseCondition_Array_Attack_R = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 13];
+			GameManager.OffenseCondition_Array_Attack_R = InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 13];
 		}
 		else
 		{
@@ -1630,7 +1630,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (GameManager.GUI_L_HandAttackInt != 0)
 		{
-			GameManager.OffenseCondition_Array_Attack_L = GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 13];
+			GameManager.OffenseCondition_Array_Attack_L = InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 13];
 		}
 		else
 		{
@@ -1828,13 +1828,13 @@ public partial class GameManager : MonoBehaviour
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 57] = GameManager.StageInCritical.ToString();
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 58] = GameManager.StageInMovePoint.ToString();
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 59] = GameManager.StageInMaxExp.ToString();
-		GameManager.CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 59] = GameManager.StageInMaxExp.ToString();
+		CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 59] = GameManager.StageInMaxExp.ToString();
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 62] = GameManager.StageInEvasion.ToString();
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 77] = GameManager.GUI_ManaDefense;
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 67] = GameManager.GUI_TargetUseCounter;
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 78] = GameManager.GUI_CriticalBlock;
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 79] = GameManager.TwoHand_OneHand;
-		GameManager.CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 79] = GameManager.TwoHand_OneHand;
+		CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 0]), 79] = GameManager.TwoHand_OneHand;
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 82] = GameManager.PassiveProvoke;
 		GameManager.StageHeroArray[HeroCalculationCheckIntTo, 84] = GameManager.StageInAttack_MinRange.ToString();
 		GameManager.StageHeroBloodArray[HeroCalculationCheckIntTo] = GameManager.Bloodsucking.ToString();
@@ -1863,21 +1863,21 @@ public partial class GameManager : MonoBehaviour
 		GameManager.CreatTargetTileRangeHoleLeft = 0;
 		if (StaticFunction.CharacterR_HandInt >= 0)
 		{
-			GameManager.R_Hand_Attack = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 11]);
-			GameManager.CreatTargetTileAttackTypeRight = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 3]);
-			GameManager.CreatTargetTileScopeRight = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 10]);
-			GameManager.CreatTargetTileRangeRight = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 8]);
-			GameManager.CreatTargetTileRangeTypeRight = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 7]);
-			GameManager.CreatTargetTileRangeHoleRight = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 9]);
+			GameManager.R_Hand_Attack = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 11]);
+			GameManager.CreatTargetTileAttackTypeRight = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 3]);
+			GameManager.CreatTargetTileScopeRight = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 10]);
+			GameManager.CreatTargetTileRangeRight = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 8]);
+			GameManager.CreatTargetTileRangeTypeRight = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 7]);
+			GameManager.CreatTargetTileRangeHoleRight = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 9]);
 		}
 		if (StaticFunction.CharacterL_HandInt >= 0)
 		{
-			GameManager.L_Hand_Attack = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 11]);
-			GameManager.CreatTargetTileAttackTypeLeft = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 3]);
-			GameManager.CreatTargetTileScopeLeft = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 10]);
-			GameManager.CreatTargetTileRangeLeft = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 8]);
-			GameManager.CreatTargetTileRangeTypeLeft = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 7]);
-			GameManager.CreatTargetTileRangeHoleLeft = int.Parse(GameManager.InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 9]);
+			GameManager.L_Hand_Attack = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 11]);
+			GameManager.CreatTargetTileAttackTypeLeft = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 3]);
+			GameManager.CreatTargetTileScopeLeft = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 10]);
+			GameManager.CreatTargetTileRangeLeft = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 8]);
+			GameManager.CreatTargetTileRangeTypeLeft = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 7]);
+			GameManager.CreatTargetTileRangeHoleLeft = int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 9]);
 		}
 		if (StaticFunction.CharacterR_HandInt < 0 && StaticFunction.CharacterL_HandInt < 0)
 		{
@@ -1912,7 +1912,7 @@ public partial class GameManager : MonoBehaviour
 			{
 				if (GameManager.WeaponDummyInt >= 0)
 				{
-					string text = GameManager.InventoryDataSheet.WeaponData[GameManager.WeaponDummyInt, 4];
+					string text = InventoryDataSheet.WeaponData[GameManager.WeaponDummyInt, 4];
 					if (text == "Sword")
 					{
 						GameManager.GUI_OffenseAttackStyle = 0;

@@ -1,91 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-[System.Serializable]
 public partial class GameManager : MonoBehaviour
 {
-	public static string TurnPhase;
-
-	public static float Game_Click_Time;
-
-	public static float Game_Click_Delay;
-
-	public static bool Game_Click_On;
-
-	public static string[,] StageHeroConditionArray;
-
-	public static string[,] StageFriendConditionArray;
-
-	public static GameObject CharacterDirectionView;
-
-	public static GameObject[] StageHeroImgArray;
-
-	public static string[,] StageHeroArray;
-
-	public static GameObject[] StageEnemyImgArray;
-
-	public static string[,] StageEnemyArray;
-
-	public static GameObject[] StageFriendImgArray;
-
-	public static string[,] StageFriendArray;
-
-	public static int ClickHeroCheckInt;
-
-	public static string FirstClik;
-
-	public static int MoveStartX;
-
-	public static int MoveStartY;
-
-	public static int MoveTargetX;
-
-	public static int MoveTargetY;
-
-	public static string Character_Now_Direction;
-
-	public static GameObject Static_Move_Button;
-
-	public static GameObject Static_NextTurn_Button;
-
-	public static GameObject Static_NextPlayer_Button;
-
-	public static GameObject Static_System_Button;
-
-	public static GameObject Static_Skill_Bar;
-
-	public static GameObject Static_TurnObject;
-
-	public static bool EnemyTargetIcon;
-
-	public static bool Stage_Skill_Block;
-
-	public static bool NowStateOn;
-
-	public static string PlayerButtonType;
-
-	public static int PlayerButtonInt;
-
-	public static CharacterState CharacterState_MoveScript;
-
-	public static bool MoveSearchAITarget;
-
-	public static float HP_Cal;
-
-	public static CharacterState CharacterState_WACalScript;
-
-	public static string BlackCharacter;
-
-	private int EP_MousePositionView_R;
-
-	public static bool MoveButton_OnOff;
-
-	public static int MoveCharacter;
-
-	public static string CreatDirection_Dummy;
-
-	public static int MousePositionView_R;
-
 	public static void CharacterWACal(string CharacterWACal_ArrayType, int CharacterWACal_ArrayNum)
 	{
 		BlackCharacter = null;
@@ -488,8 +405,6 @@ public partial class GameManager : MonoBehaviour
 		StaticDataSheet.Insert_Touch_Ok = true;
 		StaticData.CharacterMoveAnimation_End = true;
 	}
-
-	private int WalkClipsound_j;
 
 	public virtual System.Collections.IEnumerator WalkClipsound(int StepCount)
 	{

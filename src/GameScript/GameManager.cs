@@ -347,7 +347,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         StaticFunction.Play_BGM(true, int.Parse(EnemyTurn_BGM));
         TurnMessageObjectType = "enemy";
         TurnPlayerCloseTime = UnityEngine.Time.time + StaticDataSheet.TurnMessageWait;
-        StaticData.Stage_TurnMessage = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.GameObject)(UnityEngine.Resources.Load("Prefab/UI/Game/Message_TurnPlayer" + StaticData.Canvas_Screen_Data, typeof(UnityEngine.GameObject))),new UnityEngine.Vector3(((float)(0)), ((float)(0)), ((float)(0))),UnityEngine.Quaternion.Euler(((float)(0)), ((float)(0)), ((float)(0)))))));
+        StaticData.Stage_TurnMessage = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.GameObject)(UnityEngine.Resources.Load("Prefab/UI/Game/Message_TurnPlayer" + StaticData.Canvas_Screen_Data, typeof(UnityEngine.GameObject)))),new UnityEngine.Vector3(((float)(0)), ((float)(0)), ((float)(0))),UnityEngine.Quaternion.Euler(((float)(0)), ((float)(0)), ((float)(0))))));
         StaticData.Stage_TurnMessage.SetActive(true);
     }
 

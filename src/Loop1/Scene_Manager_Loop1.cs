@@ -356,7 +356,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 		{
 			EmotionObject = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/CharacterEmotion", typeof(GameObject)), new Vector3(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.x - 0.2f, GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.y + 0.7f, StaticData.GameEmotionObjectDepth), Quaternion.Euler(0f, -180f, 0f));
 		}
-		EmotionScript = (CharacterEmotion)((Component)((Component)EmotionObject.transform).gameObject).GetComponent("CharacterEmotion");
+		EmotionScript = (CharacterEmotion)(((Component)EmotionObject.transform).gameObject).GetComponent("CharacterEmotion");
 		if (SceneArray[NowSceneData, 5] == "true")
 		{
 			EmotionScript.ClipSoundOn = true;
@@ -464,7 +464,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 		((Component)EmotionObject.transform).GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.Emotion_Path, typeof(Texture2D));
 		if (EmotionSelect == "!" && SceneArray[NowSceneData, 1] != "false")
 		{
-			CharacterStateScript = (CharacterState)((Component)((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+			CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
 			CharacterStateScript.SceneObject = true;
 			CharacterStateScript.ObjectCameraCenter = false;
 			CharacterStateScript.Jump_X_BackUp = (int)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.x;
@@ -490,7 +490,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 			S_EventObject = (GameObject)Resources.Load("Prefab/Event/EventPrefabBackGround", typeof(GameObject));
 		}
 		S_Event[int.Parse(SceneArray[NowSceneData, 1])] = (GameObject)UnityEngine.Object.Instantiate(S_EventObject, new Vector3(float.Parse(SceneArray[NowSceneData, 4]), float.Parse(SceneArray[NowSceneData, 5]), StaticData.EventDepth), Quaternion.Euler(0f, -180f, 0f));
-		EventStateScript = (EventState)((Component)((Component)S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("EventState");
+		EventStateScript = (EventState)(((Component)S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("EventState");
 		S_EventDummyArray = SceneArray[NowSceneData, 3].Split("_"[0]);
 		EventStateScript.TextureTiling_x = float.Parse(S_EventDummyArray[0]);
 		EventStateScript.TextureTiling_y = float.Parse(S_EventDummyArray[1]);
@@ -507,7 +507,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void ChangeEvent()
 	{
-		EventStateScript = (EventState)((Component)((Component)S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("EventState");
+		EventStateScript = (EventState)(((Component)S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("EventState");
 		if (SceneArray[NowSceneData, 2] != "false")
 		{
 			S_EventDummyArray = SceneArray[NowSceneData, 2].Split("_"[0]);
@@ -762,7 +762,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						PlayEvent = false;
 						if (MoveArrayFirstCount == flag)
 						{
-							CharacterStateScript = (CharacterState)((Component)((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+							CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
 							if (SceneArray[NowSceneData, 3] == "0")
 							{
 								if (SceneArray[NowSceneData, 0] == "S_MoveCharacter")
@@ -865,7 +865,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						}
 						((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 						StaticData.GameCharacterTexture_Path = null;
-						CharacterStateScript = (CharacterState)((Component)((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+						CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
 						if (SceneArray[NowSceneData, 2] == "Down")
 						{
 							CharacterStateScript.in_direction = 3;
@@ -889,7 +889,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						break;
 					case "S_CharacterWalkLoop":
 						PlayEvent = false;
-						CharacterStateScript = (CharacterState)((Component)((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+						CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
 						if (SceneArray[NowSceneData, 2] == "true")
 						{
 							CharacterStateScript.Character_Walk = 0;
@@ -1329,7 +1329,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 	{
 		SceneCameraCenterMarginX = GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform.position.x - ((Component)Camera.main).transform.position.x;
 		SceneCameraCenterMarginY = GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform.position.y - ((Component)Camera.main).transform.position.y;
-		CharacterStateScript = (CharacterState)((Component)((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform).gameObject).GetComponent("CharacterState");
+		CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform).gameObject).GetComponent("CharacterState");
 		CharacterStateScript.SceneContinue = false;
 		CharacterStateScript.ANI_Count_MAX = MoveCharacterCount + 1;
 		CharacterStateScript.ANI_Move_Position_X = new float[MoveCharacterCount + 1];

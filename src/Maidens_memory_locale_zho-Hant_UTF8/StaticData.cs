@@ -135,6 +135,8 @@ using System.Timers;
 	[NonSerialized] public static float ManaDefense_UpToMana = 0.0f;
 	[NonSerialized] public static int M_BPX = 0;
 	[NonSerialized] public static int M_BPY = 0;
+	[NonSerialized] public static int MAP_BigSizeX = 0;
+	[NonSerialized] public static int MAP_BigSizeY = 0;
 	[NonSerialized] public static string[] Item_UI_Data=new string[13];
 	[NonSerialized] public static int[] Draw_HelpMessage_Array;
 	[NonSerialized] public static string FASTGAME;

@@ -1762,4 +1762,9 @@ public class StaticFunction : MonoBehaviour
         Rect_X -= BigSize_Position_X;
         Rect_Y -= BigSize_Position_Y;
     }
+
+    public static string Int_String(int Int_String_Value)
+    {
+        return Int_String_Value.ToString();
+    }
 }

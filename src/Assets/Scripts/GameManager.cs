@@ -70,7 +70,7 @@ public partial class GameManager : MonoBehaviour
 					Skill_Bar.SetActive(false);
 					EnemyTargetIcon = false;
 			if (StaticDataSheet.ButtonTouch == a) {
-					StaticFunction.ButtonClickSound((AudioClip)( StaticSoundData.SelectCharacter));
+					StaticFunction.ButtonClickSound(StaticSoundData.SelectCharacter);
 					if (ClickSelect == "enemy") {
 						GUI__NextEnemyButton();
 					}
@@ -81,7 +81,7 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 			else {
-				StaticFunction.ButtonClickSound((AudioClip)( StaticSoundData.Help_Click));
+				StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 				Message_Equip.Equip_MessageType = "Ally_ChangeButton_Click";
 				StaticData.Select_Message_Canvas = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
 				StaticData.Select_Message_Canvas.SetActive(true);
@@ -96,7 +96,7 @@ public partial class GameManager : MonoBehaviour
 					Skill_Bar.SetActive(false);
 					EnemyTargetIcon = false;
 				if (StaticDataSheet.ButtonTouch == a) {
-					StaticFunction.ButtonClickSound((AudioClip)( StaticSoundData.SelectCharacter));
+					StaticFunction.ButtonClickSound(StaticSoundData.SelectCharacter);
 					if (ClickSelect == "enemy") {
 						GUI__NextEnemyButton();
 					}
@@ -171,7 +171,7 @@ public partial class GameManager : MonoBehaviour
 		StaticDataSheet.Animation_Effect_ing = true;
 		StaticData.Message_AI_Turn = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Normal_Defense_Message" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
 		StaticData.Message_AI_Turn.SetActive(true);
-		StaticFunction.ButtonClickSound((AudioClip)( StaticSoundData.Defense_End));
+		StaticFunction.ButtonClickSound(StaticSoundData.Defense_End);
 	}
 	
 	public static void EnemyturnStartMessage ()
@@ -181,7 +181,7 @@ public partial class GameManager : MonoBehaviour
 		StaticDataSheet.Animation_Effect_ing = true;
 		StaticData.Message_AI_Turn = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Message_AITurn" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
 		StaticData.Message_AI_Turn.SetActive(true);
-		StaticFunction.ButtonClickSound((AudioClip)( StaticSoundData.Turn_End));
+		StaticFunction.ButtonClickSound(StaticSoundData.Turn_End);
 	}
 	
 	public virtual void Game_SystemButton ()
@@ -359,7 +359,7 @@ public partial class GameManager : MonoBehaviour
 				BonusItem_i++;
 			}
 		}
-		StaticFunction.BGSClipSound((AudioClip)(StaticSoundData.VictoryClipSound));
+		StaticFunction.BGSClipSound(StaticSoundData.VictoryClipSound);
 		StaticData.System_Canvas = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/VictoryButton" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
 		StaticData.System_Canvas.SetActive(true);
 	}
@@ -367,7 +367,7 @@ public partial class GameManager : MonoBehaviour
 	public static void Talk_Button ()
 	{
 		var a = true;
-		StaticFunction.ButtonClickSound((AudioClip)( StaticSoundData.TalkButton_ClipSound));
+		StaticFunction.ButtonClickSound(StaticSoundData.TalkButton_ClipSound);
 		StaticDataSheet.Insert_Touch_Ok = false;
 		StaticDataSheet.CameraTouch = false;
 		if (RunAwayMessage_On == a) {

@@ -1251,7 +1251,7 @@ public partial class Game_SceneManager:MonoBehaviour
 								{
 									Inventory_UI.Static_Shop_Open_Button(false);
 								}
-								this.SceneNextPlay = qs;
+								SceneNextPlay = qs;
 							}
 							else
 							{

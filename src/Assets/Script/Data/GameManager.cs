@@ -9,6 +9,30 @@ public partial class GameManager : MonoBehaviour
 	{
 		internal sealed partial class bf : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
 		{
+			internal string ic;
+
+			internal int id;
+
+			internal string ie;
+
+			internal string ig;
+
+			internal string ih;
+
+			internal int ii;
+
+			internal string ij;
+
+			internal GameManager ik;
+
+			public bf(string ImportCharacterType, int ImportCharacterArray, string ImportCharacter_UseType, GameManager self_)
+			{
+				ih = ImportCharacterType;
+				ii = ImportCharacterArray;
+				ij = ImportCharacter_UseType;
+				ik = self_;
+			}
+
 			public override bool MoveNext()
 			{
 				switch (_state)
@@ -105,6 +129,27 @@ public partial class GameManager : MonoBehaviour
 				YieldDefault(1);
 				return false;
 			}
+		}
+
+		internal string importCharacterType;
+
+		internal int importCharacterArray;
+
+		internal string importCharacterUseType;
+
+		internal GameManager self;
+
+		public be(string ImportCharacterType, int ImportCharacterArray, string ImportCharacter_UseType, GameManager self_)
+		{
+			importCharacterType = ImportCharacterType;
+			importCharacterArray = ImportCharacterArray;
+			importCharacterUseType = ImportCharacter_UseType;
+			self = self_;
+		}
+
+		public override IEnumerator<UnityEngine.Coroutine> GetEnumerator()
+		{
+			return new bf(importCharacterType, importCharacterArray, importCharacterUseType, self);
 		}
 	}
 

@@ -4,7 +4,6 @@ using UnityEngine.Audio;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Define.PROJColor;
 
 public partial class GameManager : MonoBehaviour
 {

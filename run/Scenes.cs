@@ -1,0 +1,119 @@
+// The host's scene table (scene name -> the objects and scripts it holds, with their inspector values) and prefab table
+// (prefab path -> the scripts it carries). Engine scenes are not written: this is what the jobs need of them.
+// Inspector fields holding GameObjects or engine components that are not set here get blank placeholders.
+using System;
+using StandIn;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Scenes
+{
+	public static void Register()
+	{
+		Engine.Scenes.Clear();
+		Engine.Prefabs.Clear();
+
+		// The first scene of the build: the data tables and settings.
+		Engine.Scenes[Host.BootScene] = () =>
+		{
+			Script<DataLoadManager>("DataLoadManager", d =>
+			{
+				d.Language_Type = new[] { "Kor", "Eng" };
+				d.EnemySheetData = Data("EnemySheetData");
+				d.WeaponSheetData = Data("WeaponSheetData");
+				d.ArmorSheetData = Data("ArmorSheetData");
+				d.ItemSheetData = Data("ItemSheetData");
+				d.SkillSheetData = Data("SkillSheetData");
+				d.EquipConditionSheetData = Data("EquipConditionSheetData");
+				d.ConditionSheetData = Data("ConditionSheetData");
+				d.ShopSheetData = Data("ShopSheetData");
+				d.BuildUpSheetData = Data("BuildUpSheetData");
+				d.GameCalculationSheetData = Data("GameCalculationSheetData");
+				d.ConditionEffect = Data("ConditionEffect");
+				d.FirstConditionSheet = Data("FirstConditionSheet");
+				d.Album_image = Data("Album_image");
+				d.Album_Open = Data("Album_Open");
+				d.Album_Concept_Max = 3;
+				d.Album_Special_Max = 2;
+			});
+		};
+
+		Engine.Scenes["0_Logo"] = () =>
+		{
+			MainCamera();
+			Script<Logo>("Logo");
+		};
+
+		Engine.Scenes["00_Title"] = () =>
+		{
+			MainCamera();
+			// A released build: no test stage, scene or gold.
+			Script<StartStageSheet>("StartStageSheet", s =>
+			{
+				s.GameFinalBuild_On = true;
+				s.GameBuildVer = "Ver 1.0";
+				s.Item_Drop_Percent = 30;
+			});
+			Script<TitleManager>("TitleManager", t =>
+			{
+				t.HeroSheetData = Data("HeroSheetData");
+				t.Album_Icon_Obj = Placeholders("Album_Icon", 8);
+			});
+		};
+
+		Engine.Prefabs["Prefab/UI/SystemGroup/Quit_Message_Canvas*"] = p => Carry<Message_Quit>(p);
+
+		// Sounds: a blank clip on an AudioSource, and the player script of its kind.
+		Engine.Prefabs["Sounds/Clipound/*"] = p => Sound<Clip_SoundScript>(p, "Sounds/Clipound/");
+		Engine.Prefabs["Sounds/BGM/*"] = p => Sound<BGM_SoundScript>(p, "Sounds/BGM/");
+		Engine.Prefabs["Sounds/BGS/*"] = p => Sound<BGS_SoundScript>(p, "Sounds/BGS/");
+	}
+
+	static TextAsset Data(string name)
+	{
+		return Resources.Load<TextAsset>("_txt/Data/" + name);
+	}
+
+	// A scene object holding one script; set() gives its inspector values, the rest get placeholders.
+	static T Script<T>(string name, Action<T> set = null) where T : MonoBehaviour
+	{
+		GameObject go = Engine.NewObject(name);
+		T script = go.AddComponent<T>();
+		set?.Invoke(script);
+		Engine.FillInspector(script);
+		return script;
+	}
+
+	// A prefab's script, on the placeholder asset.
+	static T Carry<T>(GameObject prefab, Action<T> set = null) where T : MonoBehaviour
+	{
+		T script = prefab.AddComponent<T>();
+		set?.Invoke(script);
+		Engine.FillInspector(script);
+		return script;
+	}
+
+	static GameObject[] Placeholders(string name, int count)
+	{
+		var all = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			all[i] = Engine.NewObject(name + "_" + i);
+		}
+		return all;
+	}
+
+	static Camera MainCamera()
+	{
+		GameObject go = Engine.NewObject("Main Camera");
+		go.tag = "MainCamera";
+		go.transform.position = new Vector3(0f, 0f, -20f);
+		return go.AddComponent<Camera>();
+	}
+
+	static void Sound<T>(GameObject prefab, string folder) where T : MonoBehaviour
+	{
+		prefab.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>(folder + prefab.name);
+		Carry<T>(prefab);
+	}
+}

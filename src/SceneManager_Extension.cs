@@ -1,0 +1,11 @@
+using UnityEngine.SceneManagement;
+
+public static class SceneManager_Extension {
+	extension(SceneManager)
+	{
+		public static void Do_ExceptDeleteLoad_Async (string SceneName)
+		{
+			SceneManager.LoadScene(SceneName);
+		}
+	}
+}
