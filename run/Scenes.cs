@@ -6,12 +6,14 @@ using StandIn;
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class Scenes
+public static partial class Scenes
 {
 	public static void Register()
 	{
 		Engine.Scenes.Clear();
 		Engine.Prefabs.Clear();
+		RegisterStory();
+		RegisterBattle();
 
 		// The first scene of the build: the data tables and settings.
 		Engine.Scenes[Host.BootScene] = () =>
@@ -68,6 +70,11 @@ public static class Scenes
 		Engine.Prefabs["Sounds/BGM/*"] = p => Sound<BGM_SoundScript>(p, "Sounds/BGM/");
 		Engine.Prefabs["Sounds/BGS/*"] = p => Sound<BGS_SoundScript>(p, "Sounds/BGS/");
 	}
+
+	// The story, village and shop scenes (StoryScenes.cs) and the battle scene (BattleScenes.cs).
+	static partial void RegisterStory();
+
+	static partial void RegisterBattle();
 
 	static TextAsset Data(string name)
 	{

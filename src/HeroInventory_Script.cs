@@ -1,13 +1,7 @@
 using UnityEngine;
 
 public class HeroInventory_Script : MonoBehaviour {
-	public static int Open_Shop;
-	public int Use_Data;
-	public int Use_Index;
-	public GameObject Shop_Object;
-	
-	// Update is called once per frame
-	void Update () {
-		Shop_Object.SetActive(Open_Shop == 1);
-	}
+	public static int Open_Shop; // 0: 상점 닫힘, 1: 상점 열림 (BuyShopButton이 바꿈)
+	public int Use_Data; // 0: 구입, 1: 판매
+	public int Use_Index; // 선택한 상점 아이템 번호
 }
