@@ -38,6 +38,8 @@ public static partial class Scenes
 				d.Album_Concept_Max = 3;
 				d.Album_Special_Max = 2;
 			});
+			// The EXP table (CharacterDataSheet.Awake), kept with the other tables.
+			Script<CharacterDataSheet>("CharacterDataSheet");
 		};
 
 		Engine.Scenes["0_Logo"] = () =>

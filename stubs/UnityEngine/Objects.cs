@@ -294,7 +294,17 @@ namespace UnityEngine
 				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
 				return null;
 			}
-			object result = m.Invoke(this, null);
+			object result;
+			try
+			{
+				result = m.Invoke(this, null);
+			}
+			catch (TargetInvocationException thrown) when (thrown.InnerException != null)
+			{
+				// The method's own exception goes on up to the caller, as it does in Unity.
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(thrown.InnerException).Throw();
+				throw;
+			}
 			return result is IEnumerator e ? Engine.StartCoroutine(this, e) : null;
 		}
 	}

@@ -9,7 +9,14 @@ namespace UnityEngine.UI
 	{
 		public Color color { get; set; } = Color.white;
 		public bool raycastTarget { get; set; } = true;
-		public Material material { get; set; }
+		Material own;
+
+		// Unset, it answers with a default material, never null, as Unity's does.
+		public Material material
+		{
+			get => own ??= new Material { name = "Default UI Material" };
+			set => own = value;
+		}
 	}
 
 	public class MaskableGraphic : Graphic

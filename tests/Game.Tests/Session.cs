@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using StandIn;
 using Xunit;
 
@@ -18,9 +19,30 @@ public sealed class Session
 		Engine.Output = Output.Add;
 	}
 
-	// A fresh start of the program at the boot scene.
+	// The game's static fields as a new process has them, taken before the first start (tests share one process).
+	static List<(FieldInfo, object)> firstStatics;
+
+	// A fresh start of the program at the boot scene: the game's static fields back to their first values, then the host's.
 	public Session Start()
 	{
+		if (firstStatics == null)
+		{
+			firstStatics = new List<(FieldInfo, object)>();
+			foreach (Type t in typeof(GameManager).Assembly.GetTypes())
+			{
+				foreach (FieldInfo f in t.ContainsGenericParameters ? new FieldInfo[0] : t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (!f.IsLiteral && !f.IsInitOnly)
+					{
+						firstStatics.Add((f, f.GetValue(null) is Array a ? a.Clone() : f.GetValue(null)));
+					}
+				}
+			}
+		}
+		foreach ((FieldInfo f, object value) in firstStatics)
+		{
+			f.SetValue(null, value is Array a ? a.Clone() : value);
+		}
 		Host.Start(Prefs);
 		return this;
 	}

@@ -744,7 +744,7 @@ public partial class GameManager : MonoBehaviour
 
 	private int FileLoad_TargetCal_Y;
 
-	private int MaxItemArrayCount;
+	private int MaxItemArrayCount = 7;
 
 	[NonSerialized]
 	public static int MaxCharacterCount;

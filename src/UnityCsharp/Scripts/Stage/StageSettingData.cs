@@ -90,7 +90,7 @@ public class StageSettingData : MonoBehaviour {
 		
 		print (StaticSystemFunction.GameNextStage_Target);
 
-		if ( StaticSystemFunction.GameNextStage_Target == "Stage") {
+		if ( StaticSystemFunction.GameNextStage_Target_Num != null) {
 
 			Stage_Num = StaticSystemFunction.GameNextStage_Target_Num;
 

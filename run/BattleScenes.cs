@@ -1,0 +1,91 @@
+// The host's scene table and prefab table for the battle scene "Stage" (jobs.md J9-J13): the objects and scripts it
+// holds and the prefabs the battle loads, with the inspector values they need.
+using StandIn;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityStandardAssets.ImageEffects;
+
+public static partial class Scenes
+{
+	static partial void RegisterBattle()
+	{
+		// The battle: stage files by GameNextStage_Target_Num, the game canvas (GameManager) from Stage_Canvas_Load.
+		Engine.Scenes["Stage"] = () =>
+		{
+			Camera camera = MainCamera();
+			camera.gameObject.AddComponent<Light>();
+			camera.gameObject.AddComponent<Blur>();
+			camera.gameObject.AddComponent<CameraTouch>();
+			Script<StageSettingData>("StageSettingData");
+			Script<Stage_Canvas_Load>("Stage_Canvas_Load");
+		};
+
+		Engine.Prefabs["Prefab/UI/Game/Canvas_All"] = p =>
+		{
+			p.AddComponent<Canvas>();
+			p.AddComponent<GraphicRaycaster>();
+			Carry<GameManager>(p, g =>
+			{
+				g.Move_Button = Engine.NewObject("Move_Button", p);
+				Carry<MoveButtonScript>(g.Move_Button);
+				g.Face_Left_Object = Face(p, "Face_Left_Object");
+				g.Face_Right_Object = Face(p, "Face_Right_Object");
+			});
+		};
+		Engine.Prefabs["Prefab/UI/Inventory_Canvas_All"] = p => Carry<Inventory_UI>(p);
+		Engine.Prefabs["Prefab/UI/Scene_Talk_Canvas_All"] = p =>
+		{
+			Carry<SceneTalk_Button>(p);
+			Carry<TalkUI_Script>(p);
+		};
+		// The win-condition page, the start-of-battle buff cards and the turn banner.
+		Engine.Prefabs["Prefab/UI/Game/Message_WinPage_All"] = p => Carry<StageWinMessage>(p);
+		Engine.Prefabs["Prefab/UI/Game/First_Select_Card_All"] = p => Carry<FirstSelectCard_Script>(p, c =>
+		{
+			c.Select_Card = Children(p, "Select_Card", 3);
+			c.Select_Card_Big = Children(p, "Select_Card_Big", 3);
+			c.Select_Card_Select = Children(p, "Select_Card_Select", 3);
+			c.Select_Card_FinalSelect = Children(p, "Select_Card_FinalSelect", 3);
+		});
+		Engine.Prefabs["Prefab/UI/Game/Message_TurnPlayer_All"] = p => Carry<StageTurnMessage>(p);
+		// End of the hero turn: a hero's defence (condition 153), then the enemy-turn question.
+		Engine.Prefabs["Prefab/UI/Game/Normal_Defense_Message_All"] = p => Carry<NormalDefenseMessage>(p, m => m.Defense_Condition_Num = 153);
+		Engine.Prefabs["Prefab/UI/Game/Message_AITurn_All"] = p => Carry<Message_AITurn>(p);
+		Engine.Prefabs["Prefab/UI/Game/Momentum_ANI_All"] = p => Carry<Momentum_ANI>(p);
+		Engine.Prefabs["Prefab/A_Character/0_HeroPrefab"] = p => Carry<CharacterState>(p);
+		Engine.Prefabs["EffectAnimation/EffectArray_*"] = p => Carry<EffectAniState>(p, e => e.EffectArrayData = Resources.Load<TextAsset>("_txt/Effect/" + p.name));
+	}
+
+	// A unit's face panel of the game canvas (StageFace) with its gem and defence-colour images.
+	static GameObject Face(GameObject canvas, string name)
+	{
+		GameObject face = Engine.NewObject(name, canvas);
+		Carry<StageFace>(face, f =>
+		{
+			f.TP_gem = Images(face, "TP_gem", 5);
+			f.DT_Color = Images(face, "DT_Color", 6);
+		});
+		return face;
+	}
+
+	// Children of a prefab, so that each copy has its own.
+	static GameObject[] Children(GameObject owner, string name, int count)
+	{
+		var all = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			all[i] = Engine.NewObject(name + "_" + i, owner);
+		}
+		return all;
+	}
+
+	static Image[] Images(GameObject owner, string name, int count)
+	{
+		var all = new Image[count];
+		for (int i = 0; i < count; i++)
+		{
+			all[i] = Engine.NewObject(name + "_" + i, owner).GetComponent<Image>();
+		}
+		return all;
+	}
+}

@@ -1,0 +1,47 @@
+// The host's scene table and prefab table for the way from a new game to the first battle (jobs.md J4-J7): the loading
+// scene, the prologue and the story scenes played by Game_SceneManager, with the prefabs they load.
+using StandIn;
+using UnityEngine;
+
+public static partial class Scenes
+{
+	static partial void RegisterStory()
+	{
+		// The new game's difficulty choice, opened by TitleManager.NewGameButton.
+		Engine.Prefabs["Prefab/UI/Title/Level_Select_Canvas_All"] = p => Carry<Level_Select>(p, l =>
+			l.Level_Button_X = new[] { Engine.NewObject("Level_Button_X_0", p), Engine.NewObject("Level_Button_X_1", p), Engine.NewObject("Level_Button_X_2", p) });
+
+		// Between scenes: a progress bar, then StaticSystemFunction.GameNextStage_Target.
+		Engine.Scenes["00_LoadingScene"] = () =>
+		{
+			MainCamera();
+			Script<LoadingScript>("LoadingScript");
+		};
+
+		// The picture-book prologue: pages of Book_Canvas, then 02_Scene.
+		Engine.Scenes["01_Prologue"] = () =>
+		{
+			MainCamera();
+			Script<PrologueManager>("PrologueManager");
+		};
+		Engine.Prefabs["Prefab/UI/Scene/Book_Canvas_All"] = p => Carry<Book>(p);
+
+		Engine.Scenes["02_Scene"] = () => Story("02_Scene");
+		Engine.Scenes["03_Scene"] = () => Story("03_Scene");
+		Engine.Prefabs["Prefab/SceneCameraPrefab"] = p => Carry<SceneCamera_Object>(p);
+		Engine.Prefabs["Prefab/A_Character/3_SceneNormalPrefab"] = p => Carry<CharacterState>(p);
+	}
+
+	// A story scene: its script (_txt/Scene/<name>) played by Game_SceneManager, the camera with its light and touch,
+	// the fade and message object, the talk canvas and the inventory canvas (the last two from the battle's prefab table).
+	static void Story(string name)
+	{
+		Camera camera = MainCamera();
+		camera.gameObject.AddComponent<Light>();
+		camera.gameObject.AddComponent<CameraTouch>();
+		Script<Game_SceneManager>("Game_SceneManager", g => g.Scene_Data = Resources.Load<TextAsset>("_txt/Scene/" + name));
+		Script<SceneMessage_Button>("SceneMessage_Button");
+		Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Scene_Talk_Canvas_All"), Vector3.zero, Quaternion.identity);
+		Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Inventory_Canvas_All"), Vector3.zero, Quaternion.identity);
+	}
+}

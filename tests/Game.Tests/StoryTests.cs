@@ -1,0 +1,84 @@
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+// New game, loading screen and the story scenes played by Game_SceneManager, on the way to the first battle.
+public class StoryTests
+{
+	static Session AtTitle()
+	{
+		return new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80");
+	}
+
+	[Fact]
+	public void NewGameChoosesTheDifficultySkipsThePrologueAndLoadsTheFirstStoryScene()
+	{
+		var s = AtTitle().Do("press TitleManager.NewGameButton", "frames 2");
+		Assert.True(StaticData.Level_Select_Canvas.GetComponent<Level_Select>() != null);
+
+		s.Do("press Level_Select.Difficult_Button 1", "press Level_Select.PlayButton", "press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton", "frames 2");
+		Assert.Equal("00_LoadingScene", Engine.ActiveScene);
+		Assert.Equal("03_Scene", StaticSystemFunction.GameNextStage_Target);
+		Assert.Equal(1, StaticDataSheet.Difficult_Num);
+		Assert.Equal(1, PlayerPrefs.GetInt("Difficult_Num"));
+
+		s.Until("03_Scene", 200);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void TheStorySceneTalksThenSendsTheGameToTheFirstBattle()
+	{
+		var s = AtTitle().Do("press TitleManager.FirstHelpButton").Until("03_Scene", 200).Do("frames 40");
+		Assert.Equal("Stage1", Game_SceneManager.NextStage);
+		Assert.Equal("S_Talk", Game_SceneManager.SceneArray[Game_SceneManager.NowSceneData, 0]);
+		Assert.True(Game_SceneManager.TalkOn);
+		Assert.Equal(StaticData.TalkStringArray[30], TalkUI_Script.Static_TalkText.text);
+		Assert.Equal(StaticData.NameStringArray[0], TalkUI_Script.Static_Talk_Name.text);
+		Assert.Equal(new Vector3(6f, 2f, StaticData.characterDepth), GameManager.StageHeroImgArray[1].transform.position);
+
+		int talk = Game_SceneManager.NowSceneData;
+		s.Do("press SceneTalk_Button.SceneTalkButton", "frames 5");
+		Assert.Equal(talk + 1, Game_SceneManager.NowSceneData);
+		Assert.Equal(StaticData.TalkStringArray[31], TalkUI_Script.Static_TalkText_FaceNone.text);
+
+		s.Do("press SceneTalk_Button.SceneTalkButton", "frames 1");
+		Assert.False(Game_SceneManager.TalkOn);
+		s.Until("00_LoadingScene", 100);
+		Assert.Equal("Stage", StaticSystemFunction.GameNextStage_Target);
+		Assert.Equal("1", StaticSystemFunction.GameNextStage_Target_Num);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void TheLoadingScreenFillsItsBarThenLoadsItsTarget()
+	{
+		var s = AtTitle().Do("press TitleManager.FirstHelpButton", "frames 2", "frames 40");
+		var loading = (LoadingScript)Engine.FindLive(typeof(LoadingScript));
+		Assert.InRange(loading.Loading_Var.fillAmount, 0.4f, 0.6f);
+		Assert.Equal(StaticData.LoadingHelpStringArray[StaticData.LoadingTextInt], loading.Loading_HelpText.GetComponent<UnityEngine.UI.Text>().text);
+
+		s.Until("03_Scene", 60);
+		Assert.Null(StaticSystemFunction.GameNextStage_Target);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void ThePrologueTurnsItsPagesThenTheSecondSceneLeadsToTheThird()
+	{
+		var s = AtTitle().Do("press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 2", "press Level_Select.PlayButton");
+		s.Until("01_Prologue", 200).Do("frames 1");
+		Assert.Equal(2, StaticDataSheet.Difficult_Num);
+		for (int page = 0; page < 7; page++)
+		{
+			s.Do("press Book.Book_Button", "press Book.Book_Button", "frames 40");
+			Assert.Equal(page + 1, PrologueManager.PrologueIllust);
+		}
+		s.Do("press Book.Book_Button", "press Book.Book_Button").Until("02_Scene", 60).Do("frames 40");
+		Assert.Equal("03_Scene", Game_SceneManager.NextStage);
+		Assert.Equal(StaticData.TalkStringArray[20], TalkUI_Script.Static_TalkText_FaceNone.text);
+
+		s.Do("press SceneTalk_Button.SceneTalkButton").Until("03_Scene", 60);
+		s.NoExceptions();
+	}
+}
