@@ -32,7 +32,14 @@ public static partial class Scenes
 				g.Face_Right_Object = Face(p, "Face_Right_Object");
 			});
 		};
-		Engine.Prefabs["Prefab/UI/Inventory_Canvas_All"] = p => Carry<Inventory_UI>(p);
+		// The inventory canvas, with its first cell (Inventory_View) and the bin an item is dropped on (Empty_Script).
+		Engine.Prefabs["Prefab/UI/Inventory_Canvas_All"] = p =>
+		{
+			Carry<Inventory_UI>(p);
+			Carry<Inventory_View>(Engine.NewObject("Slot_0", p));
+			Carry<Empty_Script>(Engine.NewObject("Empty", p));
+		};
+		Engine.Prefabs["Prefab/UI/SystemGroup/Empty_Message_All"] = p => Carry<Empty_Message_UI>(p);
 		Engine.Prefabs["Prefab/UI/Scene_Talk_Canvas_All"] = p =>
 		{
 			Carry<SceneTalk_Button>(p);
