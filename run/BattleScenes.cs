@@ -59,6 +59,8 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/UI/Game/Normal_Defense_Message_All"] = p => Carry<NormalDefenseMessage>(p, m => m.Defense_Condition_Num = 153);
 		Engine.Prefabs["Prefab/UI/Game/Message_AITurn_All"] = p => Carry<Message_AITurn>(p);
 		Engine.Prefabs["Prefab/UI/Game/Momentum_ANI_All"] = p => Carry<Momentum_ANI>(p);
+		// The defeat page (GameOver.Go_Title goes back to the title).
+		Engine.Prefabs["Prefab/UI/Game/GameOver_All"] = p => Carry<GameOver>(p);
 		Engine.Prefabs["Prefab/A_Character/0_HeroPrefab"] = p => Carry<CharacterState>(p);
 		Engine.Prefabs["EffectAnimation/EffectArray_*"] = p => Carry<EffectAniState>(p, e => e.EffectArrayData = Resources.Load<TextAsset>("_txt/Effect/" + p.name));
 	}

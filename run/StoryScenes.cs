@@ -30,6 +30,14 @@ public static partial class Scenes
 		Engine.Scenes["03_Scene"] = () => Story("03_Scene");
 		Engine.Prefabs["Prefab/SceneCameraPrefab"] = p => Carry<SceneCamera_Object>(p);
 		Engine.Prefabs["Prefab/A_Character/3_SceneNormalPrefab"] = p => Carry<CharacterState>(p);
+		Engine.Prefabs["Prefab/Event/EventPrefab"] = p => Carry<EventState>(p);
+		Engine.Prefabs["Prefab/Effect/CharacterEmotion"] = p => Carry<CharacterEmotion>(p);
+
+		// Save and load pages (jobs.md J14, J15): Load_UI with a page of six slot buttons (Load_Button reads its number from
+		// its name LoadButton_<n>), and the overwrite question.
+		Engine.Prefabs["Prefab/UI/SystemGroup/SaveDataCanvas_All"] = p => SaveLoadPage(p);
+		Engine.Prefabs["Prefab/UI/SystemGroup/LoadDataCanvas_All"] = p => SaveLoadPage(p);
+		Engine.Prefabs["Prefab/UI/SystemGroup/Overwrite_Message_Canvas_All"] = p => Carry<Message_Overwrite>(p);
 	}
 
 	// A story scene: its script (_txt/Scene/<name>) played by Game_SceneManager, the camera with its light and touch,
@@ -43,5 +51,17 @@ public static partial class Scenes
 		Script<SceneMessage_Button>("SceneMessage_Button");
 		Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Scene_Talk_Canvas_All"), Vector3.zero, Quaternion.identity);
 		Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Inventory_Canvas_All"), Vector3.zero, Quaternion.identity);
+	}
+
+	static void SaveLoadPage(GameObject p)
+	{
+		Carry<Load_UI>(p, l =>
+		{
+			l.Load_Button = Children(p, "LoadButton", 6);
+			foreach (GameObject button in l.Load_Button)
+			{
+				Carry<Load_Button>(button);
+			}
+		});
 	}
 }

@@ -105,7 +105,7 @@ namespace StandIn
 					f.SetValue(c, "");
 					continue;
 				}
-				if (t.IsArray)
+				if (t.IsArray && t.GetArrayRank() == 1)
 				{
 					f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
 					continue;

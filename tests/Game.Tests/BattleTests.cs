@@ -8,19 +8,19 @@ using Xunit;
 public class BattleTests
 {
 	// The title, then the first stage by the loading screen, as a story scene's NextStage "Stage1" sends it.
-	static Session AtStage()
+	static Session AtStage(string stage = "1")
 	{
 		var s = new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80");
 		StaticSystemFunction.GameNextStage_Target = "Stage";
-		StaticSystemFunction.GameNextStage_Target_Num = "1";
+		StaticSystemFunction.GameNextStage_Target_Num = stage;
 		s.Do("press SceneManager.LoadScene 00_LoadingScene").Until("Stage", 200).Do("frames 100");
 		return s;
 	}
 
 	// The win-condition page closed and a start-of-battle card taken: the heroes' first turn.
-	static Session AtHeroTurn()
+	static Session AtHeroTurn(string stage = "1")
 	{
-		return AtStage().Do("press StageWinMessage.Close_Button", "frames 20", "press FirstSelectCard_Script.CardSelectButton 0", "frames 40",
+		return AtStage(stage).Do("press StageWinMessage.Close_Button", "frames 20", "press FirstSelectCard_Script.CardSelectButton 0", "frames 40",
 			"press FirstSelectCard_Script.End_Button", "frames 100");
 	}
 
@@ -125,5 +125,72 @@ public class BattleTests
 		Assert.Equal(2, GameManager.StageTurnInt);
 		Assert.Equal("hero", GameManager.TurnPhase);
 		s.NoExceptions();
+	}
+
+	// Stage 2 (no ally) with both heroes at 1 HP: the first enemy turn kills one hero, the second kills the last; the death
+	// runs, the AI turn's victory check finds Death_All and the GameOver page comes, whose button goes back to the title.
+	[Fact]
+	public void WhenAnEnemyKillsTheLastHeroTheGameOverPageComesAndGoesBackToTheTitle()
+	{
+		var s = AtHeroTurn("2");
+		Assert.Equal("Death_All", s.Show("GameManager.StageDefeatQual[0]"));
+		GameManager.StageHeroArray[0, 7] = "1";
+		GameManager.StageHeroArray[1, 7] = "1";
+
+		List<string> phases = PlayEnemyTurn(s);
+
+		Assert.Contains("DestroyCharacter", phases);
+		Assert.Contains("Victory_Check", phases);
+		Assert.Equal("1", GameManager.StageHeroArray[0, 35]);
+		Assert.False(GameManager.StageHeroImgArray[0]);
+		Assert.Equal("0", GameManager.StageHeroArray[1, 35]);
+		Assert.False(GameManager.GameOver_On);
+		Assert.Equal(2, GameManager.StageTurnInt);
+
+		s.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60", "press Message_AITurn.Message_Yes");
+		for (int i = 0; i < 1000 && !StaticData.System_Canvas; i++)
+		{
+			s.Do("frames 1");
+		}
+
+		Assert.Equal("1", GameManager.StageHeroArray[1, 35]);
+		Assert.False(GameManager.StageHeroImgArray[1]);
+		Assert.Null(GameManager.StageTileCharArray[int.Parse(GameManager.StageHeroArray[1, 36]), int.Parse(GameManager.StageHeroArray[1, 37])]);
+		Assert.True(GameManager.GameOver_On);
+		Assert.Null(GameManager.AI_Phase);
+		Assert.NotNull(StaticData.System_Canvas.GetComponent<GameOver>());
+		Assert.Equal(2, GameManager.StageTurnInt);
+
+		s.Do("frames 50", "press GameOver.Go_Title").Until("00_Title", 30);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void Explore()
+	{
+		var s = AtHeroTurn("1");
+		GameManager.StageEnemyArray[0, 7] = "1";
+		GameManager.StageEnemyArray[1, 7] = "1";
+		string last = null;
+		for (int t = 0; t < 3 && !GameManager.Victory_On; t++)
+		{
+			s.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60",
+				"press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60");
+			System.Console.WriteLine("AITurnMsg " + (bool)StaticData.Message_AI_Turn);
+			s.Do("press Message_AITurn.Message_Yes");
+			bool started = false;
+			for (int i = 0; i < 600; i++)
+			{
+				s.Do("frames 1");
+				string now = GameManager.AI_Phase + "|" + GameManager.TurnPhase + "|" + Engine.ActiveScene + "|" + GameManager.Victory_On;
+				if (now != last) System.Console.WriteLine(t + " " + i + " " + now);
+				last = now;
+				started |= GameManager.AI_turn_Play;
+				if (started && GameManager.TurnPhase == "hero" && !GameManager.AI_turn_Play) break;
+			}
+			System.Console.WriteLine("E0 " + GameManager.StageEnemyArray[0, 7] + " " + GameManager.StageEnemyArray[0, 35] + " E1 " + GameManager.StageEnemyArray[1, 7] + " " + GameManager.StageEnemyArray[1, 35]);
+		}
+		foreach (var o in s.Output) System.Console.WriteLine("OUT " + o);
+		foreach (var e in Engine.Exceptions) System.Console.WriteLine("EXC " + e);
 	}
 }

@@ -81,4 +81,74 @@ public class StoryTests
 		s.Do("press SceneTalk_Button.SceneTalkButton").Until("03_Scene", 60);
 		s.NoExceptions();
 	}
+
+	// The first story scene, stopped at its first talk (row 8), after its event, emotion and camera rows.
+	static Session AtTalk(Session s)
+	{
+		return s.Do("press TitleManager.FirstHelpButton").Until("03_Scene", 200).Do("frames 40");
+	}
+
+	[Fact]
+	public void TheStorySceneCreatesItsEventShowsAnEmotionAndCentresTheCamera()
+	{
+		var s = AtTitle().Do("press TitleManager.FirstHelpButton").Until("03_Scene", 200);
+		for (int i = 0; i < 100 && Game_SceneManager.NowSceneData <= 6; i++)
+		{
+			s.Do("frames 1");
+		}
+		var ev = (EventState)Engine.FindLive(typeof(EventState));
+		Assert.Equal(new Vector3(8f, 3f, StaticData.EventDepth), ev.transform.position);
+		Assert.Equal("Event_1", ev.GetComponent<Renderer>().material.mainTexture.name);
+		var emotion = (CharacterEmotion)Engine.FindLive(typeof(CharacterEmotion));
+		Assert.Equal("Emotion_3", emotion.GetComponent<Renderer>().material.mainTexture.name);
+
+		s.Do("frames 40");
+		Assert.Equal(8, Game_SceneManager.NowSceneData);
+		Assert.Equal(new Vector3(10f, 6f, StaticData.MainCameraDepth), Camera.main.transform.position);
+		Assert.Null(Engine.FindLive(typeof(CharacterEmotion)));
+		s.NoExceptions();
+	}
+
+	// Save slot 0 from the save page (Load_UI): the slot chosen, then OK; Game_SceneManager.Update writes it. The page is
+	// opened by what System_Canvas_UI.SaveDataButton calls, as that button opens it only in Stage and Village_01/02.
+	static Session SaveInSlot0(Session s)
+	{
+		return s.Do("press StaticSystemFunction.SaveData_Open", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 40");
+	}
+
+	[Fact]
+	public void SavingInTheStorySceneKeepsTheSceneAndItsRowInTheSlot()
+	{
+		var s = SaveInSlot0(AtTalk(AtTitle()));
+		Assert.Equal("03_Scene", PlayerPrefs.GetString("Game_StageFileName_0"));
+		Assert.Equal(8, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
+		Assert.Equal(10f, PlayerPrefs.GetFloat("Scene_CameraX_0"));
+		Assert.Null(Load_UI.Loadgo);
+		Assert.Equal(-1, StaticData.SaveDataInt);
+
+		// The next talk row saved over the same slot, after the overwrite question.
+		SaveInSlot0(s.Do("press SceneTalk_Button.SceneTalkButton", "frames 5"));
+		Assert.Equal(8, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
+		s.Do("press Message_Overwrite.Overwrite_Yes", "frames 40");
+		Assert.Equal(9, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void LoadingTheSaveFromTheTitleResumesTheSceneAtTheSavedRow()
+	{
+		var saved = SaveInSlot0(AtTalk(AtTitle()));
+		var s = new Session(saved.Prefs).Start().Until("00_Title", 400).Do("frames 80");
+		s.Do("press TitleManager.LoadGameButton", "press TitleManager.LoadDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 1");
+		Assert.Equal("03_Scene", StaticSystemFunction.GameNextStage_Target);
+		s.Until("00_LoadingScene", 100).Until("03_Scene", 200).Do("frames 5");
+		Assert.Equal(8, Game_SceneManager.NowSceneData);
+		Assert.True(Game_SceneManager.TalkOn);
+		Assert.Equal(StaticData.TalkStringArray[30], TalkUI_Script.Static_TalkText.text);
+		var ev = (EventState)Engine.FindLive(typeof(EventState));
+		Assert.Equal(new Vector3(8f, 3f, StaticData.EventDepth), ev.transform.position);
+		Assert.Equal(new Vector3(10f, 6f, StaticData.MainCameraDepth), Camera.main.transform.position);
+		Assert.Equal(new[] { "0", "1" }, StaticData.VillageHeroArray);
+		s.NoExceptions();
+	}
 }
