@@ -61,6 +61,17 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/UI/Game/Momentum_ANI_All"] = p => Carry<Momentum_ANI>(p);
 		// The defeat page (GameOver.Go_Title goes back to the title).
 		Engine.Prefabs["Prefab/UI/Game/GameOver_All"] = p => Carry<GameOver>(p);
+		// The victory page's button (VictoryButtonScript.GoVictoryBonusStage) and the page it opens (StageClose), which
+		// fades out and goes to the stage's end shop or its next stage.
+		Engine.Prefabs["Prefab/UI/Game/VictoryButton_All"] = p => Carry<VictoryButtonScript>(p);
+		Engine.Prefabs["Prefab/UI/Game/Victory_Stage"] = p => Carry<StageClose>(p);
+		// The stage's end shop (BaseStageSetting column 12): the inventory canvas, whose shop page and Continue button
+		// (Inventory_UI) lead on to StaticData.ShopNextScene.
+		Engine.Scenes["00_EndShop"] = () =>
+		{
+			MainCamera();
+			Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Inventory_Canvas_All"), Vector3.zero, Quaternion.identity);
+		};
 		Engine.Prefabs["Prefab/A_Character/0_HeroPrefab"] = p => Carry<CharacterState>(p);
 		Engine.Prefabs["EffectAnimation/EffectArray_*"] = p => Carry<EffectAniState>(p, e => e.EffectArrayData = Resources.Load<TextAsset>("_txt/Effect/" + p.name));
 	}

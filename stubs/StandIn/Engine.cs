@@ -230,7 +230,7 @@ namespace StandIn
 			foreach (string line in (e.StackTrace ?? "").Split('\n'))
 			{
 				string l = line.Trim();
-				if (l.StartsWith("at ") && !l.Contains("System.Reflection") && !l.Contains("StandIn.") && !l.Contains("System.RuntimeMethodHandle"))
+				if (l.StartsWith("at ") && !l.StartsWith("at System.") && !l.Contains("StandIn."))
 				{
 					where = " " + l;
 					break;

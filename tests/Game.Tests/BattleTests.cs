@@ -165,32 +165,41 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
+	// Stage 1 with both enemies at 1 HP: the ally kills them in the AI turns (the second kill in turn 3); the AI turn's
+	// victory check finds Kill_All_Enemy, the victory page comes, and its button leads through StageClose to the end shop.
 	[Fact]
-	public void Explore()
+	public void WhenTheAllyKillsTheLastEnemyTheVictoryPageLeadsToTheEndShop()
 	{
-		var s = AtHeroTurn("1");
+		var s = AtHeroTurn();
 		GameManager.StageEnemyArray[0, 7] = "1";
 		GameManager.StageEnemyArray[1, 7] = "1";
-		string last = null;
-		for (int t = 0; t < 3 && !GameManager.Victory_On; t++)
+		var phases = new List<string>();
+
+		for (int turn = 1; turn <= 3 && !GameManager.Victory_On; turn++)
 		{
-			s.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60",
-				"press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60");
-			System.Console.WriteLine("AITurnMsg " + (bool)StaticData.Message_AI_Turn);
-			s.Do("press Message_AITurn.Message_Yes");
-			bool started = false;
-			for (int i = 0; i < 600; i++)
-			{
-				s.Do("frames 1");
-				string now = GameManager.AI_Phase + "|" + GameManager.TurnPhase + "|" + Engine.ActiveScene + "|" + GameManager.Victory_On;
-				if (now != last) System.Console.WriteLine(t + " " + i + " " + now);
-				last = now;
-				started |= GameManager.AI_turn_Play;
-				if (started && GameManager.TurnPhase == "hero" && !GameManager.AI_turn_Play) break;
-			}
-			System.Console.WriteLine("E0 " + GameManager.StageEnemyArray[0, 7] + " " + GameManager.StageEnemyArray[0, 35] + " E1 " + GameManager.StageEnemyArray[1, 7] + " " + GameManager.StageEnemyArray[1, 35]);
+			phases.AddRange(PlayEnemyTurn(s));
+			s.Do("frames 20");
 		}
-		foreach (var o in s.Output) System.Console.WriteLine("OUT " + o);
-		foreach (var e in Engine.Exceptions) System.Console.WriteLine("EXC " + e);
+
+		Assert.Contains("DestroyCharacter", phases);
+		Assert.Contains("Victory_Check", phases);
+		Assert.Equal(3, GameManager.StageTurnInt);
+		Assert.True(GameManager.Victory_On);
+		Assert.False(GameManager.GameOver_On);
+		for (int i = 0; i < 2; i++)
+		{
+			Assert.Equal("1", GameManager.StageEnemyArray[i, 35]);
+			Assert.False(GameManager.StageEnemyImgArray[i]);
+		}
+		Assert.Equal("0", GameManager.StageFriendArray[0, 35]);
+		Assert.NotNull(StaticData.System_Canvas.GetComponent<VictoryButtonScript>());
+		Assert.True(GameManager.StageEndShop);
+		Assert.Equal("00_EndShop", StaticData.StageShopScene);
+		Assert.Equal("Stage2", StaticData.ShopNextScene);
+
+		s.Do("press VictoryButtonScript.GoVictoryBonusStage", "frames 1");
+		Assert.NotNull(StaticData.SystemSubCanvas.GetComponent<StageClose>());
+		s.Until("00_EndShop", 60);
+		s.NoExceptions();
 	}
 }
