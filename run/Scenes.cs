@@ -14,6 +14,8 @@ public static partial class Scenes
 		Engine.Prefabs.Clear();
 		RegisterStory();
 		RegisterBattle();
+		RegisterMenus();
+		RegisterShop();
 
 		// The first scene of the build: the data tables and settings.
 		Engine.Scenes[Host.BootScene] = () =>
@@ -77,6 +79,11 @@ public static partial class Scenes
 	static partial void RegisterStory();
 
 	static partial void RegisterBattle();
+
+	// The system menus, options and album (MenuScenes.cs), the shop and build-up (ShopScenes.cs).
+	static partial void RegisterMenus();
+
+	static partial void RegisterShop();
 
 	static TextAsset Data(string name)
 	{
