@@ -18,6 +18,8 @@ public static partial class Scenes
 			camera.gameObject.AddComponent<CameraTouch>();
 			Script<StageSettingData>("StageSettingData");
 			Script<Stage_Canvas_Load>("Stage_Canvas_Load");
+			// The move and aim arrow: a second tap on the chosen tile confirms the move or the skill. It takes no tap itself.
+			Script<Arraw_Control>("Arraw_Control", a => a.gameObject.layer = 2);
 		};
 
 		Engine.Prefabs["Prefab/UI/Game/Canvas_All"] = p =>
@@ -65,14 +67,23 @@ public static partial class Scenes
 		// fades out and goes to the stage's end shop or its next stage.
 		Engine.Prefabs["Prefab/UI/Game/VictoryButton_All"] = p => Carry<VictoryButtonScript>(p);
 		Engine.Prefabs["Prefab/UI/Game/Victory_Stage"] = p => Carry<StageClose>(p);
-		// The stage's end shop (BaseStageSetting column 12): the inventory canvas, whose shop page and Continue button
-		// (Inventory_UI) lead on to StaticData.ShopNextScene.
-		Engine.Scenes["00_EndShop"] = () =>
+		// The stage's end shop (BaseStageSetting column 12) is in ShopScenes.cs.
+		// What a tap picks (GameManager.ClickEvent goes by the tag): a unit, a map tile, a tile of the move range.
+		Engine.Prefabs["Prefab/A_Character/0_HeroPrefab"] = p =>
 		{
-			MainCamera();
-			Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Inventory_Canvas_All"), Vector3.zero, Quaternion.identity);
+			p.tag = "Character";
+			Carry<CharacterState>(p);
 		};
-		Engine.Prefabs["Prefab/A_Character/0_HeroPrefab"] = p => Carry<CharacterState>(p);
+		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_8"] = p => p.tag = "TileArray";
+		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_6"] = p => p.tag = "moveTile";
+		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_7"] = p => p.tag = "moveTile";
+		// The selection cursor and the range edges lie over units and tiles but take no tap.
+		Engine.Prefabs["Prefab/Effect/Character_Select_Cursor"] = p => p.layer = 2;
+		Engine.Prefabs["Prefab/E_Tiles/Range_GuideTile/*"] = p =>
+		{
+			p.layer = 2;
+			Carry<RangeTileGuide>(p);
+		};
 		Engine.Prefabs["EffectAnimation/EffectArray_*"] = p => Carry<EffectAniState>(p, e => e.EffectArrayData = Resources.Load<TextAsset>("_txt/Effect/" + p.name));
 	}
 

@@ -63,7 +63,7 @@ public static partial class Scenes
 			Script<TitleManager>("TitleManager", t =>
 			{
 				t.HeroSheetData = Data("HeroSheetData");
-				t.Album_Icon_Obj = Placeholders("Album_Icon", 8);
+				t.Album_Icon_Obj = Album(t);
 			});
 		};
 

@@ -464,6 +464,7 @@ namespace StandIn
 			var go = new GameObject(original.name, false);
 			go.selfActive = original.selfActive;
 			go.tag = original.tag;
+			go.layer = original.layer;
 			go.placeholder = original.placeholder;
 			go.transform.position = original.transform.position;
 			go.transform.rotation = original.transform.rotation;

@@ -414,7 +414,8 @@ namespace UnityEngine
 		}
 	}
 
-	// Picks the active object whose box (position and scale in x and y) holds the ray's point, nearest the camera first.
+	// Picks the active object whose box (position and scale in x and y) holds the ray's point, nearest the camera first;
+	// objects on layer 2 ("Ignore Raycast") are passed over, as Unity's default layer mask does.
 	public static class Physics
 	{
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
@@ -431,7 +432,7 @@ namespace UnityEngine
 				Transform t = go.transform;
 				Vector3 s = t.localScale;
 				float d = t.position.z - ray.origin.z;
-				if (go.Holds<Camera>() != null || d < 0f || d > maxDistance)
+				if (go.Holds<Camera>() != null || go.layer == 2 || d < 0f || d > maxDistance)
 				{
 					continue;
 				}

@@ -125,6 +125,9 @@ namespace UnityEngine
 			set => objectTag = value;
 		}
 
+		// Layer 2 is Unity's "Ignore Raycast", which Physics.Raycast passes over.
+		public int layer { get; set; }
+
 		public bool activeInHierarchy
 		{
 			get

@@ -1,0 +1,76 @@
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+// The stage's end shop (jobs.md J13 continue, J19, J20): buy, sell, build-up and Continue, from the shop page of the
+// inventory canvas.
+public class ShopTests
+{
+	// A new game up to the first talk of 03_Scene (its script makes the party), then the end shop of stage 1 loaded as StageClose.GoNextStage loads it after a won
+	// stage, with the shop statics as the stage set them (BaseStageSetting columns 2, 11, 12).
+	static Session AtEndShop(int gold)
+	{
+		var s = new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.FirstHelpButton").Until("03_Scene", 200).Do("frames 120");
+		StaticData.StageShopNum = "1";
+		StaticData.StageShopScene = "00_EndShop";
+		StaticData.ShopNextScene = "Stage2";
+		StaticData.HeroGold = gold;
+		s.Do("press SceneManager.LoadScene 00_EndShop").Until("00_EndShop", 5).Do("frames 60");
+		return s;
+	}
+
+	[Fact]
+	public void BuyingTakesThePriceTimesTheCountAndPutsTheItemInTheInventory()
+	{
+		var s = AtEndShop(1000);
+		Assert.Equal(6, Shop_UI_Script.BuyShopArrayMax);
+		s.Do("press Inventory_UI.Shop_Open_Button", "frames 2");
+		Assert.True(Inventory_UI.Static_Shop_UI.activeSelf);
+
+		// The first slot: Potion (ItemData 0, 50 gold), at half price when it is the shop's sale item (column 3 "-50").
+		int price = (int)Mathf.Round(50f * (1 + 0.01f * float.Parse(Shop_UI_Script.BuyShopArray[0, 3])));
+		s.Do("press Shop_Item_View.BuyShopButton", "frames 1");
+		Assert.Equal(0, Shop_UI_Script.Select_Slot_Num);
+		Assert.Equal(price.ToString(), Shop_UI_Script.Item_Cost);
+		s.Do("press Shop_UI_Script.Buy_Button", "frames 1", "press BuySellMessage_UI.Item_Plus_Button", "press BuySellMessage_UI.Item_Plus_Button",
+			"press BuySellMessage_UI.Item_Minus_Button", "press BuySellMessage_UI.BuySellMessageYes", "frames 1");
+
+		Assert.Equal(1000 - price * 2, StaticData.HeroGold);
+		Assert.Equal(new[] { "ItemData", "0", "2" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+		Assert.Null(Engine.FindLive(typeof(BuySellMessage_UI)));
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void SellingADraggedItemPaysHalfItsPriceForEachOneSold()
+	{
+		var s = AtEndShop(0);
+		StaticFunction.ItemInsertOk("0_null", "ItemData", 3, 0, -1, false, false);
+		s.Do("press Inventory_UI.Shop_Open_Button", "frames 2");
+
+		// Potion (50 gold) dragged from the first inventory cell onto the shop's sell place: 25 gold each.
+		s.Do("press Inventory_View.ItemDragStart", "press Shop_UI_Script.Sell_Drop", "frames 1");
+		Assert.Equal("Sell", BuySellMessage_UI.Buy_Sell_Choice);
+		Assert.Equal("25", BuySellMessage_UI.Item_Cost);
+		Assert.Equal(3, BuySellMessage_UI.Item_CalCount);
+		s.Do("press BuySellMessage_UI.Item_Minus_Button", "press BuySellMessage_UI.BuySellMessageYes", "frames 1");
+
+		Assert.Equal(50, StaticData.HeroGold);
+		Assert.Equal("1", InventoryDataSheet.Inventory[0, 3]);
+		Assert.False(Shop_UI_Script.SellItemDrop);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void ContinueFadesOutAndGoesThroughTheLoadingSceneToTheNextStage()
+	{
+		var s = AtEndShop(0);
+		s.Do("press Inventory_UI.Continue_Button", "frames 30");
+		Assert.Equal("00_EndShop", Engine.ActiveScene);
+		s.Until("00_LoadingScene", 20);
+		Assert.Equal("Stage", StaticSystemFunction.GameNextStage_Target);
+		Assert.Equal("2", StaticSystemFunction.GameNextStage_Target_Num);
+		s.Until("Stage", 200);
+		s.NoExceptions();
+	}
+}
