@@ -331,6 +331,10 @@ namespace StandIn
 			{
 				AwakeTree(child.gameObject);
 			}
+			foreach (GameObject rider in go.attached.ToArray())
+			{
+				AwakeTree(rider);
+			}
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
