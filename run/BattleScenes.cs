@@ -61,6 +61,8 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/UI/Game/Normal_Defense_Message_All"] = p => Carry<NormalDefenseMessage>(p, m => m.Defense_Condition_Num = 153);
 		Engine.Prefabs["Prefab/UI/Game/Message_AITurn_All"] = p => Carry<Message_AITurn>(p);
 		Engine.Prefabs["Prefab/UI/Game/Momentum_ANI_All"] = p => Carry<Momentum_ANI>(p);
+		// The momentum bonus page after a hero's action (MessageBox_MomBuff.CloseButton goes on).
+		Engine.Prefabs["Prefab/UI/Game/Message_MomBuff_All"] = p => Carry<MessageBox_MomBuff>(p);
 		// The defeat page (GameOver.Go_Title goes back to the title).
 		Engine.Prefabs["Prefab/UI/Game/GameOver_All"] = p => Carry<GameOver>(p);
 		// The victory page's button (VictoryButtonScript.GoVictoryBonusStage) and the page it opens (StageClose), which

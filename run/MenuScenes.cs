@@ -1,5 +1,6 @@
 // The host's prefab table for the options, the in-game system menu and its return-to-title question (jobs.md J16, J17,
-// J21), and the title's album canvas (J22): the scripts they carry, with the inspector values they need.
+// J21), the stage list of a replay (J15 "Load stage") and the title's album canvas (J22): the scripts they carry, with the
+// inspector values they need.
 using StandIn;
 using UnityEngine;
 
@@ -12,6 +13,9 @@ public static partial class Scenes
 		// The in-game system menu, opened by StaticSystemFunction.SystemButton_Open, and its return-to-title question.
 		Engine.Prefabs["Prefab/UI/SystemGroup/System_Canvas_All"] = p => Carry<System_Canvas_UI>(p);
 		Engine.Prefabs["Prefab/UI/SystemGroup/Title_Message_Canvas_All"] = p => Carry<Message_TitleGo>(p);
+		// The stage-start saves to replay, opened by StaticSystemFunction.LoadStage_Open: the save and load page of
+		// StoryScenes.cs, whose slot then opens the difficulty choice (Level_Select).
+		Engine.Prefabs["Prefab/UI/SystemGroup/LoadStageCanvas_All"] = p => SaveLoadPage(p);
 	}
 
 	// The title's album canvas: the page buttons (Album_Button, by their names) and a page of photo icons (Album_Icon reads

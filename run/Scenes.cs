@@ -16,6 +16,7 @@ public static partial class Scenes
 		RegisterBattle();
 		RegisterMenus();
 		RegisterShop();
+		RegisterVillage();
 
 		// The first scene of the build: the data tables and settings.
 		Engine.Scenes[Host.BootScene] = () =>
@@ -84,6 +85,8 @@ public static partial class Scenes
 	static partial void RegisterMenus();
 
 	static partial void RegisterShop();
+
+	static partial void RegisterVillage();
 
 	static TextAsset Data(string name)
 	{

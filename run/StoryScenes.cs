@@ -41,7 +41,7 @@ public static partial class Scenes
 	}
 
 	// A story scene: its script (_txt/Scene/<name>) played by Game_SceneManager, the camera with its light and touch,
-	// the fade and message object, the talk canvas and the inventory canvas (the last two from the battle's prefab table).
+	// the fade and message object (Game_SceneManager.Start makes the talk and inventory canvases of the battle's prefab table).
 	static void Story(string name)
 	{
 		Camera camera = MainCamera();
@@ -49,8 +49,6 @@ public static partial class Scenes
 		camera.gameObject.AddComponent<CameraTouch>();
 		Script<Game_SceneManager>("Game_SceneManager", g => g.Scene_Data = Resources.Load<TextAsset>("_txt/Scene/" + name));
 		Script<SceneMessage_Button>("SceneMessage_Button");
-		Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Scene_Talk_Canvas_All"), Vector3.zero, Quaternion.identity);
-		Object.Instantiate(Resources.Load<GameObject>("Prefab/UI/Inventory_Canvas_All"), Vector3.zero, Quaternion.identity);
 	}
 
 	static void SaveLoadPage(GameObject p)

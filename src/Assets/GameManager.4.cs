@@ -2,10 +2,10 @@ using UnityEngine;
 
 public partial class GameManager : MonoBehaviour {
 	public virtual void GameLoadFile_ING(){
+		GameDataNum = StaticData.SaveDataInt.ToString();
 		BonusItemGet_Amount = PlayerPrefs.GetInt("BonusItemGet_Amount_" + GameDataNum);
 		Enemy_Drop_Equip_Now = PlayerPrefs.GetInt("Enemy_Drop_Equip_Now" + GameDataNum);
 		Enemy_Drop_Equip_Max = PlayerPrefs.GetInt("Enemy_Drop_Equip_Max" + GameDataNum);
-		GameDataNum = StaticData.SaveDataInt.ToString();
 		try{
 			for(GameSaveFile_x=0;GameSaveFile_x<StaticFunction.HelpObjectMax;GameSaveFile_x++){
 				StaticFunction.ViewHelpMessage[GameSaveFile_x] = PlayerPrefs.GetString("ViewHelpMessage_" + GameSaveFile_x.ToString()+"_"+ GameDataNum);

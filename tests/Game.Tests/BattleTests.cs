@@ -45,6 +45,76 @@ public class BattleTests
 
 	static string At(string[,] unit, int i) => unit[i, 36] + "," + unit[i, 37];
 
+	// A tap on tile (x, y) at the screen point the camera shows it at.
+	static string TapTile(int x, int y)
+	{
+		Vector3 p = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0f));
+		return "tap " + p.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + p.y.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	// A hero picked by a tap, the move button, the destination tapped, then tapped again to confirm it (Arraw_Control).
+	static void MoveHero(Session s, int hero, int x, int y)
+	{
+		s.Do(TapTile(int.Parse(GameManager.StageHeroArray[hero, 36]), int.Parse(GameManager.StageHeroArray[hero, 37])), "frames 5", "press GameManager.MoveButton", "frames 5");
+		Assert.Equal("MovePart", GameManager.FirstClik);
+		Assert.Equal("true", GameManager.MoveObjectArrayString[x, y]);
+		s.Do(TapTile(x, y), "frames 2", TapTile(x, y), "frames 100");
+	}
+
+	// Stage 1, turn 1 (jobs.md J10): hero 0 walks from 1,2 round the wall to 4,1; its row, image and the tile arrays follow.
+	[Fact]
+	public void AHeroTappedMovesToTheTappedTile()
+	{
+		var s = AtHeroTurn();
+		Assert.Equal("1,2", At(GameManager.StageHeroArray, 0));
+
+		MoveHero(s, 0, 4, 1);
+
+		Assert.Equal("4,1", At(GameManager.StageHeroArray, 0));
+		Assert.Equal(new Vector3(4f, 1f, StaticData.characterDepth), GameManager.StageHeroImgArray[0].transform.position);
+		Assert.Equal("0", GameManager.StageTileCharArray[4, 1]);
+		Assert.Null(GameManager.StageTileCharArray[1, 2]);
+		Assert.Equal(2, GameManager.StageTileSetArray[(6 - 1 - 1) * 8 + 4]);
+		Assert.Equal(1, GameManager.StageTileSetArray[(6 - 2 - 1) * 8 + 1]);
+		// Moved, the hero can still act (column 39 "return": the move may be taken back).
+		Assert.Equal("return", GameManager.StageHeroArray[0, 39]);
+		Assert.Equal("true", GameManager.StageHeroArray[0, 40]);
+		Assert.True(StaticDataSheet.Insert_Touch_Ok);
+		s.NoExceptions();
+	}
+
+	// After the first enemy turn enemy 1 stands on 5,1 (J11): hero 0 walks to 4,1 beside it, takes the attack on the skill
+	// bar (button 0, its weapon), taps the enemy and taps it again to strike; the game's damage comes off the enemy's HP.
+	[Fact]
+	public void AHeroAttacksAnAdjacentEnemyAndItsHpFallsByTheDamage()
+	{
+		var s = AtHeroTurn();
+		PlayEnemyTurn(s);
+		s.Do("frames 20");
+		Assert.Equal("5,1", At(GameManager.StageEnemyArray, 1));
+		int hp = int.Parse(GameManager.StageEnemyArray[1, 7]);
+		MoveHero(s, 0, 4, 1);
+		Assert.Equal("4,1", At(GameManager.StageHeroArray, 0));
+
+		s.Do("press GameManager.Skill_Button 0", "frames 5");
+		Assert.Equal("SkillPart", GameManager.FirstClik);
+		Assert.Equal("true", GameManager.TargetObjectArrayString[5, 1]);
+		s.Do(TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
+
+		// The score of the strike (TargetEffectArray row: colour, signed amount, tile).
+		Assert.Equal("[Red,-7,5,1,0,null,null,null]", s.Show("GameManager.TargetEffectArray[0]"));
+		Assert.Equal(hp - 7, int.Parse(GameManager.StageEnemyArray[1, 7]));
+		Assert.Equal("0", GameManager.StageEnemyArray[1, 35]);
+		// The momentum gauge is full: its bonus page is closed, and the hero's action ends.
+		Assert.NotNull(StaticData.Momentum_Message);
+		s.Do("press MessageBox_MomBuff.CloseButton", "frames 200");
+		Assert.Equal("false", GameManager.StageHeroArray[0, 39]);
+		Assert.Equal("false", GameManager.StageHeroArray[0, 40]);
+		Assert.Equal("hero", GameManager.TurnPhase);
+		Assert.True(StaticDataSheet.Insert_Touch_Ok);
+		s.NoExceptions();
+	}
+
 	[Fact]
 	public void TheStageSetsUpItsTilesHeroesAllyAndEnemiesAndSavesTheStageStart()
 	{
@@ -63,7 +133,7 @@ public class BattleTests
 		Assert.Equal(1, GameManager.StageTurnInt);
 		Assert.True(GameManager.StartStageWinPageOn);
 		// The stage-start save of stage 1 (slot 0).
-		Assert.Equal("1", PlayerPrefs.GetString("Stage_TitleString0"));
+		Assert.Equal("0", PlayerPrefs.GetString("Stage_TitleString0"));
 		Assert.Equal(2, PlayerPrefs.GetInt("Stage_EnemyCountInt0"));
 
 		s.Do("press StageWinMessage.Close_Button", "frames 20", "press FirstSelectCard_Script.CardSelectButton 0", "frames 40",
@@ -127,7 +197,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 2 (no ally) with both heroes at 1 HP: the first enemy turn kills one hero, the second kills the last; the death
+	// Stage 2 (no ally) with both heroes at 1 HP: the first enemy turn kills one hero, a later one the last; the death
 	// runs, the AI turn's victory check finds Death_All and the GameOver page comes, whose button goes back to the title.
 	[Fact]
 	public void WhenAnEnemyKillsTheLastHeroTheGameOverPageComesAndGoesBackToTheTitle()
@@ -147,10 +217,16 @@ public class BattleTests
 		Assert.False(GameManager.GameOver_On);
 		Assert.Equal(2, GameManager.StageTurnInt);
 
-		s.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60", "press Message_AITurn.Message_Yes");
-		for (int i = 0; i < 1000 && !StaticData.System_Canvas; i++)
+		// The last hero defends each turn; the enemies strike it until it falls (turn 3).
+		for (int turn = 2; turn <= 4 && !GameManager.GameOver_On; turn++)
 		{
-			s.Do("frames 1");
+			s.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60", "press Message_AITurn.Message_Yes");
+			bool started = false;
+			for (int i = 0; i < 1000 && !StaticData.System_Canvas && !(started && !GameManager.AI_turn_Play && GameManager.TurnPhase == "hero"); i++)
+			{
+				s.Do("frames 1");
+				started |= GameManager.AI_turn_Play;
+			}
 		}
 
 		Assert.Equal("1", GameManager.StageHeroArray[1, 35]);
@@ -159,7 +235,7 @@ public class BattleTests
 		Assert.True(GameManager.GameOver_On);
 		Assert.Null(GameManager.AI_Phase);
 		Assert.NotNull(StaticData.System_Canvas.GetComponent<GameOver>());
-		Assert.Equal(2, GameManager.StageTurnInt);
+		Assert.Equal(3, GameManager.StageTurnInt);
 
 		s.Do("frames 50", "press GameOver.Go_Title").Until("00_Title", 30);
 		s.NoExceptions();

@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The options (jobs.md J16), the language change in them (J17), the in-game system menu back to the title (J21) and the
-// title's album (J22).
+// The options (jobs.md J16), the language change in them (J17), the in-game system menu back to the title (J21), the
+// title's album (J22) and the replay of a stage from its stage-start save (J15 "Load stage").
 public class MenuTests
 {
 	static Session AtTitle(int language = 1)
@@ -108,6 +108,75 @@ public class MenuTests
 		Assert.True(StaticSystemFunction.EndMovieOpen);
 		s.Do("press TitleManager.Album_Exit");
 		Assert.Equal("TitlePage", TitleManager.Title_Page);
+		s.NoExceptions();
+	}
+
+	// The first battle from the title as BattleTests start it, with gold and a potion: the stage start saves them (slot 0).
+	// Later changes are not in that save; at the next start the title's stage list loads it, the difficulty choice's Go
+	// goes through the loading screen to stage 1 with the saved gold and inventory.
+	[Fact]
+	public void ReplayingAStageFromTheTitleStartsItWithTheGoldAndInventoryOfItsStart()
+	{
+		var first = AtTitle();
+		StaticData.HeroGold = 500;
+		StaticFunction.ItemInsertOk("0_null", "ItemData", 3, 0, -1, false, false);
+		StaticSystemFunction.GameNextStage_Target = "Stage";
+		StaticSystemFunction.GameNextStage_Target_Num = "1";
+		first.Do("press SceneManager.LoadScene 00_LoadingScene").Until("Stage", 200).Do("frames 100");
+		Assert.Equal(500, PlayerPrefs.GetInt("Stage_HeroGoldInt0"));
+		StaticData.HeroGold = 120;
+		InventoryDataSheet.Inventory[0, 3] = "1";
+		first.NoExceptions();
+		Host.Run(new System.IO.StringReader(""));
+
+		var s = new Session(first.Prefs).Start().Until("00_Title", 400).Do("frames 80");
+		s.Do("press TitleManager.LoadGameButton", "press TitleManager.LoadStageButton", "frames 10");
+		Assert.Equal("LoadStage", StaticData.SystemListPart);
+		Assert.True(StaticSystemFunction.StageSaveData_On[0]);
+		s.Do("press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 2");
+		Assert.NotNull(StaticData.Level_Select_Canvas.GetComponent<Level_Select>());
+		s.Do("press Level_Select.Difficult_Button 1", "press Level_Select.PlayButton").Until("00_LoadingScene", 60);
+		Assert.Equal("Stage", StaticSystemFunction.GameNextStage_Target);
+		Assert.Equal("1", StaticSystemFunction.GameNextStage_Target_Num);
+		Assert.Equal(500, StaticData.HeroGold);
+		Assert.Equal(new[] { "ItemData", "0", "3" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+
+		s.Until("Stage", 200).Do("frames 100");
+		Assert.Equal(1, GameManager.stageNumber);
+		Assert.Equal(1, GameManager.StageTurnInt);
+		Assert.Equal(500, StaticData.HeroGold);
+		Assert.Equal("1,2", GameManager.StageHeroArray[0, 36] + "," + GameManager.StageHeroArray[0, 37]);
+		s.NoExceptions();
+	}
+
+	// A battle saved in slot 0 from the system menu of Stage after the first enemy turn (jobs.md J14), loaded at the next
+	// start from the title (J15): GameManager.GameLoadFile_ING brings back the turn and the units where they stood.
+	[Fact]
+	public void ABattleSavedFromTheSystemMenuLoadsFromTheTitleAtItsTurnWithItsUnits()
+	{
+		var first = AtTitle();
+		StaticSystemFunction.GameNextStage_Target = "Stage";
+		StaticSystemFunction.GameNextStage_Target_Num = "1";
+		first.Do("press SceneManager.LoadScene 00_LoadingScene").Until("Stage", 200).Do("frames 100", "press StageWinMessage.Close_Button", "frames 20",
+			"press FirstSelectCard_Script.CardSelectButton 0", "frames 40", "press FirstSelectCard_Script.End_Button", "frames 100");
+		first.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60",
+			"press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60", "press Message_AITurn.Message_Yes", "frames 400");
+		Assert.Equal(2, GameManager.StageTurnInt);
+		string[] units = { GameManager.StageFriendArray[0, 36] + "," + GameManager.StageFriendArray[0, 37], GameManager.StageEnemyArray[1, 36] + "," + GameManager.StageEnemyArray[1, 37], GameManager.StageFriendArray[0, 7] };
+
+		first.Do("press GameManager.Game_SystemButton", "frames 1", "press System_Canvas_UI.SaveDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 60");
+		Assert.Equal("Stage", PlayerPrefs.GetString("Game_StageFileName_0"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Game_StageTurnInt_0"));
+		first.NoExceptions();
+		Host.Run(new System.IO.StringReader(""));
+
+		var s = new Session(first.Prefs).Start().Until("00_Title", 400).Do("frames 80");
+		s.Do("press TitleManager.LoadGameButton", "press TitleManager.LoadDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button");
+		s.Until("00_LoadingScene", 100).Until("Stage", 200).Do("frames 100");
+		Assert.Equal(1, GameManager.stageNumber);
+		Assert.Equal(2, GameManager.StageTurnInt);
+		Assert.Equal(units, new[] { GameManager.StageFriendArray[0, 36] + "," + GameManager.StageFriendArray[0, 37], GameManager.StageEnemyArray[1, 36] + "," + GameManager.StageEnemyArray[1, 37], GameManager.StageFriendArray[0, 7] });
+		Assert.Equal(1, GameManager.BonusItemGet_Amount);
 		s.NoExceptions();
 	}
 }

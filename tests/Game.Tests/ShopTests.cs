@@ -62,6 +62,37 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void BuildUpOfADraggedWeaponTakesItsPriceAndGivesItBackBuiltUp()
+	{
+		var s = AtEndShop(1000);
+		StaticFunction.ItemInsertOk("0_null", "WeaponData", 1, 0, -1, false, false);
+		s.Do("press Inventory_UI.Build_Up_Open_Button", "frames 2");
+		Assert.True(Inventory_UI.Static_Build_Up_UI.activeSelf);
+
+		// Sword (WeaponData 0, no build-up yet) dragged from the first inventory cell onto the smith slot; the four
+		// build-up buttons open and show their prices (BuildUp sheet column 3).
+		s.Do("press Inventory_View.ItemDragStart", "press Build_Up_Slot.BuildUp_Item_Drop", "frames 20");
+		Assert.Equal(new[] { "WeaponData", "0", "null" }, new[] { Build_Up_Slot.BuildUp_Item_Slot[1], Build_Up_Slot.BuildUp_Item_Slot[2], Build_Up_Slot.BuildUp_Item_Slot[4] });
+		Assert.Equal("null", InventoryDataSheet.Inventory[0, 1]);
+		int row = int.Parse(Build_Up_Slot.BuildUp_Origin_Data[0]);
+		Assert.Equal("Weapon", InventoryDataSheet.BuildUpData[row, 0]);
+
+		// The first build-up, played: the price is paid, and after its animation the slot's item has the build-up.
+		s.Do("press Build_Up_UI_Script.BuilUp_SelectButton 0", "press Build_Up_UI_Script.PlayBuildUp_Button");
+		Assert.Equal(1000 - int.Parse(InventoryDataSheet.BuildUpData[row, 3]), StaticData.HeroGold);
+		s.Do("frames 140");
+		Assert.Null(Build_Up_UI_Script.Go_BuildUp);
+		Assert.Equal(InventoryDataSheet.BuildUpData[row, 2], Build_Up_Slot.BuildUp_Item_Slot[4]);
+
+		// OK puts it back in the inventory with its build-up.
+		s.Do("press Inventory_UI.Build_Up_OkEnd_Button", "frames 1");
+		Assert.Equal(new[] { "WeaponData", "0", "1", InventoryDataSheet.BuildUpData[row, 2] },
+			new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3], InventoryDataSheet.Inventory[0, 4] });
+		Assert.False(Inventory_UI.Static_Build_Up_UI.activeSelf);
+		s.NoExceptions();
+	}
+
+	[Fact]
 	public void ContinueFadesOutAndGoesThroughTheLoadingSceneToTheNextStage()
 	{
 		var s = AtEndShop(0);

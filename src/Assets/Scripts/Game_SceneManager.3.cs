@@ -269,6 +269,8 @@ public partial class Game_SceneManager : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
+		InventoryObject = (GameObject)Instantiate(Resources.Load("Prefab/UI/Inventory_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
+		Scene_Talk_Object = (GameObject)Instantiate(Resources.Load("Prefab/UI/Scene_Talk_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		return new m(this).GetEnumerator();
 	}
 

@@ -704,6 +704,16 @@ public partial class GameManager : MonoBehaviour
 				break;
 			case "Turn_End":
 				//턴 종료, 용사 턴으로
+				for (AllTurnOff_j = 0; AllTurnOff_j < MaxHeroCount; AllTurnOff_j++)
+				{
+					if (StageHeroArray[AllTurnOff_j, 35] == "0" && StageHeroImgArray[AllTurnOff_j])
+					{
+						StageHeroArray[AllTurnOff_j, 39] = "true";
+						StageHeroArray[AllTurnOff_j, 40] = "true";
+						StageHeroArray[AllTurnOff_j, 41] = "true";
+						CharacterWACal("hero", AllTurnOff_j);
+					}
+				}
 				for (AllTurnOff_j = 0; AllTurnOff_j < MaxFriendCount; AllTurnOff_j++)
 				{
 					if (StageFriendArray[AllTurnOff_j, 35] == "0" && StageFriendImgArray[AllTurnOff_j])

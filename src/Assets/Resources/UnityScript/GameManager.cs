@@ -2845,7 +2845,7 @@ public partial class GameManager : MonoBehaviour
 
 	private bool ConditionInsert_HP_Full;
 
-	private int[] Skill_Use_OffenseArray;
+	private int[] Skill_Use_OffenseArray = new int[2];
 
 	private string[] AI_Associated_Group;
 

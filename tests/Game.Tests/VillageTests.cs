@@ -1,0 +1,77 @@
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+// The village (jobs.md J8): Village_01, a story scene whose script's first row is Village, with its menu, a shopkeeper
+// standing on a TouchShop and a move point (TouchLoadScene); and a save there (J14).
+public class VillageTests
+{
+	// A new game up to the first talk of 03_Scene (its script makes the party), then the village, loaded as a scene's
+	// NextStage loads it (Game_SceneManager.NextPage).
+	static Session AtVillage()
+	{
+		return new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.FirstHelpButton").Until("03_Scene", 200)
+			.Do("frames 40", "press SceneManager.LoadScene Village_01").Until("Village_01", 5).Do("frames 40");
+	}
+
+	// A tap on the screen point of a world position.
+	static string TapAt(float x, float y)
+	{
+		Vector3 p = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0f));
+		return "tap " + p.x + " " + p.y;
+	}
+
+	[Fact]
+	public void TheVillageLoadsWithItsMenuItsShopkeeperAndItsMovePoint()
+	{
+		var s = AtVillage();
+		Assert.Equal("Village", StaticData.GamePart);
+		Assert.Equal("Village", Game_SceneManager.NextStage);
+		Assert.Equal(1, StaticData.TitleStringNum);
+		Assert.Equal("NowDraw", Game_SceneManager.S_Village_Menu_Now);
+		Assert.True(Inventory_UI.Static_Scene_Button_UI.activeSelf);
+		Assert.True(Inventory_UI.Shop_Button_On);
+		Assert.Equal("true", StaticData.EventVillageMenu_On);
+		Assert.Equal(new Vector3(6f, 4f, StaticData.characterDepth), GameManager.StageHeroImgArray[0].transform.position);
+		Assert.Equal(2, ((TouchShop)Engine.FindLive(typeof(TouchShop))).BuyList);
+		Assert.Equal("Stage2", ((TouchLoadScene)Engine.FindLive(typeof(TouchLoadScene))).LoadScene0);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void TouchingTheShopkeeperOpensTheShop()
+	{
+		var s = AtVillage();
+		s.Do(TapAt(6f, 4f), "frames 2");
+		Assert.True(Inventory_UI.Static_Shop_UI.activeSelf);
+		Assert.Equal(2, Shop_UI_Script.BuyShopArrayMax);
+		Assert.True(StaticData.S_Touch_Cover);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void TouchingTheMovePointAsksThenGoesToItsTargetScene()
+	{
+		var s = AtVillage();
+		s.Do(TapAt(12f, 4f), "frames 1");
+		var message = (TouchLoadMassage_Script)Engine.FindLive(typeof(TouchLoadMassage_Script));
+		Assert.Equal(StaticData.MessageBoxStringArray[480], message.Message_Text.text);
+		Assert.Equal("Stage2", message.LoadScene);
+
+		s.Do("press TouchLoadMassage_Script.TouchLoad_Yes_Button").Until("00_LoadingScene", 60);
+		Assert.Equal("Stage", StaticSystemFunction.GameNextStage_Target);
+		Assert.Equal("2", StaticSystemFunction.GameNextStage_Target_Num);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void SavingInTheVillageFromTheSystemMenuKeepsTheVillageInTheSlot()
+	{
+		var s = AtVillage();
+		s.Do("press Inventory_UI.SystemButton", "frames 1", "press System_Canvas_UI.SaveDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 40");
+		Assert.Equal("Village_01", PlayerPrefs.GetString("Game_StageFileName_0"));
+		Assert.Equal("true", PlayerPrefs.GetString("EventVillageMenu_On_0"));
+		Assert.Equal(-1, StaticData.SaveDataInt);
+		s.NoExceptions();
+	}
+}
