@@ -112,16 +112,6 @@ public static partial class Scenes
 		return script;
 	}
 
-	static GameObject[] Placeholders(string name, int count)
-	{
-		var all = new GameObject[count];
-		for (int i = 0; i < count; i++)
-		{
-			all[i] = Engine.NewObject(name + "_" + i);
-		}
-		return all;
-	}
-
 	static Camera MainCamera()
 	{
 		GameObject go = Engine.NewObject("Main Camera");
