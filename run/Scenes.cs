@@ -16,6 +16,7 @@ public static partial class Scenes
 		RegisterBattle();
 		RegisterMenus();
 		RegisterShop();
+		RegisterEnding();
 		RegisterVillage();
 
 		// The first scene of the build: the data tables and settings.
@@ -85,6 +86,9 @@ public static partial class Scenes
 	static partial void RegisterMenus();
 
 	static partial void RegisterShop();
+
+	// The epilogue, the ending and the OST film (EndingScenes.cs).
+	static partial void RegisterEnding();
 
 	static partial void RegisterVillage();
 
