@@ -278,4 +278,74 @@ public class BattleTests
 		s.Until("00_EndShop", 60);
 		s.NoExceptions();
 	}
+
+	// Stage 3 (_txt/StageSatting/3_Stage_TurnEventData): after the AI turn of turn 1 the turn-2 event plays (J12): a talk
+	// (S_Talk, talk 3), which waits for the talk button, then two of item 1 put in the inventory (S_ItemInsert); then the
+	// heroes' turn 2 starts.
+	[Fact]
+	public void TheTurnTwoEventShowsItsTalkThenGivesItsItemAndTheHeroTurnStarts()
+	{
+		var s = AtHeroTurn("3");
+		List<string> phases = PlayEnemyTurn(s);
+
+		Assert.Contains("Turn_End", phases);
+		Assert.Equal(2, GameManager.StageTurnInt);
+		Assert.Equal("S_Talk", StageSettingData.StageTurnEventArray[GameManager.EventContInt, 1]);
+		Assert.True(TalkUI_Script.Static_TalkText_FaceNone.enabled);
+		Assert.Equal(StaticData.TalkStringArray[3], TalkUI_Script.Static_TalkText_FaceNone.text);
+		Assert.Equal("null", InventoryDataSheet.Inventory[0, 1]);
+		Assert.Null(GameManager.TurnPhase);
+
+		s.Do("press SceneTalk_Button.SceneTalkButton", "frames 100");
+
+		Assert.False(TalkUI_Script.Static_TalkText_FaceNone.enabled);
+		Assert.Equal(new[] { "ItemData", "1", "2" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+		Assert.Equal(3, GameManager.EventContInt);
+		Assert.Equal("hero", GameManager.TurnPhase);
+		Assert.Equal(2, GameManager.StageTurnInt);
+		Assert.True(StaticDataSheet.Insert_Touch_Ok);
+		s.NoExceptions();
+	}
+
+	// Stage 3, turn 1, its one enemy on 5,1 at 1 HP (J11, J13): hero 0 walks to 4,1 and strikes it; the enemy dies, the
+	// victory check finds Kill_All_Enemy and the victory page comes.
+	[Fact]
+	public void AHeroKillingTheLastEnemyBringsTheVictoryPage()
+	{
+		var s = AtHeroTurn("3");
+		Assert.Equal("5,1", At(GameManager.StageEnemyArray, 0));
+		GameManager.StageEnemyArray[0, 7] = "1";
+		MoveHero(s, 0, 4, 1);
+
+		s.Do("press GameManager.Skill_Button 0", "frames 5", TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
+
+		Assert.Equal("1", GameManager.StageEnemyArray[0, 35]);
+		Assert.False(GameManager.StageEnemyImgArray[0]);
+		Assert.True(GameManager.Victory_On);
+		Assert.False(GameManager.GameOver_On);
+		Assert.NotNull(StaticData.System_Canvas.GetComponent<VictoryButtonScript>());
+		s.NoExceptions();
+	}
+
+	// Stage 3, turn 1 (J11): hero 0 walks to 4,1 and uses its skill (button 1, Skill_1, 5 MP, column 20 of the skill
+	// sheet) on the enemy on 5,1: the hero's MP (column 8) falls by 5 and the enemy's HP by the score.
+	[Fact]
+	public void AHeroSkillCostsItsMpAndStrikesTheEnemy()
+	{
+		var s = AtHeroTurn("3");
+		int mp = int.Parse(GameManager.StageHeroArray[0, 8]);
+		int hp = int.Parse(GameManager.StageEnemyArray[0, 7]);
+		MoveHero(s, 0, 4, 1);
+
+		s.Do("press GameManager.Skill_Button 1", "frames 5");
+		Assert.Equal("SkillPart", GameManager.FirstClik);
+		Assert.Equal("1", GameManager.Skill_UI_Data[1, 0]);
+		s.Do(TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
+
+		Assert.Equal(mp - 5, int.Parse(GameManager.StageHeroArray[0, 8]));
+		Assert.Equal(hp + int.Parse(s.Show("GameManager.TargetEffectArray[0,1]")), int.Parse(GameManager.StageEnemyArray[0, 7]));
+		Assert.True(int.Parse(GameManager.StageEnemyArray[0, 7]) < hp);
+		System.IO.File.WriteAllText("/tmp/sk.txt", mp + " " + GameManager.StageHeroArray[0, 8] + " " + hp + " " + GameManager.StageEnemyArray[0, 7] + " " + s.Show("GameManager.TargetEffectArray[0]") + " " + GameManager.StageHeroArray[0, 48]);
+		s.NoExceptions();
+	}
 }

@@ -106,7 +106,7 @@ public class Prologue_Scene_Script : MonoBehaviour {
 	public void Update () {
 		bool b_1 = true;
 		#region 클릭 딜레이
-		if (Game_Click_On == false & Game_Click_Delay < Time.time) {
+		if (Game_Click_On == false & Game_Click_Time < Time.time) {
 			Game_Click_On = true;
 		}
 		#endregion

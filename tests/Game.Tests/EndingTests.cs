@@ -1,0 +1,59 @@
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+// The ending (jobs.md J6 end, J22): the epilogue picture-book, the ending film 48_Scene, then 49_Scene, and the
+// album's ending film 48_OST (class l).
+public class EndingTests
+{
+	static Session AtTitle()
+	{
+		return new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80");
+	}
+
+	[Fact]
+	public void TheAlbumsEndingFilmPlaysAndATouchGoesBackToTheAlbum()
+	{
+		var s = AtTitle().Do("press TitleManager.AlbumButton", "frames 20", "press TitleManager.Album_Ending").Until("48_OST", 2).Do("frames 40");
+		var film = (l)Engine.FindLive(typeof(l));
+		Assert.True(film.Scene_48_Text[0].activeSelf);
+		Assert.False(film.Scene_48_Text[3].activeSelf);
+		Assert.Equal("Illust_11", film.Illust_Image.sprite.name);
+
+		s.Do("press l.Touch_Button").Until("00_Title", 2).Do("frames 20");
+		Assert.Equal("Album", TitleManager.Title_Page);
+		Assert.Equal("Album", StaticData.GamePart);
+		Assert.False(StaticData.Title_ALBUM_SONG);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void TheEndingFilmTypesItsLastLinesThen49_SceneGoesBackToTheAlbum()
+	{
+		var s = AtTitle().Do("press SceneManager.LoadScene 48_Scene").Until("48_Scene", 2);
+		var film = (l)Engine.FindLive(typeof(l));
+		for (int i = 0; i < 8000 && film.Prologue_TextString != StaticData.TalkStringArray[1113]; i++)
+		{
+			s.Do("frames 1");
+		}
+		Assert.Equal("Illust_42", film.Illust_Image.sprite.name);
+		s.Do("frames 1", "press l.Touch_Button");
+		Assert.Equal(StaticData.TalkStringArray[1113], film.Solo_Text[0].text);
+
+		s.Until("49_Scene", 3000).Do("frames 1", "press l.Touch_Button").Until("00_Title", 2).Do("frames 20");
+		Assert.Equal("Album", TitleManager.Title_Page);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void TheEpilogueTurnsItsLinesThenPlaysTheEndingFilm()
+	{
+		var s = AtTitle().Do("press SceneManager.LoadScene Epilogue").Until("Epilogue", 2).Do("frames 40", "press Prologue_Scene_Script.Prolrogue_Button", "frames 1");
+		var book = (Prologue_Scene_Script)Engine.FindLive(typeof(Prologue_Scene_Script));
+		Assert.Equal(StaticData.TalkStringArray[1063], book.Story_Text_Array[0].text);
+
+		s.Until("48_Scene", 2000);
+		Assert.Equal(StaticData.TalkStringArray[1184], book.Story_Text_Array[14].text);
+		s.NoExceptions();
+	}
+}
