@@ -343,9 +343,8 @@ public class BattleTests
 		s.Do(TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
 
 		Assert.Equal(mp - 5, int.Parse(GameManager.StageHeroArray[0, 8]));
-		Assert.Equal(hp + int.Parse(s.Show("GameManager.TargetEffectArray[0,1]")), int.Parse(GameManager.StageEnemyArray[0, 7]));
-		Assert.True(int.Parse(GameManager.StageEnemyArray[0, 7]) < hp);
-		System.IO.File.WriteAllText("/tmp/sk.txt", mp + " " + GameManager.StageHeroArray[0, 8] + " " + hp + " " + GameManager.StageEnemyArray[0, 7] + " " + s.Show("GameManager.TargetEffectArray[0]") + " " + GameManager.StageHeroArray[0, 48]);
+		Assert.Equal("[Red,-16,5,1,0,null,null,null]", s.Show("GameManager.TargetEffectArray[0]"));
+		Assert.Equal(hp - 16, int.Parse(GameManager.StageEnemyArray[0, 7]));
 		s.NoExceptions();
 	}
 }
