@@ -87,6 +87,30 @@ public static partial class Scenes
 			Carry<RangeTileGuide>(p);
 		};
 		Engine.Prefabs["EffectAnimation/EffectArray_*"] = p => Carry<EffectAniState>(p, e => e.EffectArrayData = Resources.Load<TextAsset>("_txt/Effect/" + p.name));
+		// The bonus page after a stage with a BonusItem row (StageClose loads it, J13): VictoryScript rates the victory (1-3
+		// stars) and shows as many boxes, at x -2, 0, 2 in front of the camera. VictoryBoxScript.OnMouseDown is empty in the
+		// code, so each box holds its item page (BonusItem_Message_<n>, the n-th of GameManager.BonusItemSearchArray), which
+		// wakes with it; VictoryItemGetMessage.CloseButton on the last one goes on to the next stage or the end shop.
+		Engine.Scenes["Victory_Scene_All"] = () =>
+		{
+			MainCamera();
+			Script<VictoryScript>("VictoryScript", v =>
+			{
+				v.VictoryBox_1 = VictoryBox(0, 0f);
+				v.VictoryBox_2 = new[] { VictoryBox(0, -2f), VictoryBox(1, 2f) };
+				v.VictoryBox_3 = new[] { VictoryBox(0, -2f), VictoryBox(1, 0f), VictoryBox(2, 2f) };
+			});
+		};
+	}
+
+	static GameObject VictoryBox(int n, float x)
+	{
+		GameObject box = Engine.NewObject("VictoryBox");
+		box.transform.position = new Vector3(x, 0f, -1f);
+		box.AddComponent<VictoryBoxScript>();
+		Carry<VictoryItemGetMessage>(Engine.NewObject("BonusItem_Message_" + n, box));
+		box.SetActive(false);
+		return box;
 	}
 
 	// A unit's face panel of the game canvas (StageFace) with its gem and defence-colour images.

@@ -347,4 +347,44 @@ public class BattleTests
 		Assert.Equal(hp - 16, int.Parse(GameManager.StageEnemyArray[0, 7]));
 		s.NoExceptions();
 	}
+
+	// Stage 4, a copy of stage 3 with a BonusItem row (J13): hero 0 kills the one enemy; no hero fell and no stage item was
+	// left, so the victory has three stars and the three bonuses (two of item 1, weapon 1, 100 gold) go into the inventory
+	// and the gold. StageClose loads the bonus page (Victory_Scene_All): the stars, then three boxes with their item pages;
+	// closing the last page fades out and goes on to the next stage (Stage2, by the loading screen).
+	[Fact]
+	public void AStageWithABonusItemRowGivesItsBonusesAndTheBoxPageGoesOnToTheNextStage()
+	{
+		var s = AtHeroTurn("4");
+		int gold = StaticData.HeroGold;
+		GameManager.StageEnemyArray[0, 7] = "1";
+		MoveHero(s, 0, 4, 1);
+		s.Do("press GameManager.Skill_Button 0", "frames 5", TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
+		Assert.True(GameManager.Victory_On);
+
+		Assert.Equal(3, StaticData.ClearStar);
+		Assert.Equal(new[] { "ItemData", "1", "2" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+		Assert.Equal(new[] { "WeaponData", "1", "1" }, new[] { InventoryDataSheet.Inventory[1, 1], InventoryDataSheet.Inventory[1, 2], InventoryDataSheet.Inventory[1, 3] });
+		// The gold of the kill (DeadGold) and the bonus 100.
+		Assert.Equal(gold + int.Parse(s.Show("GameManager.DeadGold")) + 100, StaticData.HeroGold);
+
+		s.Do("press VictoryButtonScript.GoVictoryBonusStage").Until("Victory_Scene_All", 60);
+		s.Do("frames 200");
+		Assert.Equal(3, System.Linq.Enumerable.Count(Engine.LiveObjects(), o => o.GetComponent<VictoryBoxScript>() != null));
+		Assert.Equal(3, System.Linq.Enumerable.Count(Engine.LiveObjects(), o => o.GetComponent<VictoryItemGetMessage>() != null));
+		// A tap on the middle box reaches its OnMouseDown, which does nothing; its page is already there.
+		s.Do("tap 568 320", "frames 1");
+		for (int i = 0; i < 3; i++)
+		{
+			Assert.False(VictoryScript.Victory_NextStage_On);
+			s.Do("press VictoryItemGetMessage.CloseButton", "frames 1");
+		}
+		Assert.Equal(3, VictoryScript.View_Victory_Num);
+		Assert.True(VictoryScript.Victory_NextStage_On);
+		s.Until("00_LoadingScene", 60);
+		Assert.Equal("Stage", StaticSystemFunction.GameNextStage_Target);
+		Assert.Equal("2", StaticSystemFunction.GameNextStage_Target_Num);
+		s.Until("Stage", 200);
+		s.NoExceptions();
+	}
 }

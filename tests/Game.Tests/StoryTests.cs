@@ -151,4 +151,53 @@ public class StoryTests
 		Assert.Equal(new[] { "0", "1" }, StaticData.VillageHeroArray);
 		s.NoExceptions();
 	}
+
+	// The prologue, then 02_Scene up to its talk.
+	static Session At02Scene(Session s)
+	{
+		s.Do("press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 1", "press Level_Select.PlayButton").Until("01_Prologue", 200).Do("frames 1");
+		for (int page = 0; page < 8; page++)
+		{
+			s.Do("press Book.Book_Button", "press Book.Book_Button", "frames 40");
+		}
+		return s.Until("02_Scene", 60).Do("frames 40");
+	}
+
+	// 02_Scene's S_InsertTitleImage (J3, col1 1, col2 1) unlocks title picture 1 and stores it (SceneViewMax); at the next
+	// start the title shows it, and a swipe goes to picture 0 and another back to 1.
+	[Fact]
+	public void TheSecondSceneUnlocksATitlePictureWhichTheTitleSwipeReaches()
+	{
+		var s = At02Scene(AtTitle());
+		Assert.Equal(1, StaticData.SceneViewMax);
+		Assert.Equal(1, PlayerPrefs.GetInt("SceneViewMax"));
+		s.NoExceptions();
+
+		var again = new Session(s.Prefs).Start().Until("00_Title", 400).Do("frames 80");
+		Assert.Equal(1, StaticData.SceneViewMax);
+		Assert.Equal(1, StaticData.SceneView);
+		again.Do("tap 900 300", "press TitleManager.Title_BG_Drag_Begin", "tap 300 300", "press TitleManager.Title_BG_Drag_End");
+		Assert.Equal(0, StaticData.SceneView);
+		again.Do("tap 900 300", "press TitleManager.Title_BG_Drag_Begin", "tap 300 300", "press TitleManager.Title_BG_Drag_End");
+		Assert.Equal(1, StaticData.SceneView);
+		again.NoExceptions();
+	}
+
+	// With every Hard_Clear_<0..25> 1 (each stage cleared on Hard), 02_Scene's S_InsertHidenTitleImage sets the hidden view 4.
+	[Fact]
+	public void WithEveryStageClearedOnHardTheSecondSceneUnlocksTheHiddenTitlePicture()
+	{
+		var first = AtTitle();
+		for (int i = 0; i < StaticSystemFunction.Stage_Max; i++)
+		{
+			PlayerPrefs.SetInt("Hard_Clear_" + i, 1);
+		}
+		PlayerPrefs.Save();
+
+		var s = At02Scene(new Session(first.Prefs).Start().Until("00_Title", 400).Do("frames 80"));
+		Assert.Equal(4, StaticData.SceneView);
+		Assert.Equal(4, StaticData.SceneViewMax);
+		Assert.Equal(4, PlayerPrefs.GetInt("SceneViewMax"));
+		s.NoExceptions();
+	}
 }

@@ -316,24 +316,6 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt((String)("Hard_Clear_" + StaticData.TitleStringNum.ToString()), (Int32)(StaticData.Hard_Clear[StaticData.TitleStringNum]));
 		}
 		if (StageSettingData.StageBonusItemData != null) {
-			BonusItem_i = 0;
-			while ((BonusItem_i < StaticData.ClearStar)) {
-				Item_ArrayType = null;
-				Item_InsertOriginal = null;
-				BonusInsertItemArray = BonusItemSearchArray[BonusItem_i].Split(new char[] {"_"[0]});
-				if (BonusInsertItemArray[0] == "Gold") {
-					Item_InsertCount = 0;
-					Item_InsertGold = int.Parse(BonusInsertItemArray[1]);
-				}
-				else {
-					Item_ArrayType = BonusInsertItemArray[0] + "Data";
-					Item_InsertOriginal = BonusInsertItemArray[1] + "_" + BonusInsertItemArray[2];
-					Item_InsertCount = int.Parse(BonusInsertItemArray[3]);
-					Item_InsertGold = 0;
-				}
-				StaticFunction.ItemInsertOk(Item_InsertOriginal,Item_ArrayType,(Int32)(Item_InsertCount),(Int32)(Item_InsertGold),-1,(bool)(false),(bool)(false));
-				BonusItem_i++;
-			}
 			Victory_All_Item_Get = true;
 			BonusItem_i = 0;
 			while ((BonusItem_i < (StageItemImgArray).Length)) {
@@ -356,6 +338,25 @@ public partial class GameManager : MonoBehaviour
 				if (StageEnemyArray[BonusItem_i, 35] == "0") {
 					Victory_All_Kill_Enemy = false;
 				}
+				BonusItem_i++;
+			}
+			StaticData.ClearStar = Victory_Hero_Dead ? 1 : (Victory_All_Item_Get && Victory_All_Kill_Enemy ? 3 : 2);
+			BonusItem_i = 0;
+			while ((BonusItem_i < StaticData.ClearStar)) {
+				Item_ArrayType = null;
+				Item_InsertOriginal = null;
+				BonusInsertItemArray = BonusItemSearchArray[BonusItem_i].Split(new char[] {"_"[0]});
+				if (BonusInsertItemArray[0] == "Gold") {
+					Item_InsertCount = 0;
+					Item_InsertGold = int.Parse(BonusInsertItemArray[1]);
+				}
+				else {
+					Item_ArrayType = BonusInsertItemArray[0] + "Data";
+					Item_InsertOriginal = BonusInsertItemArray[1] + "_" + BonusInsertItemArray[2];
+					Item_InsertCount = int.Parse(BonusInsertItemArray[3]);
+					Item_InsertGold = 0;
+				}
+				StaticFunction.ItemInsertOk(Item_InsertOriginal,Item_ArrayType,(Int32)(Item_InsertCount),(Int32)(Item_InsertGold),-1,(bool)(false),(bool)(false));
 				BonusItem_i++;
 			}
 		}
