@@ -1,6 +1,7 @@
 // The host's part: starts the engine stand-in at the boot scene and carries out typed commands.
 //   frames N                    runs N frames
-//   press Class.Method [arg]    calls a button handler on the live script of that class (or a static method)
+//   press Class.Method [arg]    calls a button handler on the live script of that class (or a static method); a word given
+//                               to a handler that takes nothing names the object of the script (one of like buttons)
 //   tap X Y                     a mouse press and release at screen point X Y (origin bottom left)
 //   show Class.Member[i]        prints a value: static, or of the live script; [i] or [i,j] index an array
 //   quit                        ends
@@ -97,11 +98,19 @@ public static class Host
 		(Type type, string name) = Split(target);
 		MethodInfo m = type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance)
 			.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == (arg == null ? 0 : 1));
+		// A handler that takes nothing, given a word: the one on the live object of that name (one of a row of like buttons).
+		string on = null;
+		if (m == null && arg != null && (m = type.GetMethods(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == 0)) != null)
+		{
+			on = arg;
+			arg = null;
+		}
 		if (m == null)
 		{
 			throw new HostError("no handler " + target + (arg == null ? "()" : "(arg)"));
 		}
-		object owner = m.IsStatic ? null : Engine.FindLive(type) ?? throw new HostError("no live " + type.Name + " in scene " + Engine.ActiveScene);
+		object owner = m.IsStatic ? null : (on == null ? Engine.FindLive(type) : Engine.LiveObjects().Where(o => o.name == on).Select(o => o.GetComponent(type)).FirstOrDefault(c => c))
+			?? throw new HostError("no live " + type.Name + (on == null ? "" : " on " + on) + " in scene " + Engine.ActiveScene);
 		object[] args = arg == null ? null : new[] { Convert.ChangeType(arg, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
 		Engine.Invoke(owner, m, args);
 	}

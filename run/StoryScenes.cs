@@ -33,6 +33,22 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/Event/EventPrefab"] = p => Carry<EventState>(p);
 		Engine.Prefabs["Prefab/Effect/CharacterEmotion"] = p => Carry<CharacterEmotion>(p);
 
+		// A story scene with a loop script (SceneManager_Loop, slot 0, switched on and off by the main script) and a choice
+		// (S_NextScene_Switch: Select_Message with groups of one, two and three buttons Button_<n>); 05_Scene, the second
+		// choice, records a switch.
+		Engine.Scenes["04_Scene"] = () =>
+		{
+			Story("04_Scene");
+			Script<SceneManager_Loop>("SceneManager_Loop", l => l.LoopScene_Data = Resources.Load<TextAsset>("_txt/Scene/04_Scene_Loop0"));
+		};
+		Engine.Scenes["05_Scene"] = () => Story("05_Scene");
+		Engine.Prefabs["Prefab/UI/SystemGroup/S_Select_Message_All"] = p => Carry<Select_Message>(p, m =>
+		{
+			m.ButtonGroup_1 = SelectButtons(p, "ButtonGroup_1", 1);
+			m.ButtonGroup_2 = SelectButtons(p, "ButtonGroup_2", 2);
+			m.ButtonGroup_3 = SelectButtons(p, "ButtonGroup_3", 3);
+		});
+
 		// Save and load pages (jobs.md J14, J15): Load_UI with a page of six slot buttons (Load_Button reads its number from
 		// its name LoadButton_<n>), and the overwrite question.
 		Engine.Prefabs["Prefab/UI/SystemGroup/SaveDataCanvas_All"] = p => SaveLoadPage(p);
@@ -49,6 +65,16 @@ public static partial class Scenes
 		camera.gameObject.AddComponent<CameraTouch>();
 		Script<Game_SceneManager>("Game_SceneManager", g => g.Scene_Data = Resources.Load<TextAsset>("_txt/Scene/" + name));
 		Script<SceneMessage_Button>("SceneMessage_Button");
+	}
+
+	static GameObject SelectButtons(GameObject p, string name, int count)
+	{
+		GameObject group = Engine.NewObject(name, p);
+		foreach (GameObject button in Children(group, "Button", count))
+		{
+			Carry<Select_Message_Button>(button);
+		}
+		return group;
 	}
 
 	static void SaveLoadPage(GameObject p)

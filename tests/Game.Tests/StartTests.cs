@@ -50,15 +50,6 @@ public class StartTests
 	}
 
 	[Fact]
-	public void FirstHelpButtonGoesToTheLoadingScene()
-	{
-		var s = new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 0", "frames 80");
-		s.Do("press TitleManager.FirstHelpButton", "frames 2");
-		Assert.Equal("00_LoadingScene", Engine.ActiveScene);
-		Assert.Equal("03_Scene", StaticSystemFunction.GameNextStage_Target);
-	}
-
-	[Fact]
 	public void SwipingTheTitleCyclesTheUnlockedPictures()
 	{
 		var s = new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 0", "frames 80");

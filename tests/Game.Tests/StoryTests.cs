@@ -200,4 +200,84 @@ public class StoryTests
 		Assert.Equal(4, PlayerPrefs.GetInt("SceneViewMax"));
 		s.NoExceptions();
 	}
+
+	// 04_Scene, loaded from the first talk of 03_Scene (whose script made the party), as a scene's NextStage loads it. Its
+	// script gives 150 gold, switches loop script 0 on (_txt/Scene/04_Scene_Loop0: an emotion at 5,4, a second's wait,
+	// again) and stops at a talk.
+	static Session At04Scene()
+	{
+		return AtTalk(AtTitle()).Do("press SceneManager.LoadScene 04_Scene").Until("04_Scene", 5).Do("frames 40");
+	}
+
+	[Fact]
+	public void TheLoopScriptShowsItsEmotionsWhileTheMainScriptTalksUntilItIsSwitchedOff()
+	{
+		var s = At04Scene();
+		int talk = Game_SceneManager.NowSceneData;
+		Assert.Equal("S_Talk", Game_SceneManager.SceneArray[talk, 0]);
+		Assert.True(Game_SceneManager.TalkOn);
+		Assert.True(Game_SceneManager.LoopScript[0]);
+
+		var seen = new System.Collections.Generic.List<CharacterEmotion>();
+		for (int i = 0; i < 60; i++)
+		{
+			var emotion = (CharacterEmotion)Engine.FindLive(typeof(CharacterEmotion));
+			if (emotion != null && !seen.Contains(emotion))
+			{
+				Assert.Equal(new Vector3(4.8f, 4.7f, StaticData.GameEmotionObjectDepth), emotion.transform.position);
+				Assert.Equal("Emotion_6", emotion.GetComponent<Renderer>().material.mainTexture.name);
+				seen.Add(emotion);
+			}
+			s.Do("frames 1");
+		}
+		Assert.True(seen.Count >= 2);
+		Assert.Equal(talk, Game_SceneManager.NowSceneData);
+
+		// The talk closed, the next row switches the loop off: no more emotions.
+		s.Do("press SceneTalk_Button.SceneTalkButton", "frames 60");
+		Assert.False(Game_SceneManager.LoopScript[0]);
+		int loopRow = SceneManager_Loop.NowSceneData;
+		s.Do("frames 60");
+		Assert.Null(Engine.FindLive(typeof(CharacterEmotion)));
+		Assert.Equal(loopRow, SceneManager_Loop.NowSceneData);
+		s.NoExceptions();
+	}
+
+	// After the talk, S_NextScene_Switch opens the choice (Select_Message, group of two buttons); the second costs 100 gold and
+	// names 05_Scene, whose script records switch 0 = 1 (S_Switch) and goes on to the village.
+	[Fact]
+	public void TheSecondChoiceCostsGoldAndLeadsToTheSceneItNamesWhichRecordsTheSwitch()
+	{
+		var s = At04Scene().Do("press SceneTalk_Button.SceneTalkButton", "frames 5");
+		Assert.Equal("S_NextScene_Switch", Game_SceneManager.SceneArray[Game_SceneManager.NowSceneData, 0]);
+		Assert.True(StaticData.Select_Message_Canvas);
+		Assert.Equal(StaticData.MessageBoxStringArray[490], Select_Message.MessageBoxString);
+		var second = System.Linq.Enumerable.Single(Engine.LiveObjects(), o => o.name == "Button_1").GetComponent<Select_Message_Button>();
+		Assert.Equal(StaticData.MessageBoxStringArray[492], second.Button_Text.text);
+		Assert.Equal(150, StaticData.HeroGold);
+
+		s.Do("press Select_Message_Button.Button_Click Button_1", "frames 1");
+		Assert.Equal("05_Scene", Game_SceneManager.NextStage);
+		Assert.Equal(50, StaticData.HeroGold);
+		Assert.False(StaticData.Select_Message_Canvas);
+
+		s.Until("05_Scene", 60).Do("frames 40");
+		Assert.Equal(1, StaticData.Switch_Scene[0]);
+		Assert.Equal("Village_01", Game_SceneManager.NextStage);
+		Assert.True(Game_SceneManager.TalkOn);
+		s.Do("press SceneTalk_Button.SceneTalkButton").Until("Village_01", 60);
+		s.NoExceptions();
+	}
+
+	[Fact]
+	public void TheFirstChoiceGoesToTheFirstBattleWithoutCost()
+	{
+		var s = At04Scene().Do("press SceneTalk_Button.SceneTalkButton", "frames 5", "press Select_Message_Button.Button_Click Button_0", "frames 1");
+		Assert.Equal("Stage1", Game_SceneManager.NextStage);
+		Assert.Equal(150, StaticData.HeroGold);
+		s.Until("00_LoadingScene", 60);
+		Assert.Equal("1", StaticSystemFunction.GameNextStage_Target_Num);
+		Assert.Equal(0, StaticData.Switch_Scene[0]);
+		s.NoExceptions();
+	}
 }
