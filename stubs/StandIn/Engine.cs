@@ -65,11 +65,6 @@ namespace StandIn
 			Screen.h = height;
 		}
 
-		public static void SetTimeStep(float seconds)
-		{
-			Time.step = seconds;
-		}
-
 		// Loads a scene at once (the first scene of the build).
 		public static void LoadScene(string name)
 		{

@@ -317,10 +317,6 @@ namespace UnityEngine
 	{
 	}
 
-	public class Shader : Object
-	{
-	}
-
 	public enum TouchPhase
 	{
 		Began,
@@ -475,8 +471,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool GetBool(string name) => bools.TryGetValue(name, out bool v) && v;
-
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { state = state };
 	}
 
@@ -501,10 +495,6 @@ namespace UnityEngine
 			get => own ??= new Material { name = gameObject.name + " (Instance)" };
 			set => own = value;
 		}
-	}
-
-	public sealed class MeshRenderer : Renderer
-	{
 	}
 
 	public sealed class LineRenderer : Renderer
@@ -555,7 +545,7 @@ namespace UnityEngine
 
 	public class GUIStyleState
 	{
-		public Color textColor { get; set; } = Color.black;
+		public Color textColor { get; set; } = new Color(0f, 0f, 0f, 1f);
 	}
 
 	public class GUIStyle

@@ -312,7 +312,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -332,12 +332,6 @@ namespace UnityEngine
 					c.position = c.position + delta;
 				}
 			}
-		}
-
-		public Vector3 localPosition
-		{
-			get => parentTransform == null ? worldPosition : worldPosition - parentTransform.worldPosition;
-			set => position = parentTransform == null ? value : parentTransform.worldPosition + value;
 		}
 
 		public Quaternion rotation
@@ -363,8 +357,6 @@ namespace UnityEngine
 			get => parentTransform;
 			set => SetParent(value);
 		}
-
-		public int childCount => children.Count;
 
 		public void SetParent(Transform p)
 		{
@@ -393,8 +385,6 @@ namespace UnityEngine
 		{
 			position = position + new Vector3(x, y, z);
 		}
-
-		public IEnumerator GetEnumerator() => new List<Transform>(children).GetEnumerator();
 	}
 
 	public sealed class RectTransform : Transform
@@ -449,6 +439,5 @@ namespace UnityEngine
 
 	public class AsyncOperation : YieldInstruction
 	{
-		public bool isDone => true;
 	}
 }

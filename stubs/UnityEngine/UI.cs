@@ -19,21 +19,16 @@ namespace UnityEngine.UI
 		}
 	}
 
-	public class MaskableGraphic : Graphic
-	{
-	}
-
-	public class Image : MaskableGraphic
+	public class Image : Graphic
 	{
 		public Sprite sprite { get; set; }
 		public float fillAmount { get; set; } = 1f;
 	}
 
-	public class Text : MaskableGraphic
+	public class Text : Graphic
 	{
 		public string text { get; set; } = "";
 		public int resizeTextMaxSize { get; set; } = 40;
-		public int fontSize { get; set; } = 14;
 	}
 
 	public struct SpriteState
@@ -91,16 +86,9 @@ namespace UnityEngine.EventSystems
 		public bool IsPointerOverGameObject(int pointerId) => false;
 	}
 
-	public class BaseEventData
+	public class PointerEventData
 	{
-		public BaseEventData(EventSystem eventSystem)
-		{
-		}
-	}
-
-	public class PointerEventData : BaseEventData
-	{
-		public PointerEventData(EventSystem eventSystem) : base(eventSystem)
+		public PointerEventData(EventSystem eventSystem)
 		{
 		}
 
