@@ -307,26 +307,6 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 3, turn 1, its one enemy on 5,1 at 1 HP (J11, J13): hero 0 walks to 4,1 and strikes it; the enemy dies, the
-	// victory check finds Kill_All_Enemy and the victory page comes.
-	[Fact]
-	public void AHeroKillingTheLastEnemyBringsTheVictoryPage()
-	{
-		var s = AtHeroTurn("3");
-		Assert.Equal("5,1", At(GameManager.StageEnemyArray, 0));
-		GameManager.StageEnemyArray[0, 7] = "1";
-		MoveHero(s, 0, 4, 1);
-
-		s.Do("press GameManager.Skill_Button 0", "frames 5", TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
-
-		Assert.Equal("1", GameManager.StageEnemyArray[0, 35]);
-		Assert.False(GameManager.StageEnemyImgArray[0]);
-		Assert.True(GameManager.Victory_On);
-		Assert.False(GameManager.GameOver_On);
-		Assert.NotNull(StaticData.System_Canvas.GetComponent<VictoryButtonScript>());
-		s.NoExceptions();
-	}
-
 	// Stage 3, turn 1 (J11): hero 0 walks to 4,1 and uses its skill (button 1, Skill_1, 5 MP, column 20 of the skill
 	// sheet) on the enemy on 5,1: the hero's MP (column 8) falls by 5 and the enemy's HP by the score.
 	[Fact]
@@ -348,7 +328,8 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 4, a copy of stage 3 with a BonusItem row (J13): hero 0 kills the one enemy; no hero fell and no stage item was
+	// Stage 4, a copy of stage 3 with a BonusItem row (J11, J13): hero 0 strikes the one enemy at 1 HP, it dies, the victory
+	// check finds Kill_All_Enemy and the victory page comes; no hero fell and no stage item was
 	// left, so the victory has three stars and the three bonuses (two of item 1, weapon 1, 100 gold) go into the inventory
 	// and the gold. StageClose loads the bonus page (Victory_Scene_All): the stars, then three boxes with their item pages;
 	// closing the last page fades out and goes on to the next stage (Stage2, by the loading screen).
@@ -360,7 +341,11 @@ public class BattleTests
 		GameManager.StageEnemyArray[0, 7] = "1";
 		MoveHero(s, 0, 4, 1);
 		s.Do("press GameManager.Skill_Button 0", "frames 5", TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
+		Assert.Equal("1", GameManager.StageEnemyArray[0, 35]);
+		Assert.False(GameManager.StageEnemyImgArray[0]);
 		Assert.True(GameManager.Victory_On);
+		Assert.False(GameManager.GameOver_On);
+		Assert.NotNull(StaticData.System_Canvas.GetComponent<VictoryButtonScript>());
 
 		Assert.Equal(3, StaticData.ClearStar);
 		Assert.Equal(new[] { "ItemData", "1", "2" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });

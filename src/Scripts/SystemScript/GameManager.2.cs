@@ -3,11 +3,10 @@ using System;
 
 public partial class GameManager : MonoBehaviour
 {
-	[NonSerialized]
-	public static string NowLanguage = "han";
+	// 예전 상점 버튼이 읽는 언어 ("eng", "han")와 턴 ("hero" 일 때만 상점 사용)
+	public static string NowLanguage => StaticData.Language[StaticDataSheet.LanguageInt] == "Eng" ? "eng" : "han";
 
-	[NonSerialized]
-	public static string StageTurn = "hero";
+	public static string StageTurn => TurnPhase;
 
 	public bool DEBUG_MODE = false;
 
@@ -41,7 +40,6 @@ public partial class GameManager : MonoBehaviour
 			case "Start":
 				//턴 시작, 적 턴 메세지
 				FirstClik = "AIPart";
-				StageTurn = "enemy";
 				GameButtonClear();
 				ClearTargetObjectArray();
 				StaticDataSheet.Insert_Touch_Ok = false;
@@ -67,7 +65,6 @@ public partial class GameManager : MonoBehaviour
 				else
 					AI_ArrayTo = 3;
 				TurnPhase = AI_Character_Data[AI_Character_Int, 0];
-				StageTurn = TurnPhase;
 				AI_ArrayCount = int.Parse(AI_Character_Data[AI_Character_Int, 1]);
 				Move_Only = false;
 				AI_Phase = "Character_Dot";
@@ -739,7 +736,6 @@ public partial class GameManager : MonoBehaviour
 				AI_turn_Play = false;
 				FirstClik = null;
 				TurnPhase = null;
-				StageTurn = "hero";
 				if (EventContInt < StageSettingData.TurnEventArrayMax && StageSettingData.StageTurnEventArray[EventContInt, 0] == StageTurnInt.ToString())
 					TurnPhase = "event";
 				else
