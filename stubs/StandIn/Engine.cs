@@ -34,8 +34,6 @@ namespace StandIn
 		static List<MonoBehaviour> building;
 		static string pendingScene;
 
-		public static int ExceptionCount => Exceptions.Count;
-
 		// Back to a machine just started: no objects, time 0, prefs read again from the file, the given seed.
 		public static void Reset(int seed = 1)
 		{
@@ -235,8 +233,6 @@ namespace StandIn
 			Exceptions.Add(text);
 			Output("Exception: " + text);
 		}
-
-		internal static string ActiveSceneName => ActiveScene;
 
 		internal static void Register(GameObject go)
 		{
