@@ -18,8 +18,8 @@ public static partial class Scenes
 			camera.gameObject.AddComponent<CameraTouch>();
 			Script<StageSettingData>("StageSettingData");
 			Script<Stage_Canvas_Load>("Stage_Canvas_Load");
-			// The move and aim arrow: a second tap on the chosen tile confirms the move or the skill. It takes no tap itself.
-			Script<Arraw_Control>("Arraw_Control", a => a.gameObject.layer = 2);
+			// The move and aim arrow: a second tap on the chosen tile confirms the move or the skill.
+			Script<Arraw_Control>("Arraw_Control");
 		};
 
 		Engine.Prefabs["Prefab/UI/Game/Canvas_All"] = p =>
@@ -70,22 +70,18 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/UI/Game/VictoryButton_All"] = p => Carry<VictoryButtonScript>(p);
 		Engine.Prefabs["Prefab/UI/Game/Victory_Stage"] = p => Carry<StageClose>(p);
 		// The stage's end shop (BaseStageSetting column 12) is in ShopScenes.cs.
-		// What a tap picks (GameManager.ClickEvent goes by the tag): a unit, a map tile, a tile of the move range.
+		// What a tap picks, the objects with a collider (GameManager.ClickEvent goes by the tag): a unit, a tile of the map,
+		// the move range or the target range.
 		Engine.Prefabs["Prefab/A_Character/0_HeroPrefab"] = p =>
 		{
-			p.tag = "Character";
+			Collider(p).tag = "Character";
 			Carry<CharacterState>(p);
 		};
-		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_8"] = p => p.tag = "TileArray";
-		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_6"] = p => p.tag = "moveTile";
-		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_7"] = p => p.tag = "moveTile";
-		// The selection cursor and the range edges lie over units and tiles but take no tap.
-		Engine.Prefabs["Prefab/Effect/Character_Select_Cursor"] = p => p.layer = 2;
-		Engine.Prefabs["Prefab/E_Tiles/Range_GuideTile/*"] = p =>
-		{
-			p.layer = 2;
-			Carry<RangeTileGuide>(p);
-		};
+		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_*"] = p => Collider(p);
+		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_8"] = p => Collider(p).tag = "TileArray";
+		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_6"] = p => Collider(p).tag = "moveTile";
+		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_7"] = p => Collider(p).tag = "moveTile";
+		Engine.Prefabs["Prefab/E_Tiles/Range_GuideTile/*"] = p => Carry<RangeTileGuide>(p);
 		Engine.Prefabs["EffectAnimation/EffectArray_*"] = p => Carry<EffectAniState>(p, e => e.EffectArrayData = Resources.Load<TextAsset>("_txt/Effect/" + p.name));
 		// The bonus page after a stage with a BonusItem row (StageClose loads it, J13): VictoryScript rates the victory (1-3
 		// stars) and shows as many boxes, at x -2, 0, 2 in front of the camera. VictoryBoxScript.OnMouseDown is empty in the
@@ -105,7 +101,7 @@ public static partial class Scenes
 
 	static GameObject VictoryBox(int n, float x)
 	{
-		GameObject box = Engine.NewObject("VictoryBox");
+		GameObject box = Collider(Engine.NewObject("VictoryBox"));
 		box.transform.position = new Vector3(x, 0f, -1f);
 		box.AddComponent<VictoryBoxScript>();
 		Carry<VictoryItemGetMessage>(Engine.NewObject("BonusItem_Message_" + n, box));

@@ -19,18 +19,18 @@ public static class Host
 	public const string BootScene = "Boot";
 
 	// Sets the engine up as a fresh start of the program and loads the boot scene.
-	public static void Start(string prefsDir = null, int seed = 1)
+	public static void Start(string prefsDir = null)
 	{
-		Prepare(prefsDir, seed);
+		Prepare(prefsDir);
 		Engine.LoadScene(BootScene);
 	}
 
 	// The engine, its paths and the host's tables, without loading a scene.
-	public static void Prepare(string prefsDir = null, int seed = 1)
+	public static void Prepare(string prefsDir = null)
 	{
 		// Numbers in the data are written with '.', whatever this machine's language.
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-		Engine.Reset(seed);
+		Engine.Reset();
 		Engine.ResourcesRoot = FindResources();
 		Engine.PersistentDataPath = prefsDir ?? Environment.GetEnvironmentVariable("PNK_PREFS")
 			?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "PrincessNKnight");
@@ -125,8 +125,8 @@ public static class Host
 			expression = expression.Substring(0, bracket);
 		}
 		(Type type, string name) = Split(expression);
-		MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).FirstOrDefault()
-			?? throw new HostError("no member " + expression);
+		MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).FirstOrDefault(m => m is FieldInfo || m is PropertyInfo)
+			?? throw new HostError("no field or property " + expression);
 		bool isStatic = member is FieldInfo f ? f.IsStatic : member is PropertyInfo p && p.GetGetMethod(true).IsStatic;
 		object owner = isStatic ? null : Engine.FindLive(type) ?? throw new HostError("no live " + type.Name + " in scene " + Engine.ActiveScene);
 		object value = member is FieldInfo fi ? fi.GetValue(owner) : ((PropertyInfo)member).GetValue(owner);

@@ -71,10 +71,10 @@ public static partial class Scenes
 
 		Engine.Prefabs["Prefab/UI/SystemGroup/Quit_Message_Canvas*"] = p => Carry<Message_Quit>(p);
 
-		// Sounds: a blank clip on an AudioSource, and the player script of its kind.
-		Engine.Prefabs["Sounds/Clipound/*"] = p => Sound<Clip_SoundScript>(p, "Sounds/Clipound/");
-		Engine.Prefabs["Sounds/BGM/*"] = p => Sound<BGM_SoundScript>(p, "Sounds/BGM/");
-		Engine.Prefabs["Sounds/BGS/*"] = p => Sound<BGS_SoundScript>(p, "Sounds/BGS/");
+		// Sounds: a blank clip on an AudioSource (silence as long as a click or a loop of music), and the player script of its kind.
+		Engine.Prefabs["Sounds/Clipound/*"] = p => Sound<Clip_SoundScript>(p, "Sounds/Clipound/", 0.5f);
+		Engine.Prefabs["Sounds/BGM/*"] = p => Sound<BGM_SoundScript>(p, "Sounds/BGM/", 60f);
+		Engine.Prefabs["Sounds/BGS/*"] = p => Sound<BGS_SoundScript>(p, "Sounds/BGS/", 60f);
 	}
 
 	// The story, village and shop scenes (StoryScenes.cs) and the battle scene (BattleScenes.cs).
@@ -107,6 +107,13 @@ public static partial class Scenes
 		return script;
 	}
 
+	// An object the game gives a collider, so that a tap can pick it.
+	static GameObject Collider(GameObject go)
+	{
+		Engine.Collider(go);
+		return go;
+	}
+
 	// A prefab's script, on the placeholder asset.
 	static T Carry<T>(GameObject prefab, Action<T> set = null) where T : MonoBehaviour
 	{
@@ -124,9 +131,9 @@ public static partial class Scenes
 		return go.AddComponent<Camera>();
 	}
 
-	static void Sound<T>(GameObject prefab, string folder) where T : MonoBehaviour
+	static void Sound<T>(GameObject prefab, string folder, float seconds) where T : MonoBehaviour
 	{
-		prefab.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>(folder + prefab.name);
+		prefab.AddComponent<AudioSource>().clip = Engine.Silence(folder + prefab.name, seconds);
 		Carry<T>(prefab);
 	}
 }

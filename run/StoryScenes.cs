@@ -29,8 +29,8 @@ public static partial class Scenes
 		Engine.Scenes["02_Scene"] = () => Story("02_Scene");
 		Engine.Scenes["03_Scene"] = () => Story("03_Scene");
 		Engine.Prefabs["Prefab/SceneCameraPrefab"] = p => Carry<SceneCamera_Object>(p);
-		Engine.Prefabs["Prefab/A_Character/3_SceneNormalPrefab"] = p => Carry<CharacterState>(p);
-		Engine.Prefabs["Prefab/Event/EventPrefab"] = p => Carry<EventState>(p);
+		Engine.Prefabs["Prefab/A_Character/3_SceneNormalPrefab"] = p => Carry<CharacterState>(Collider(p));
+		Engine.Prefabs["Prefab/Event/EventPrefab"] = p => Carry<EventState>(Collider(p));
 		Engine.Prefabs["Prefab/Effect/CharacterEmotion"] = p => Carry<CharacterEmotion>(p);
 
 		// A story scene with a loop script (SceneManager_Loop, slot 0, switched on and off by the main script) and a choice

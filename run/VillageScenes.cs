@@ -9,8 +9,8 @@ public static partial class Scenes
 	static partial void RegisterVillage()
 	{
 		Engine.Scenes["Village_01"] = () => Story("Village_01");
-		Engine.Prefabs["Prefab/Event/TouchShop"] = p => Carry<TouchShop>(p);
-		Engine.Prefabs["Prefab/Event/TouchLoadScene"] = p => Carry<TouchLoadScene>(p);
+		Engine.Prefabs["Prefab/Event/TouchShop"] = p => Carry<TouchShop>(Collider(p));
+		Engine.Prefabs["Prefab/Event/TouchLoadScene"] = p => Carry<TouchLoadScene>(Collider(p));
 		Engine.Prefabs["Prefab/UI/SystemGroup/TouchLoad_Message_All"] = p => Carry<TouchLoadMassage_Script>(p);
 	}
 }

@@ -57,6 +57,20 @@ namespace StandIn
 			Input.down = Input.held = Input.up = false;
 		}
 
+		// A collider on the object, as its scene or prefab gives it: Physics.Raycast picks only such objects.
+		public static void Collider(GameObject go)
+		{
+			go.collider = true;
+		}
+
+		// A blank clip of the path: silence of the given length, as long as the sound it stands for.
+		public static AudioClip Silence(string path, float seconds)
+		{
+			AudioClip clip = Resources.Load<AudioClip>(path);
+			clip.seconds = seconds;
+			return clip;
+		}
+
 		public static void SetScreen(int width, int height)
 		{
 			Screen.w = width;
@@ -459,8 +473,8 @@ namespace StandIn
 			var go = new GameObject(original.name, false);
 			go.selfActive = original.selfActive;
 			go.tag = original.tag;
-			go.layer = original.layer;
 			go.placeholder = original.placeholder;
+			go.collider = original.collider;
 			go.transform.position = original.transform.position;
 			go.transform.rotation = original.transform.rotation;
 			go.transform.localScale = original.transform.localScale;

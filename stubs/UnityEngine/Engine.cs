@@ -309,8 +309,10 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		// A blank clip holds no samples.
-		public float length => 0f;
+		// A blank clip is silence, as long as the host's tables make it (none by default).
+		internal float seconds;
+
+		public float length => seconds;
 	}
 
 	public class Font : Object
@@ -410,8 +412,8 @@ namespace UnityEngine
 		}
 	}
 
-	// Picks the active object whose box (position and scale in x and y) holds the ray's point, nearest the camera first;
-	// objects on layer 2 ("Ignore Raycast") are passed over, as Unity's default layer mask does.
+	// Picks the active object with a collider whose box (position and scale in x and y) holds the ray's point, nearest the
+	// camera first.
 	public static class Physics
 	{
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
@@ -428,7 +430,7 @@ namespace UnityEngine
 				Transform t = go.transform;
 				Vector3 s = t.localScale;
 				float d = t.position.z - ray.origin.z;
-				if (go.Holds<Camera>() != null || go.layer == 2 || d < 0f || d > maxDistance)
+				if (!go.collider || d < 0f || d > maxDistance)
 				{
 					continue;
 				}
@@ -478,10 +480,14 @@ namespace UnityEngine
 	{
 		public float volume { get; set; } = 1f;
 		public AudioClip clip { get; set; }
-		public bool isPlaying { get; private set; }
 
-		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
+		public void Play()
+		{
+		}
+
+		public void Stop()
+		{
+		}
 	}
 
 	public class Renderer : Component

@@ -101,6 +101,8 @@ namespace UnityEngine
 
 		public bool activeSelf => selfActive;
 		internal bool placeholder = true;
+		// A collider (what the scene or prefab gives it, by the host's tables): only such an object takes a tap.
+		internal bool collider;
 		internal bool isAsset;
 		// Objects that ride with this one (inspector placeholders of a prefab's scripts): cloned with it, not its children.
 		internal readonly List<GameObject> attached = new List<GameObject>();
@@ -124,9 +126,6 @@ namespace UnityEngine
 			get => objectTag;
 			set => objectTag = value;
 		}
-
-		// Layer 2 is Unity's "Ignore Raycast", which Physics.Raycast passes over.
-		public int layer { get; set; }
 
 		public bool activeInHierarchy
 		{
@@ -215,19 +214,6 @@ namespace UnityEngine
 				Engine.Awaken(c);
 			}
 			return c;
-		}
-
-		// The component of that type it holds, without making one.
-		internal T Holds<T>() where T : Component
-		{
-			foreach (Component c in components)
-			{
-				if (!c.destroyed && c is T t)
-				{
-					return t;
-				}
-			}
-			return null;
 		}
 
 		public override string ToString() => name + " (UnityEngine.GameObject)";

@@ -124,11 +124,9 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityStandardAssets.ImageEffects
 {
-	// The blur effect on a camera: nothing is drawn, its settings and enabled state are kept.
+	// The blur effect on a camera: nothing is drawn, its enabled state is kept.
 	public class Blur : UnityEngine.MonoBehaviour
 	{
-		public int iterations = 3;
-		public float blurSpread = 0.6f;
 	}
 }
 

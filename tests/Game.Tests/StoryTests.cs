@@ -16,7 +16,7 @@ public class StoryTests
 		var s = AtTitle().Do("press TitleManager.NewGameButton", "frames 2");
 		Assert.True(StaticData.Level_Select_Canvas.GetComponent<Level_Select>() != null);
 
-		s.Do("press Level_Select.Difficult_Button 1", "press Level_Select.PlayButton", "press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton", "frames 2");
+		s.Do("press Level_Select.Difficult_Button 1", "press Level_Select.PlayButton", "press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton", "frames 12");
 		Assert.Equal("00_LoadingScene", Engine.ActiveScene);
 		Assert.Equal("03_Scene", StaticSystemFunction.GameNextStage_Target);
 		Assert.Equal(1, StaticDataSheet.Difficult_Num);
@@ -53,7 +53,7 @@ public class StoryTests
 	[Fact]
 	public void TheLoadingScreenFillsItsBarThenLoadsItsTarget()
 	{
-		var s = AtTitle().Do("press TitleManager.FirstHelpButton", "frames 2", "frames 40");
+		var s = AtTitle().Do("press TitleManager.FirstHelpButton", "frames 12", "frames 40");
 		var loading = (LoadingScript)Engine.FindLive(typeof(LoadingScript));
 		Assert.InRange(loading.Loading_Var.fillAmount, 0.4f, 0.6f);
 		Assert.Equal(StaticData.LoadingHelpStringArray[StaticData.LoadingTextInt], loading.Loading_HelpText.GetComponent<UnityEngine.UI.Text>().text);
