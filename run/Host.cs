@@ -3,7 +3,10 @@
 //   press Class.Method [arg]    calls a button handler on the live script of that class (or a static method); a word given
 //                               to a handler that takes nothing names the object of the script (one of like buttons)
 //   tap X Y                     a mouse press and release at screen point X Y (origin bottom left)
-//   show Class.Member[i]        prints a value: static, or of the live script; [i] or [i,j] index an array
+//   drag X1 Y1 X2 Y2 N          a press at X1 Y1, held while the mouse moves to X2 Y2 over N frames, then a release
+//   pinch X Y D1 D2 N           two touches about X Y, their distance going from D1 to D2 over N frames
+//   show Class.Member[i]        prints a value: static, or of the live script; [i] or [i,j] index an array; a longer
+//                               chain (Camera.main.transform.position) follows the members of each value
 //   quit                        ends
 using System;
 using System.Collections;
@@ -72,6 +75,11 @@ public static class Host
 				case "tap":
 					Engine.Tap(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture));
 					break;
+				case "drag":
+				case "pinch":
+					float[] at = words.Skip(1).Take(4).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
+					(words[0] == "drag" ? (Action<float, float, float, float, int>)Engine.Drag : Engine.Pinch)(at[0], at[1], at[2], at[3], int.Parse(words[5]));
+					break;
 				case "show":
 					Engine.Print(words[1] + " = " + Show(words[1]));
 					break;
@@ -124,12 +132,18 @@ public static class Host
 			index = expression.Substring(bracket + 1).TrimEnd(']');
 			expression = expression.Substring(0, bracket);
 		}
-		(Type type, string name) = Split(expression);
+		string[] chain = expression.Split('.');
+		(Type type, string name) = Split(string.Join(".", chain.Take(2)));
 		MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).FirstOrDefault()
 			?? throw new HostError("no member " + expression);
 		bool isStatic = member is FieldInfo f ? f.IsStatic : member is PropertyInfo p && p.GetGetMethod(true).IsStatic;
 		object owner = isStatic ? null : Engine.FindLive(type) ?? throw new HostError("no live " + type.Name + " in scene " + Engine.ActiveScene);
 		object value = member is FieldInfo fi ? fi.GetValue(owner) : ((PropertyInfo)member).GetValue(owner);
+		foreach (string next in chain.Skip(2))
+		{
+			MemberInfo m = value?.GetType().GetMember(next).FirstOrDefault();
+			value = m is FieldInfo mf ? mf.GetValue(value) : m is PropertyInfo mp ? mp.GetValue(value) : throw new HostError("no member " + expression);
+		}
 		if (index != null && value is Array a)
 		{
 			int[] at = index.Split(',').Select(s => int.Parse(s.Trim())).ToArray();

@@ -55,6 +55,7 @@ namespace StandIn
 			ActiveScene = "";
 			pendingScene = null;
 			Input.down = Input.held = Input.up = false;
+			Input.touches = new Touch[0];
 		}
 
 		public static void SetScreen(int width, int height)
@@ -161,13 +162,43 @@ namespace StandIn
 		// A mouse press and release at screen point (x, y), origin bottom left: one frame down, one frame up.
 		public static void Tap(float x, float y)
 		{
-			Input.mouse = new Vector3(x, y, 0f);
+			Drag(x, y, x, y, 0);
+		}
+
+		// A press at (x1, y1), held while the mouse moves in even steps to (x2, y2) over n frames, then a release frame.
+		public static void Drag(float x1, float y1, float x2, float y2, int n)
+		{
+			Input.mouse = new Vector3(x1, y1, 0f);
 			Input.down = Input.held = true;
 			Frame();
-			Input.down = Input.held = false;
+			Input.down = false;
+			for (int i = 1; i <= n; i++)
+			{
+				Input.mouse = new Vector3(x1 + (x2 - x1) * i / n, y1 + (y2 - y1) * i / n, 0f);
+				Frame();
+			}
+			Input.held = false;
 			Input.up = true;
 			Frame();
 			Input.up = false;
+		}
+
+		// Two touches on a level line about (x, y), d1 apart: one frame Began, then n frames Moved, their distance going in
+		// even steps to d2, each with its step as deltaPosition; then none.
+		public static void Pinch(float x, float y, float d1, float d2, int n)
+		{
+			for (int i = 0; i <= n; i++)
+			{
+				float half = (d1 + (d2 - d1) * i / n) / 2f, step = i == 0 ? 0f : (d2 - d1) / n / 2f;
+				Input.touches = new[] { Finger(x - half, y, -step, i), Finger(x + half, y, step, i) };
+				Frame();
+			}
+			Input.touches = new Touch[0];
+		}
+
+		static Touch Finger(float x, float y, float dx, int i)
+		{
+			return new Touch { position = new Vector2(x, y), deltaPosition = new Vector2(dx, 0f), deltaTime = Time.deltaTime, phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved };
 		}
 
 		// The live (not destroyed, active) scene objects, in creation order.

@@ -335,22 +335,20 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 	}
 
-	// The mouse, driven by the host's taps; this host has no touch screen.
+	// The mouse and the touches, driven by the host's taps, drags and pinches.
 	public static class Input
 	{
 		internal static Vector3 mouse;
 		internal static bool down;
 		internal static bool held;
 		internal static bool up;
+		internal static Touch[] touches = new Touch[0];
 
 		public static Vector3 mousePosition => mouse;
-		public static int touchCount => 0;
+		public static int touchCount => touches.Length;
 		public static bool multiTouchEnabled { get; set; }
 
-		public static Touch GetTouch(int index)
-		{
-			throw new ArgumentException("Index out of bounds.");
-		}
+		public static Touch GetTouch(int index) => touches[index];
 
 		public static bool GetMouseButtonDown(int button) => button == 0 && down;
 		public static bool GetMouseButton(int button) => button == 0 && held;

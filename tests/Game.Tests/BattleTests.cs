@@ -143,6 +143,29 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
+	// Stage 2's map (20 x 12) is larger than the view. In the heroes' turn a drag's press on a tile lets the camera move
+	// (ClickEvent: Camera_Move) and CameraTouch moves it against the drag while the mouse is held, until it stops at the
+	// map's edge less the margins (5 and 1). With the load page open the same drag turns the page and the camera stays.
+	[Fact]
+	public void ADragMovesTheCameraAgainstItUntilTheMapsEdgeOrTurnsTheLoadPage()
+	{
+		var s = AtHeroTurn("2");
+		Assert.Equal("(5.0, 2.0, -20.0)", s.Show("Camera.main.transform.position"));
+		s.Do("drag 900 500 300 200 10");
+		Vector3 p = Camera.main.transform.position;
+		Assert.True(p.x > 5.5f && p.y > 2.5f);
+		s.Do("drag 900 500 300 200 100");
+		Assert.Equal("(14.0, 10.0, -20.0)", s.Show("Camera.main.transform.position"));
+		Assert.False(CameraTouch.Camera_Move);
+		s.Do("drag 300 200 900 500 100");
+		Assert.Equal("(5.0, 1.0, -20.0)", s.Show("Camera.main.transform.position"));
+
+		s.Do("press GameManager.Game_SystemButton", "frames 1", "press System_Canvas_UI.LoadDataButton", "frames 10", "drag 900 500 900 200 10");
+		Assert.Equal(1, StaticData.SL_SystemListPage);
+		Assert.Equal("(5.0, 1.0, -20.0)", s.Show("Camera.main.transform.position"));
+		s.NoExceptions();
+	}
+
 	[Fact]
 	public void AfterTheHeroTurnTheAllyAndEnemiesMoveAndAttackThenTheHeroesHaveTurnTwo()
 	{

@@ -64,6 +64,29 @@ public class VillageTests
 		s.NoExceptions();
 	}
 
+	// The village's script switches CameraTouch on (S_CameraTouchMove). Two touches moving apart zoom in, together zoom out,
+	// each frame a little faster, and the zoom stops once the size passes 3 or 10; with the option Insert_Multi_Touch_OK
+	// "Off" (options page 1, row 0) a pinch does nothing.
+	[Fact]
+	public void APinchZoomsTheCameraWithinItsBoundsWhileTheOptionIsOn()
+	{
+		var s = AtVillage();
+		Assert.Equal("On", StaticDataSheet.Insert_Multi_Touch_OK);
+		s.Do("pinch 568 320 100 300 4");
+		Assert.Equal("4.5", s.Show("Camera.main.orthographicSize"));
+		s.Do("pinch 568 320 100 400 20");
+		Assert.InRange(Camera.main.orthographicSize, 2f, 3f);
+		s.Do("pinch 568 320 400 100 40");
+		float far = Camera.main.orthographicSize;
+		Assert.InRange(far, 10f, 11f);
+
+		s.Do("press Inventory_UI.SystemButton", "press System_Canvas_UI.OptionButton", "press Option_Box.Page_Next", "press Option_Box.Right_0",
+			"press Option_Box.OptionCloseButton", "press System_Canvas_UI.CloseButton", "pinch 568 320 100 400 20");
+		Assert.Equal("Off", StaticDataSheet.Insert_Multi_Touch_OK);
+		Assert.Equal(far, Camera.main.orthographicSize);
+		s.NoExceptions();
+	}
+
 	[Fact]
 	public void SavingInTheVillageFromTheSystemMenuKeepsTheVillageInTheSlot()
 	{
