@@ -42,9 +42,10 @@ public static partial class Scenes
 			Carry<Empty_Script>(Engine.NewObject("Empty", p));
 		};
 		Engine.Prefabs["Prefab/UI/SystemGroup/Empty_Message_All"] = p => Carry<Empty_Message_UI>(p);
+		// The talk canvas; its language button (shown in a talk when the option LangChange is ON) switches the language.
 		Engine.Prefabs["Prefab/UI/Scene_Talk_Canvas_All"] = p =>
 		{
-			Carry<SceneTalk_Button>(p);
+			Carry<SceneTalk_Button>(p, t => Carry<LangChange_Button>(t.LangChangeButton = Engine.NewObject("LangChangeButton", p)));
 			Carry<TalkUI_Script>(p);
 		};
 		// The win-condition page, the start-of-battle buff cards and the turn banner.
@@ -63,6 +64,21 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/UI/Game/Momentum_ANI_All"] = p => Carry<Momentum_ANI>(p);
 		// The momentum bonus page after a hero's action (MessageBox_MomBuff.CloseButton goes on).
 		Engine.Prefabs["Prefab/UI/Game/Message_MomBuff_All"] = p => Carry<MessageBox_MomBuff>(p);
+		// A move or skill tapped out of reach: the error page shows its message MessageObject[n] (GameManager.Error_Message).
+		Engine.Prefabs["Prefab/UI/SystemGroup/Error_Message_All"] = p => Carry<MessageBox_Error>(p, m => m.MessageObject = Children(p, "MessageObject", 7));
+		// A stage item stepped on: the item page (ItemGetMessage.CloseButton ends the move).
+		Engine.Prefabs["Prefab/UI/SystemGroup/ItemGet_Message_All"] = p => Carry<ItemGetMessage>(p);
+		// Help pages of the face panels (StageFace), the turn count (GameManager.Momentum_Turn) and the status page
+		// (State_Script), each closed by its button; the question when the status page closes on changed equipment.
+		Engine.Prefabs["Prefab/UI/Game/Message_DF_All"] = p => Carry<Message_DF>(p, m =>
+		{
+			m.StrongWeakIcon = Children(p, "StrongWeakIcon", 6);
+			m.StrongWeakText = Children(p, "StrongWeakText", 6);
+		});
+		Engine.Prefabs["Prefab/UI/Game/Message_Touch_All"] = p => Carry<MessageBox_Touch>(p);
+		Engine.Prefabs["Prefab/UI/Game/Message_Turn_All"] = p => Carry<Message_Turn>(p);
+		Engine.Prefabs["Prefab/UI/Game/Message_State_All"] = p => Carry<MessageBox_State>(p);
+		Engine.Prefabs["Prefab/UI/Game/Equip_Change_Message_All"] = p => Carry<Message_Equip>(p, m => m.Button_Group = Children(p, "Button_Group", 2));
 		// The defeat page (GameOver.Go_Title goes back to the title).
 		Engine.Prefabs["Prefab/UI/Game/GameOver_All"] = p => Carry<GameOver>(p);
 		// The victory page's button (VictoryButtonScript.GoVictoryBonusStage) and the page it opens (StageClose), which

@@ -10,6 +10,8 @@ public static partial class Scenes
 		// The new game's difficulty choice, opened by TitleManager.NewGameButton.
 		Engine.Prefabs["Prefab/UI/Title/Level_Select_Canvas_All"] = p => Carry<Level_Select>(p, l =>
 			l.Level_Button_X = new[] { Engine.NewObject("Level_Button_X_0", p), Engine.NewObject("Level_Button_X_1", p), Engine.NewObject("Level_Button_X_2", p) });
+		// A message page (Play with no difficulty chosen, and others): its text is StaticFunction.MessageBoxString.
+		Engine.Prefabs["Prefab/UI/Game/Message_0_All"] = p => Carry<Message_0>(p);
 
 		// Between scenes: a progress bar, then StaticSystemFunction.GameNextStage_Target.
 		Engine.Scenes["00_LoadingScene"] = () =>
@@ -33,13 +35,16 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/Event/EventPrefab"] = p => Carry<EventState>(p);
 		Engine.Prefabs["Prefab/Effect/CharacterEmotion"] = p => Carry<CharacterEmotion>(p);
 
-		// A story scene with a loop script (SceneManager_Loop, slot 0, switched on and off by the main script) and a choice
+		// A story scene with three loop scripts (SceneManager_Loop, _Loop1, _Loop2 for slots 0-2, each with its file
+		// _txt/Scene/04_Scene_Loop<n>, switched on and off by the main script) and a choice
 		// (S_NextScene_Switch: Select_Message with groups of one, two and three buttons Button_<n>); 05_Scene, the second
 		// choice, records a switch.
 		Engine.Scenes["04_Scene"] = () =>
 		{
 			Story("04_Scene");
 			Script<SceneManager_Loop>("SceneManager_Loop", l => l.LoopScene_Data = Resources.Load<TextAsset>("_txt/Scene/04_Scene_Loop0"));
+			Script<SceneManager_Loop1>("SceneManager_Loop1", l => l.LoopScene_Data = Resources.Load<TextAsset>("_txt/Scene/04_Scene_Loop1"));
+			Script<SceneManager_Loop2>("SceneManager_Loop2", l => l.LoopScene_Data = Resources.Load<TextAsset>("_txt/Scene/04_Scene_Loop2"));
 		};
 		Engine.Scenes["05_Scene"] = () => Story("05_Scene");
 		Engine.Prefabs["Prefab/UI/SystemGroup/S_Select_Message_All"] = p => Carry<Select_Message>(p, m =>

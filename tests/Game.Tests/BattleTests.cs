@@ -83,6 +83,38 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
+	// Stage 1, turn 1: a move tapped out of reach opens the error page (MessageBox_Error), whose close cancels the move and
+	// frees the map; hero 0 stepping on the stage item at 2,1 takes it and opens the item page (ItemGetMessage), whose
+	// close ends the move and frees the map.
+	[Fact]
+	public void TheErrorAndItemPagesOfAMoveFreeTheMapWhenClosed()
+	{
+		var s = AtHeroTurn();
+		s.Do(TapTile(1, 2), "frames 5", "press GameManager.MoveButton", "frames 5");
+		Assert.NotEqual("true", GameManager.MoveObjectArrayString[7, 5]);
+		s.Do(TapTile(7, 5), "frames 2", TapTile(7, 5), "frames 5");
+		Assert.NotNull(StaticData.Touch_Message_Canvas.GetComponent<MessageBox_Error>());
+		Assert.False(StaticDataSheet.Insert_Touch_Ok);
+
+		s.Do("press MessageBox_Error.Error_Message_Close", "frames 5");
+		Assert.False(StaticData.Touch_Message_Canvas);
+		Assert.True(StaticDataSheet.Insert_Touch_Ok);
+		Assert.Equal("1,2", At(GameManager.StageHeroArray, 0));
+
+		MoveHero(s, 0, 2, 1);
+		Assert.Equal("2,1", At(GameManager.StageHeroArray, 0));
+		Assert.NotNull(StaticData.Touch_Message_Canvas.GetComponent<ItemGetMessage>());
+		Assert.Equal(new[] { "ItemData", "0", "1" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+		Assert.False(StaticDataSheet.Insert_Touch_Ok);
+
+		s.Do("press ItemGetMessage.CloseButton", "frames 20");
+		Assert.False(StaticData.Touch_Message_Canvas);
+		Assert.False(GameManager.GUI__DirectionOkButton_On);
+		Assert.Equal("false", GameManager.StageHeroArray[0, 39]);
+		Assert.True(StaticDataSheet.Insert_Touch_Ok);
+		s.NoExceptions();
+	}
+
 	// After the first enemy turn enemy 1 stands on 5,1 (J11): hero 0 walks to 4,1 beside it, takes the attack on the skill
 	// bar (button 0, its weapon), taps the enemy and taps it again to strike; the game's damage comes off the enemy's HP.
 	[Fact]

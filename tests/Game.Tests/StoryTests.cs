@@ -15,6 +15,11 @@ public class StoryTests
 	{
 		var s = AtTitle().Do("press TitleManager.NewGameButton", "frames 2");
 		Assert.True(StaticData.Level_Select_Canvas.GetComponent<Level_Select>() != null);
+		// Play with no difficulty chosen: message 460 on its page (Message_0), which closes.
+		s.Do("press Level_Select.PlayButton", "frames 1");
+		Assert.Equal(StaticData.MessageBoxStringArray[460], StaticData.Touch_Message_Canvas.GetComponent<Message_0>().Message_Text.text);
+		s.Do("press Message_0.Message_Close", "frames 1");
+		Assert.False(StaticData.Touch_Message_Canvas);
 
 		s.Do("press Level_Select.Difficult_Button 1", "press Level_Select.PlayButton", "press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton", "frames 2");
 		Assert.Equal("00_LoadingScene", Engine.ActiveScene);
@@ -106,6 +111,26 @@ public class StoryTests
 		Assert.Equal(8, Game_SceneManager.NowSceneData);
 		Assert.Equal(new Vector3(10f, 6f, StaticData.MainCameraDepth), Camera.main.transform.position);
 		Assert.Null(Engine.FindLive(typeof(CharacterEmotion)));
+		s.NoExceptions();
+	}
+
+	// With the option LangChange ON (Option_Box page 0, row 2) the talk shows the language button (LangChange_Button on the
+	// talk canvas); it switches the language in the middle of the talk, which is drawn again in it.
+	[Fact]
+	public void TheLanguageButtonOfATalkSwitchesTheLanguageMidTalk()
+	{
+		var s = AtTalk(AtTitle().Do("press TitleManager.OptionButton", "press Option_Box.Right_2", "press Option_Box.OptionCloseButton"));
+		Assert.Equal("ON", StaticData.LangChange);
+		Assert.True(SceneTalk_Button.Static_LangChangeButton.activeSelf);
+		Assert.Equal(1, StaticDataSheet.LanguageInt);
+		string english = TalkUI_Script.Static_TalkText.text;
+
+		s.Do("press LangChange_Button.LangChangeButton", "frames 5");
+		Assert.Equal(0, StaticDataSheet.LanguageInt);
+		Assert.Equal(StaticData.TalkStringArray[30], TalkUI_Script.Static_TalkText.text);
+		Assert.NotEqual(english, TalkUI_Script.Static_TalkText.text);
+		Assert.Equal(8, Game_SceneManager.NowSceneData);
+		Assert.True(Game_SceneManager.TalkOn);
 		s.NoExceptions();
 	}
 
@@ -202,44 +227,50 @@ public class StoryTests
 	}
 
 	// 04_Scene, loaded from the first talk of 03_Scene (whose script made the party), as a scene's NextStage loads it. Its
-	// script gives 150 gold, switches loop script 0 on (_txt/Scene/04_Scene_Loop0: an emotion at 5,4, a second's wait,
-	// again) and stops at a talk.
+	// script gives 150 gold, switches loop scripts 0, 1 and 2 on (_txt/Scene/04_Scene_Loop<n>: an emotion at its own tile,
+	// a second's wait, again) and stops at a talk.
 	static Session At04Scene()
 	{
 		return AtTalk(AtTitle()).Do("press SceneManager.LoadScene 04_Scene").Until("04_Scene", 5).Do("frames 40");
 	}
 
 	[Fact]
-	public void TheLoopScriptShowsItsEmotionsWhileTheMainScriptTalksUntilItIsSwitchedOff()
+	public void TheLoopScriptsShowTheirEmotionsWhileTheMainScriptTalksUntilTheyAreSwitchedOff()
 	{
 		var s = At04Scene();
 		int talk = Game_SceneManager.NowSceneData;
 		Assert.Equal("S_Talk", Game_SceneManager.SceneArray[talk, 0]);
 		Assert.True(Game_SceneManager.TalkOn);
-		Assert.True(Game_SceneManager.LoopScript[0]);
+		Assert.Equal(new[] { true, true, true }, Game_SceneManager.LoopScript);
 
-		var seen = new System.Collections.Generic.List<CharacterEmotion>();
+		// Each loop's emotion (SceneManager_Loop at 5,4, SceneManager_Loop1 at 6,4, SceneManager_Loop2 at 7,4), counted once a copy.
+		var seen = new System.Collections.Generic.Dictionary<CharacterEmotion, string>();
 		for (int i = 0; i < 60; i++)
 		{
-			var emotion = (CharacterEmotion)Engine.FindLive(typeof(CharacterEmotion));
-			if (emotion != null && !seen.Contains(emotion))
+			foreach (GameObject o in Engine.LiveObjects())
 			{
-				Assert.Equal(new Vector3(4.8f, 4.7f, StaticData.GameEmotionObjectDepth), emotion.transform.position);
-				Assert.Equal("Emotion_6", emotion.GetComponent<Renderer>().material.mainTexture.name);
-				seen.Add(emotion);
+				var emotion = o.GetComponent<CharacterEmotion>();
+				if (emotion != null && !seen.ContainsKey(emotion))
+				{
+					Assert.Equal(4.7f, emotion.transform.position.y);
+					seen[emotion] = emotion.transform.position.x + " " + emotion.GetComponent<Renderer>().material.mainTexture.name;
+				}
 			}
 			s.Do("frames 1");
 		}
-		Assert.True(seen.Count >= 2);
+		foreach (string emotion in new[] { "4.8 Emotion_6", "5.8 Emotion_5", "6.8 Emotion_4" })
+		{
+			Assert.True(System.Linq.Enumerable.Count(seen.Values, v => v == emotion) >= 2, emotion);
+		}
 		Assert.Equal(talk, Game_SceneManager.NowSceneData);
 
-		// The talk closed, the next row switches the loop off: no more emotions.
+		// The talk closed, the next rows switch the loops off: no more emotions.
 		s.Do("press SceneTalk_Button.SceneTalkButton", "frames 60");
-		Assert.False(Game_SceneManager.LoopScript[0]);
-		int loopRow = SceneManager_Loop.NowSceneData;
+		Assert.Equal(new[] { false, false, false }, Game_SceneManager.LoopScript);
+		int[] loopRows = { SceneManager_Loop.NowSceneData, SceneManager_Loop1.NowSceneData, SceneManager_Loop2.NowSceneData };
 		s.Do("frames 60");
 		Assert.Null(Engine.FindLive(typeof(CharacterEmotion)));
-		Assert.Equal(loopRow, SceneManager_Loop.NowSceneData);
+		Assert.Equal(loopRows, new[] { SceneManager_Loop.NowSceneData, SceneManager_Loop1.NowSceneData, SceneManager_Loop2.NowSceneData });
 		s.NoExceptions();
 	}
 
@@ -248,7 +279,7 @@ public class StoryTests
 	[Fact]
 	public void TheSecondChoiceCostsGoldAndLeadsToTheSceneItNamesWhichRecordsTheSwitch()
 	{
-		var s = At04Scene().Do("press SceneTalk_Button.SceneTalkButton", "frames 5");
+		var s = At04Scene().Do("press SceneTalk_Button.SceneTalkButton", "frames 10");
 		Assert.Equal("S_NextScene_Switch", Game_SceneManager.SceneArray[Game_SceneManager.NowSceneData, 0]);
 		Assert.True(StaticData.Select_Message_Canvas);
 		Assert.Equal(StaticData.MessageBoxStringArray[490], Select_Message.MessageBoxString);
@@ -272,7 +303,7 @@ public class StoryTests
 	[Fact]
 	public void TheFirstChoiceGoesToTheFirstBattleWithoutCost()
 	{
-		var s = At04Scene().Do("press SceneTalk_Button.SceneTalkButton", "frames 5", "press Select_Message_Button.Button_Click Button_0", "frames 1");
+		var s = At04Scene().Do("press SceneTalk_Button.SceneTalkButton", "frames 10", "press Select_Message_Button.Button_Click Button_0", "frames 1");
 		Assert.Equal("Stage1", Game_SceneManager.NextStage);
 		Assert.Equal(150, StaticData.HeroGold);
 		s.Until("00_LoadingScene", 60);
