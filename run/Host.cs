@@ -18,10 +18,12 @@ public static class Host
 {
 	public const string BootScene = "Boot";
 
-	// Sets the engine up as a fresh start of the program and loads the boot scene.
-	public static void Start(string prefsDir = null, int seed = 1)
+	// Sets the engine up as a fresh start of the program and loads the boot scene; testBuild: --Name value pairs of
+	// StartStageSheet's inspector (none: a released build).
+	public static void Start(string prefsDir = null, int seed = 1, string[] testBuild = null)
 	{
 		Prepare(prefsDir, seed);
+		Scenes.TestBuild = testBuild ?? new string[0];
 		Engine.LoadScene(BootScene);
 	}
 

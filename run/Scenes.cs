@@ -2,12 +2,17 @@
 // (prefab path -> the scripts it carries). Engine scenes are not written: this is what the jobs need of them.
 // Inspector fields holding GameObjects or engine components that are not set here get blank placeholders.
 using System;
+using System.Globalization;
+using System.Reflection;
 using StandIn;
 using UnityEngine;
 using UnityEngine.UI;
 
 public static partial class Scenes
 {
+	// The start options of a test build: --Name value pairs of StartStageSheet's inspector values.
+	public static string[] TestBuild = new string[0];
+
 	public static void Register()
 	{
 		Engine.Scenes.Clear();
@@ -55,12 +60,20 @@ public static partial class Scenes
 		Engine.Scenes["00_Title"] = () =>
 		{
 			MainCamera();
-			// A released build: no test stage, scene or gold.
+			// A released build (no test stage, scene or gold), or a test build with the values of the start options.
 			Script<StartStageSheet>("StartStageSheet", s =>
 			{
-				s.GameFinalBuild_On = true;
+				s.GameFinalBuild_On = TestBuild.Length == 0;
 				s.GameBuildVer = "Ver 1.0";
 				s.Item_Drop_Percent = 30;
+				s.StartTestStage = s.StartTestScene = s.TestEnemyHP_Percent = s.StartPageImage = -1;
+				s.StartTestVillage = string.Empty;
+				s.HeroLevelUp = "1";
+				for (int i = 0; i + 1 < TestBuild.Length; i += 2)
+				{
+					FieldInfo f = typeof(StartStageSheet).GetField(TestBuild[i].TrimStart('-')) ?? throw new ArgumentException("no inspector value " + TestBuild[i]);
+					f.SetValue(s, Convert.ChangeType(TestBuild[i + 1], f.FieldType, CultureInfo.InvariantCulture));
+				}
 			});
 			Script<TitleManager>("TitleManager", t =>
 			{

@@ -7,18 +7,17 @@ using Xunit;
 // driven by GameManager.AI_turn_Update, and the turn back to the heroes.
 public class BattleTests
 {
-	// The title, then the first stage by the loading screen, as a story scene's NextStage "Stage1" sends it.
-	static Session AtStage(string stage = "1")
+	// A test build started at the stage (the start option --StartTestStage of StartStageSheet): a new game on Easy, past the
+	// prologue and the first-play notice, goes there through the loading screen.
+	internal static Session AtStage(string stage = "1", params string[] testBuild)
 	{
-		var s = new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80");
-		StaticSystemFunction.GameNextStage_Target = "Stage";
-		StaticSystemFunction.GameNextStage_Target_Num = stage;
-		s.Do("press SceneManager.LoadScene 00_LoadingScene").Until("Stage", 200).Do("frames 100");
-		return s;
+		return new Session().Start(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(new[] { "--StartTestStage", stage }, testBuild))).Until("00_Title", 400)
+			.Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 0", "press Level_Select.PlayButton",
+				"press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton").Until("Stage", 300).Do("frames 100");
 	}
 
 	// The win-condition page closed and a start-of-battle card taken: the heroes' first turn.
-	static Session AtHeroTurn(string stage = "1")
+	internal static Session AtHeroTurn(string stage = "1")
 	{
 		return AtStage(stage).Do("press StageWinMessage.Close_Button", "frames 20", "press FirstSelectCard_Script.CardSelectButton 0", "frames 40",
 			"press FirstSelectCard_Script.End_Button", "frames 100");
@@ -102,8 +101,8 @@ public class BattleTests
 		s.Do(TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
 
 		// The score of the strike (TargetEffectArray row: colour, signed amount, tile).
-		Assert.Equal("[Red,-7,5,1,0,null,null,null]", s.Show("GameManager.TargetEffectArray[0]"));
-		Assert.Equal(hp - 7, int.Parse(GameManager.StageEnemyArray[1, 7]));
+		Assert.Equal("[Red,-5,5,1,0,null,null,null]", s.Show("GameManager.TargetEffectArray[0]"));
+		Assert.Equal(hp - 5, int.Parse(GameManager.StageEnemyArray[1, 7]));
 		Assert.Equal("0", GameManager.StageEnemyArray[1, 35]);
 		// The momentum gauge is full: its bonus page is closed, and the hero's action ends.
 		Assert.NotNull(StaticData.Momentum_Message);
@@ -197,7 +196,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 2 (no ally) with both heroes at 1 HP: the first enemy turn kills one hero, a later one the last; the death
+	// Stage 2 (no ally) with both heroes at 1 HP: the second enemy turn kills one hero, a later one the last; the death
 	// runs, the AI turn's victory check finds Death_All and the GameOver page comes, whose button goes back to the title.
 	[Fact]
 	public void WhenAnEnemyKillsTheLastHeroTheGameOverPageComesAndGoesBackToTheTitle()
@@ -207,18 +206,19 @@ public class BattleTests
 		GameManager.StageHeroArray[0, 7] = "1";
 		GameManager.StageHeroArray[1, 7] = "1";
 
+		PlayEnemyTurn(s);
 		List<string> phases = PlayEnemyTurn(s);
 
 		Assert.Contains("DestroyCharacter", phases);
 		Assert.Contains("Victory_Check", phases);
-		Assert.Equal("1", GameManager.StageHeroArray[0, 35]);
-		Assert.False(GameManager.StageHeroImgArray[0]);
-		Assert.Equal("0", GameManager.StageHeroArray[1, 35]);
+		Assert.Equal("1", GameManager.StageHeroArray[1, 35]);
+		Assert.False(GameManager.StageHeroImgArray[1]);
+		Assert.Equal("0", GameManager.StageHeroArray[0, 35]);
 		Assert.False(GameManager.GameOver_On);
-		Assert.Equal(2, GameManager.StageTurnInt);
+		Assert.Equal(3, GameManager.StageTurnInt);
 
 		// The last hero defends each turn; the enemies strike it until it falls (turn 3).
-		for (int turn = 2; turn <= 4 && !GameManager.GameOver_On; turn++)
+		for (int turn = 3; turn <= 4 && !GameManager.GameOver_On; turn++)
 		{
 			s.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60", "press Message_AITurn.Message_Yes");
 			bool started = false;
@@ -229,9 +229,9 @@ public class BattleTests
 			}
 		}
 
-		Assert.Equal("1", GameManager.StageHeroArray[1, 35]);
-		Assert.False(GameManager.StageHeroImgArray[1]);
-		Assert.Null(GameManager.StageTileCharArray[int.Parse(GameManager.StageHeroArray[1, 36]), int.Parse(GameManager.StageHeroArray[1, 37])]);
+		Assert.Equal("1", GameManager.StageHeroArray[0, 35]);
+		Assert.False(GameManager.StageHeroImgArray[0]);
+		Assert.Null(GameManager.StageTileCharArray[int.Parse(GameManager.StageHeroArray[0, 36]), int.Parse(GameManager.StageHeroArray[0, 37])]);
 		Assert.True(GameManager.GameOver_On);
 		Assert.Null(GameManager.AI_Phase);
 		Assert.NotNull(StaticData.System_Canvas.GetComponent<GameOver>());
@@ -241,7 +241,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 1 with both enemies at 1 HP: the ally kills them in the AI turns (the second kill in turn 3); the AI turn's
+	// Stage 1 with both enemies at 1 HP: the ally kills them in the AI turns (the second kill in turn 4); the AI turn's
 	// victory check finds Kill_All_Enemy, the victory page comes, and its button leads through StageClose to the end shop.
 	[Fact]
 	public void WhenTheAllyKillsTheLastEnemyTheVictoryPageLeadsToTheEndShop()
@@ -251,7 +251,7 @@ public class BattleTests
 		GameManager.StageEnemyArray[1, 7] = "1";
 		var phases = new List<string>();
 
-		for (int turn = 1; turn <= 3 && !GameManager.Victory_On; turn++)
+		for (int turn = 1; turn <= 4 && !GameManager.Victory_On; turn++)
 		{
 			phases.AddRange(PlayEnemyTurn(s));
 			s.Do("frames 20");
@@ -259,7 +259,7 @@ public class BattleTests
 
 		Assert.Contains("DestroyCharacter", phases);
 		Assert.Contains("Victory_Check", phases);
-		Assert.Equal(3, GameManager.StageTurnInt);
+		Assert.Equal(4, GameManager.StageTurnInt);
 		Assert.True(GameManager.Victory_On);
 		Assert.False(GameManager.GameOver_On);
 		for (int i = 0; i < 2; i++)
@@ -293,13 +293,14 @@ public class BattleTests
 		Assert.Equal("S_Talk", StageSettingData.StageTurnEventArray[GameManager.EventContInt, 1]);
 		Assert.True(TalkUI_Script.Static_TalkText_FaceNone.enabled);
 		Assert.Equal(StaticData.TalkStringArray[3], TalkUI_Script.Static_TalkText_FaceNone.text);
-		Assert.Equal("null", InventoryDataSheet.Inventory[0, 1]);
+		// The test build's inventory holds eight of each of 83 weapons (TitleManager); the next cell is empty.
+		Assert.Equal("null", InventoryDataSheet.Inventory[83, 1]);
 		Assert.Null(GameManager.TurnPhase);
 
 		s.Do("press SceneTalk_Button.SceneTalkButton", "frames 100");
 
 		Assert.False(TalkUI_Script.Static_TalkText_FaceNone.enabled);
-		Assert.Equal(new[] { "ItemData", "1", "2" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+		Assert.Equal(new[] { "ItemData", "1", "2" }, new[] { InventoryDataSheet.Inventory[83, 1], InventoryDataSheet.Inventory[83, 2], InventoryDataSheet.Inventory[83, 3] });
 		Assert.Equal(3, GameManager.EventContInt);
 		Assert.Equal("hero", GameManager.TurnPhase);
 		Assert.Equal(2, GameManager.StageTurnInt);
@@ -323,8 +324,8 @@ public class BattleTests
 		s.Do(TapTile(5, 1), "frames 2", TapTile(5, 1), "frames 300");
 
 		Assert.Equal(mp - 5, int.Parse(GameManager.StageHeroArray[0, 8]));
-		Assert.Equal("[Red,-16,5,1,0,null,null,null]", s.Show("GameManager.TargetEffectArray[0]"));
-		Assert.Equal(hp - 16, int.Parse(GameManager.StageEnemyArray[0, 7]));
+		Assert.Equal("[Red,-9,5,1,0,null,null,null]", s.Show("GameManager.TargetEffectArray[0]"));
+		Assert.Equal(hp - 9, int.Parse(GameManager.StageEnemyArray[0, 7]));
 		s.NoExceptions();
 	}
 
@@ -332,7 +333,7 @@ public class BattleTests
 	// check finds Kill_All_Enemy and the victory page comes; no hero fell and no stage item was
 	// left, so the victory has three stars and the three bonuses (two of item 1, weapon 1, 100 gold) go into the inventory
 	// and the gold. StageClose loads the bonus page (Victory_Scene_All): the stars, then three boxes with their item pages;
-	// closing the last page fades out and goes on to the next stage (Stage2, by the loading screen).
+	// closing the last page fades out and goes on to the stage's next scene, the epilogue.
 	[Fact]
 	public void AStageWithABonusItemRowGivesItsBonusesAndTheBoxPageGoesOnToTheNextStage()
 	{
@@ -348,8 +349,8 @@ public class BattleTests
 		Assert.NotNull(StaticData.System_Canvas.GetComponent<VictoryButtonScript>());
 
 		Assert.Equal(3, StaticData.ClearStar);
-		Assert.Equal(new[] { "ItemData", "1", "2" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
-		Assert.Equal(new[] { "WeaponData", "1", "1" }, new[] { InventoryDataSheet.Inventory[1, 1], InventoryDataSheet.Inventory[1, 2], InventoryDataSheet.Inventory[1, 3] });
+		Assert.Equal(new[] { "ItemData", "1", "2" }, new[] { InventoryDataSheet.Inventory[83, 1], InventoryDataSheet.Inventory[83, 2], InventoryDataSheet.Inventory[83, 3] });
+		Assert.Equal(new[] { "WeaponData", "1", "1" }, new[] { InventoryDataSheet.Inventory[84, 1], InventoryDataSheet.Inventory[84, 2], InventoryDataSheet.Inventory[84, 3] });
 		// The gold of the kill (DeadGold) and the bonus 100.
 		Assert.Equal(gold + int.Parse(s.Show("GameManager.DeadGold")) + 100, StaticData.HeroGold);
 
@@ -366,10 +367,7 @@ public class BattleTests
 		}
 		Assert.Equal(3, VictoryScript.View_Victory_Num);
 		Assert.True(VictoryScript.Victory_NextStage_On);
-		s.Until("00_LoadingScene", 60);
-		Assert.Equal("Stage", StaticSystemFunction.GameNextStage_Target);
-		Assert.Equal("2", StaticSystemFunction.GameNextStage_Target_Num);
-		s.Until("Stage", 200);
+		s.Until("Epilogue", 60);
 		s.NoExceptions();
 	}
 }

@@ -30,7 +30,7 @@ public class EndingTests
 	[Fact]
 	public void TheEndingFilmTypesItsLastLinesThen49_SceneGoesBackToTheAlbum()
 	{
-		var s = AtTitle().Do("press SceneManager.LoadScene 48_Scene").Until("48_Scene", 2);
+		var s = StoryTests.NewGame("48_Scene", "--StartTestVillage", "48_Scene");
 		var film = (l)Engine.FindLive(typeof(l));
 		for (int i = 0; i < 8000 && film.Prologue_TextString != StaticData.TalkStringArray[1113]; i++)
 		{
@@ -48,7 +48,7 @@ public class EndingTests
 	[Fact]
 	public void TheEpilogueTurnsItsLinesThenPlaysTheEndingFilm()
 	{
-		var s = AtTitle().Do("press SceneManager.LoadScene Epilogue").Until("Epilogue", 2).Do("frames 40", "press Prologue_Scene_Script.Prolrogue_Button", "frames 1");
+		var s = StoryTests.NewGame("Epilogue", "--StartTestVillage", "Epilogue").Do("frames 40", "press Prologue_Scene_Script.Prolrogue_Button", "frames 1");
 		var book = (Prologue_Scene_Script)Engine.FindLive(typeof(Prologue_Scene_Script));
 		Assert.Equal(StaticData.TalkStringArray[1063], book.Story_Text_Array[0].text);
 

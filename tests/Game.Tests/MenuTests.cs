@@ -111,18 +111,14 @@ public class MenuTests
 		s.NoExceptions();
 	}
 
-	// The first battle from the title as BattleTests start it, with gold and a potion: the stage start saves them (slot 0).
-	// Later changes are not in that save; at the next start the title's stage list loads it, the difficulty choice's Go
-	// goes through the loading screen to stage 1 with the saved gold and inventory.
+	// The first battle of a test build as BattleTests start it, with --DummyGold 250 (StartStageSheet gives it and the start
+	// of the game adds it again: 500) and the test build's inventory: the stage start saves them (slot 0). Later changes
+	// are not in that save; at the next start the title's stage list loads it, the difficulty choice's Go goes through the
+	// loading screen to stage 1 with the saved gold and inventory.
 	[Fact]
 	public void ReplayingAStageFromTheTitleStartsItWithTheGoldAndInventoryOfItsStart()
 	{
-		var first = AtTitle();
-		StaticData.HeroGold = 500;
-		StaticFunction.ItemInsertOk("0_null", "ItemData", 3, 0, -1, false, false);
-		StaticSystemFunction.GameNextStage_Target = "Stage";
-		StaticSystemFunction.GameNextStage_Target_Num = "1";
-		first.Do("press SceneManager.LoadScene 00_LoadingScene").Until("Stage", 200).Do("frames 100");
+		var first = BattleTests.AtStage("1", "--DummyGold", "250");
 		Assert.Equal(500, PlayerPrefs.GetInt("Stage_HeroGoldInt0"));
 		StaticData.HeroGold = 120;
 		InventoryDataSheet.Inventory[0, 3] = "1";
@@ -139,7 +135,7 @@ public class MenuTests
 		Assert.Equal("Stage", StaticSystemFunction.GameNextStage_Target);
 		Assert.Equal("1", StaticSystemFunction.GameNextStage_Target_Num);
 		Assert.Equal(500, StaticData.HeroGold);
-		Assert.Equal(new[] { "ItemData", "0", "3" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+		Assert.Equal(new[] { "WeaponData", "0", "8" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
 
 		s.Until("Stage", 200).Do("frames 100");
 		Assert.Equal(1, GameManager.stageNumber);
@@ -154,11 +150,7 @@ public class MenuTests
 	[Fact]
 	public void ABattleSavedFromTheSystemMenuLoadsFromTheTitleAtItsTurnWithItsUnits()
 	{
-		var first = AtTitle();
-		StaticSystemFunction.GameNextStage_Target = "Stage";
-		StaticSystemFunction.GameNextStage_Target_Num = "1";
-		first.Do("press SceneManager.LoadScene 00_LoadingScene").Until("Stage", 200).Do("frames 100", "press StageWinMessage.Close_Button", "frames 20",
-			"press FirstSelectCard_Script.CardSelectButton 0", "frames 40", "press FirstSelectCard_Script.End_Button", "frames 100");
+		var first = BattleTests.AtHeroTurn();
 		first.Do("press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60",
 			"press GameManager.EnemyTurnButton", "frames 5", "press NormalDefenseMessage.Message_Yes", "frames 60", "press Message_AITurn.Message_Yes", "frames 400");
 		Assert.Equal(2, GameManager.StageTurnInt);

@@ -22,8 +22,9 @@ public sealed class Session
 	// The game's static fields as a new process has them, taken before the first start (tests share one process).
 	static List<(FieldInfo, object)> firstStatics;
 
-	// A fresh start of the program at the boot scene: the game's static fields back to their first values, then the host's.
-	public Session Start()
+	// A fresh start of the program at the boot scene: the game's static fields back to their first values, then the host's;
+	// testBuild: the start options of a test build as run/ takes them (--StartTestStage 3 ...).
+	public Session Start(params string[] testBuild)
 	{
 		if (firstStatics == null)
 		{
@@ -43,7 +44,7 @@ public sealed class Session
 		{
 			f.SetValue(null, value is Array a ? a.Clone() : value);
 		}
-		Host.Start(Prefs);
+		Host.Start(Prefs, 1, testBuild);
 		return this;
 	}
 

@@ -82,12 +82,6 @@ public class StoryTests
 		s.NoExceptions();
 	}
 
-	// The first story scene, stopped at its first talk (row 8), after its event, emotion and camera rows.
-	static Session AtTalk(Session s)
-	{
-		return s.Do("press TitleManager.FirstHelpButton").Until("03_Scene", 200).Do("frames 40");
-	}
-
 	[Fact]
 	public void TheStorySceneCreatesItsEventShowsAnEmotionAndCentresTheCamera()
 	{
@@ -106,49 +100,6 @@ public class StoryTests
 		Assert.Equal(8, Game_SceneManager.NowSceneData);
 		Assert.Equal(new Vector3(10f, 6f, StaticData.MainCameraDepth), Camera.main.transform.position);
 		Assert.Null(Engine.FindLive(typeof(CharacterEmotion)));
-		s.NoExceptions();
-	}
-
-	// Save slot 0 from the save page (Load_UI): the slot chosen, then OK; Game_SceneManager.Update writes it. The page is
-	// opened by what System_Canvas_UI.SaveDataButton calls, as that button opens it only in Stage and Village_01/02.
-	static Session SaveInSlot0(Session s)
-	{
-		return s.Do("press StaticSystemFunction.SaveData_Open", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 40");
-	}
-
-	[Fact]
-	public void SavingInTheStorySceneKeepsTheSceneAndItsRowInTheSlot()
-	{
-		var s = SaveInSlot0(AtTalk(AtTitle()));
-		Assert.Equal("03_Scene", PlayerPrefs.GetString("Game_StageFileName_0"));
-		Assert.Equal(8, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
-		Assert.Equal(10f, PlayerPrefs.GetFloat("Scene_CameraX_0"));
-		Assert.Null(Load_UI.Loadgo);
-		Assert.Equal(-1, StaticData.SaveDataInt);
-
-		// The next talk row saved over the same slot, after the overwrite question.
-		SaveInSlot0(s.Do("press SceneTalk_Button.SceneTalkButton", "frames 5"));
-		Assert.Equal(8, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
-		s.Do("press Message_Overwrite.Overwrite_Yes", "frames 40");
-		Assert.Equal(9, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
-		s.NoExceptions();
-	}
-
-	[Fact]
-	public void LoadingTheSaveFromTheTitleResumesTheSceneAtTheSavedRow()
-	{
-		var saved = SaveInSlot0(AtTalk(AtTitle()));
-		var s = new Session(saved.Prefs).Start().Until("00_Title", 400).Do("frames 80");
-		s.Do("press TitleManager.LoadGameButton", "press TitleManager.LoadDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 1");
-		Assert.Equal("03_Scene", StaticSystemFunction.GameNextStage_Target);
-		s.Until("00_LoadingScene", 100).Until("03_Scene", 200).Do("frames 5");
-		Assert.Equal(8, Game_SceneManager.NowSceneData);
-		Assert.True(Game_SceneManager.TalkOn);
-		Assert.Equal(StaticData.TalkStringArray[30], TalkUI_Script.Static_TalkText.text);
-		var ev = (EventState)Engine.FindLive(typeof(EventState));
-		Assert.Equal(new Vector3(8f, 3f, StaticData.EventDepth), ev.transform.position);
-		Assert.Equal(new Vector3(10f, 6f, StaticData.MainCameraDepth), Camera.main.transform.position);
-		Assert.Equal(new[] { "0", "1" }, StaticData.VillageHeroArray);
 		s.NoExceptions();
 	}
 
@@ -201,12 +152,19 @@ public class StoryTests
 		s.NoExceptions();
 	}
 
-	// 04_Scene, loaded from the first talk of 03_Scene (whose script made the party), as a scene's NextStage loads it. Its
-	// script gives 150 gold, switches loop script 0 on (_txt/Scene/04_Scene_Loop0: an emotion at 5,4, a second's wait,
-	// again) and stops at a talk.
+	// A test build started with start options (StartStageSheet: --StartTestScene N, --StartTestVillage NAME): a new game on
+	// Normal goes through the loading screen to the scene they name (N_Scene, or NAME).
+	internal static Session NewGame(string scene, params string[] testBuild)
+	{
+		return new Session().Start(testBuild).Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.NewGameButton", "frames 2",
+			"press Level_Select.Difficult_Button 1", "press Level_Select.PlayButton").Until(scene, 300);
+	}
+
+	// 04_Scene, by a test build's --StartTestScene 4. Its script gives 150 gold, switches loop script 0 on
+	// (_txt/Scene/04_Scene_Loop0: an emotion at 5,4, a second's wait, again) and stops at a talk.
 	static Session At04Scene()
 	{
-		return AtTalk(AtTitle()).Do("press SceneManager.LoadScene 04_Scene").Until("04_Scene", 5).Do("frames 40");
+		return NewGame("04_Scene", "--StartTestScene", "4").Do("frames 40");
 	}
 
 	[Fact]

@@ -3,15 +3,13 @@ using UnityEngine;
 using Xunit;
 
 // The village (jobs.md J8): Village_01, a story scene whose script's first row is Village, with its menu, a shopkeeper
-// standing on a TouchShop and a move point (TouchLoadScene); and a save there (J14).
+// standing on a TouchShop and a move point (TouchLoadScene); and a save there (J14), loaded from the title (J15).
 public class VillageTests
 {
-	// A new game up to the first talk of 03_Scene (its script makes the party), then the village, loaded as a scene's
-	// NextStage loads it (Game_SceneManager.NextPage).
+	// The village by a test build's --StartTestVillage Village_01 (its party: TitleManager's test heroes).
 	static Session AtVillage()
 	{
-		return new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.FirstHelpButton").Until("03_Scene", 200)
-			.Do("frames 40", "press SceneManager.LoadScene Village_01").Until("Village_01", 5).Do("frames 40");
+		return StoryTests.NewGame("Village_01", "--StartTestVillage", "Village_01").Do("frames 40");
 	}
 
 	// A tap on the screen point of a world position.
@@ -64,14 +62,49 @@ public class VillageTests
 		s.NoExceptions();
 	}
 
+	// Save slot 0 from the system menu's save page (Load_UI): the slot chosen, then OK; Game_SceneManager.Update writes it.
+	static Session SaveInSlot0(Session s)
+	{
+		return s.Do("press Inventory_UI.SystemButton", "frames 1", "press System_Canvas_UI.SaveDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 40");
+	}
+
+	// The slot keeps the scene and its row; saved again, the used slot asks first (Message_Overwrite).
 	[Fact]
 	public void SavingInTheVillageFromTheSystemMenuKeepsTheVillageInTheSlot()
 	{
-		var s = AtVillage();
-		s.Do("press Inventory_UI.SystemButton", "frames 1", "press System_Canvas_UI.SaveDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 40");
+		var s = SaveInSlot0(AtVillage());
 		Assert.Equal("Village_01", PlayerPrefs.GetString("Game_StageFileName_0"));
+		Assert.Equal(7, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
 		Assert.Equal("true", PlayerPrefs.GetString("EventVillageMenu_On_0"));
+		Assert.Null(Load_UI.Loadgo);
 		Assert.Equal(-1, StaticData.SaveDataInt);
+
+		// An older row in the slot, kept until the question is answered.
+		PlayerPrefs.SetInt("Scene_NowSceneData_0", 1);
+		SaveInSlot0(s);
+		Assert.NotNull(Engine.FindLive(typeof(Message_Overwrite)));
+		Assert.Equal(1, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
+		s.Do("press Message_Overwrite.Overwrite_Yes", "frames 40");
+		Assert.Equal(7, PlayerPrefs.GetInt("Scene_NowSceneData_0"));
+		s.NoExceptions();
+	}
+
+	// At the next start (a released build) the title's load page goes through the loading screen back to the village at
+	// the saved row, with its menu, shopkeeper and move point made again.
+	[Fact]
+	public void LoadingTheVillageSaveFromTheTitleResumesTheVillageAtItsRow()
+	{
+		var saved = SaveInSlot0(AtVillage());
+		var s = new Session(saved.Prefs).Start().Until("00_Title", 400).Do("frames 80");
+		s.Do("press TitleManager.LoadGameButton", "press TitleManager.LoadDataButton", "frames 10", "press Load_UI.LoadButton 0", "frames 10", "press Load_UI.Load_Ok_Button", "frames 1");
+		Assert.Equal("Village_01", StaticSystemFunction.GameNextStage_Target);
+		s.Until("00_LoadingScene", 100).Until("Village_01", 200).Do("frames 40");
+		Assert.Equal(7, Game_SceneManager.NowSceneData);
+		Assert.Equal("Village", StaticData.GamePart);
+		Assert.Equal("NowDraw", Game_SceneManager.S_Village_Menu_Now);
+		Assert.Equal("0_1_2_3_4_5_8", string.Join("_", StaticData.VillageHeroArray));
+		s.Do(TapAt(6f, 4f), "frames 2");
+		Assert.Equal(2, Shop_UI_Script.BuyShopArrayMax);
 		s.NoExceptions();
 	}
 }
