@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -11,7 +12,7 @@ public class BattleTests
 	// prologue and the first-play notice, goes there through the loading screen.
 	internal static Session AtStage(string stage = "1", params string[] testBuild)
 	{
-		return new Session().Start(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(new[] { "--StartTestStage", stage }, testBuild))).Until("00_Title", 400)
+		return new Session().Start(new[] { "--StartTestStage", stage }.Concat(testBuild).ToArray()).Until("00_Title", 400)
 			.Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 0", "press Level_Select.PlayButton",
 				"press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton").Until("Stage", 300).Do("frames 100");
 	}
