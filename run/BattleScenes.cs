@@ -34,11 +34,15 @@ public static partial class Scenes
 				g.Face_Right_Object = Face(p, "Face_Right_Object");
 			});
 		};
-		// The inventory canvas, with its first cell (Inventory_View) and the bin an item is dropped on (Empty_Script).
+		// The inventory canvas, with its page of cells Slot_<n> (Inventory_View, Inventory_UI.Inventory_View_Max of them) and
+		// the bin an item is dropped on (Empty_Script).
 		Engine.Prefabs["Prefab/UI/Inventory_Canvas_All"] = p =>
 		{
 			Carry<Inventory_UI>(p);
-			Carry<Inventory_View>(Engine.NewObject("Slot_0", p));
+			foreach (GameObject cell in Children(p, "Slot", Inventory_UI.Inventory_View_Max))
+			{
+				Carry<Inventory_View>(cell);
+			}
 			Carry<Empty_Script>(Engine.NewObject("Empty", p));
 		};
 		Engine.Prefabs["Prefab/UI/SystemGroup/Empty_Message_All"] = p => Carry<Empty_Message_UI>(p);

@@ -116,6 +116,34 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
+	// An item used in the battle from a later cell (J18, GameManager.ItemUseButton): the test build's weapons fill cells 0-82,
+	// so a Potion goes into cell 83, the fourth (Slot_3) of page 5. Hero 0 chosen, the inventory opened and turned to page
+	// 5 (five drags to the left), the cell tapped (its detail) and dragged: the Potion is the hero's skill 10, and two taps
+	// on the hero use it: 30 HP come back, the cell is empty and the hero has acted.
+	[Fact]
+	public void AnItemInALaterCellIsUsedOnAHero()
+	{
+		var s = AtHeroTurn();
+		StaticFunction.ItemInsertOk("0_null", "ItemData", 1, 0, -1, false, false);
+		GameManager.StageHeroArray[0, 7] = "20";
+		s.Do(TapTile(1, 2), "frames 5", "press GameManager.Inventory_Button", "frames 1");
+		for (int page = 0; page < 5; page++)
+		{
+			s.Do("tap 900 300", "press Inventory_UI.InvenPageBeginDrag False", "tap 300 300", "press Inventory_UI.InvenPageEndDrag False");
+		}
+		Assert.Equal(5, StaticFunction.InvetoryPageNum);
+		s.Do("frames 1", "press Inventory_View.Item_Button_Click Slot_3", "frames 2", "press Inventory_View.ItemDragStart Slot_3", "frames 5");
+		Assert.Equal(83, InventoryDataSheet.DragItem);
+		Assert.Equal(10, GameManager.SkillSelectNum);
+		Assert.Equal("Item", GameManager.Skill_UI_Data[10, 12]);
+
+		s.Do(TapTile(1, 2), "frames 2", TapTile(1, 2), "frames 300");
+		Assert.Equal("50", GameManager.StageHeroArray[0, 7]);
+		Assert.Equal("null", InventoryDataSheet.Inventory[83, 0]);
+		Assert.Equal("false", GameManager.StageHeroArray[0, 40]);
+		s.NoExceptions();
+	}
+
 	// After the first enemy turn enemy 1 stands on 5,1 (J11): hero 0 walks to 4,1 beside it, takes the attack on the skill
 	// bar (button 0, its weapon), taps the enemy and taps it again to strike; the game's damage comes off the enemy's HP.
 	[Fact]
@@ -386,15 +414,15 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 4, a copy of stage 3 with a BonusItem row (J11, J13): hero 0 strikes the one enemy at 1 HP, it dies, the victory
-	// check finds Kill_All_Enemy and the victory page comes; no hero fell and no stage item was
-	// left, so the victory has three stars and the three bonuses (two of item 1, weapon 1, 100 gold) go into the inventory
-	// and the gold. StageClose loads the bonus page (Victory_Scene_All): the stars, then three boxes with their item pages;
-	// closing the last page fades out and goes on to the stage's next scene, the epilogue.
+	// Stage 26, the last, a copy of stage 3 with a BonusItem row (J11, J13): hero 0 strikes the one enemy at 1 HP, it dies,
+	// the victory check finds Kill_All_Enemy and the victory page comes; no hero fell and no stage item was left, so the
+	// victory has three stars and the three bonuses (two of item 1, weapon 1, 100 gold) go into the inventory and the gold.
+	// StageClose loads the bonus page (Victory_Scene_All): the stars, then three boxes with their item pages; closing the
+	// last page fades out and goes on to the stage's next scene, the epilogue.
 	[Fact]
 	public void AStageWithABonusItemRowGivesItsBonusesAndTheBoxPageGoesOnToTheNextStage()
 	{
-		var s = AtHeroTurn("4");
+		var s = AtHeroTurn("26");
 		int gold = StaticData.HeroGold;
 		GameManager.StageEnemyArray[0, 7] = "1";
 		MoveHero(s, 0, 4, 1);

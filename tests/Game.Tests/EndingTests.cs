@@ -1,5 +1,6 @@
 using StandIn;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The ending (jobs.md J6 end, J22): the epilogue picture-book, the ending film 48_Scene, then 49_Scene, and the
@@ -11,10 +12,23 @@ public class EndingTests
 		return new Session().Start().Until("00_Title", 400).Do("press TitleManager.FirstLanguage 1", "frames 80");
 	}
 
+	// The album's ending film opens once the last stage (26, StaticSystemFunction.Stage_Max) has begun and written its
+	// stage-start save Stage_TitleString25 (AlbumArtOpen_Cal): a test build's stage 26, then back to the title by the
+	// system menu, whose album's Ending_Movie button is then open; before, on a first start, it is shut.
 	[Fact]
-	public void TheAlbumsEndingFilmPlaysAndATouchGoesBackToTheAlbum()
+	public void TheLastStageOpensTheAlbumsEndingFilmWhichPlaysAndATouchGoesBackToTheAlbum()
 	{
-		var s = AtTitle().Do("press TitleManager.AlbumButton", "frames 20", "press TitleManager.Album_Ending").Until("48_OST", 2).Do("frames 40");
+		AtTitle().Do("press TitleManager.AlbumButton", "frames 20");
+		Assert.False(StaticSystemFunction.EndMovieOpen);
+		Assert.False(EndingMovieButton().interactable);
+
+		var s = BattleTests.AtStage("26").Do("press GameManager.Game_SystemButton", "frames 1", "press System_Canvas_UI.ReturnToTitleButton", "frames 1",
+			"press Message_TitleGo.RTT_Yes").Until("00_Title", 100).Do("frames 20", "press TitleManager.AlbumButton", "frames 20");
+		Assert.True(PlayerPrefs.HasKey("Stage_TitleString25"));
+		Assert.True(StaticSystemFunction.EndMovieOpen);
+		Assert.True(EndingMovieButton().interactable);
+
+		s.Do("press TitleManager.Album_Ending").Until("48_OST", 2).Do("frames 40");
 		var film = (l)Engine.FindLive(typeof(l));
 		Assert.True(film.Scene_48_Text[0].activeSelf);
 		Assert.False(film.Scene_48_Text[3].activeSelf);
@@ -26,6 +40,8 @@ public class EndingTests
 		Assert.False(StaticData.Title_ALBUM_SONG);
 		s.NoExceptions();
 	}
+
+	static Button EndingMovieButton() => System.Linq.Enumerable.First(Engine.LiveObjects(), o => o.name == "Ending_Movie").GetComponent<Button>();
 
 	[Fact]
 	public void TheEndingFilmTypesItsLastLinesThen49_SceneGoesBackToTheAlbum()

@@ -46,17 +46,20 @@ public class ShopTests
 	{
 		var s = AtEndShop(0);
 		StaticFunction.ItemInsertOk("0_null", "ItemData", 3, 0, -1, false, false);
+		StaticFunction.ItemInsertOk("1_null", "ItemData", 3, 0, -1, false, false);
 		s.Do("press Inventory_UI.Shop_Open_Button", "frames 2");
 
-		// Potion (50 gold) dragged from the first inventory cell onto the shop's sell place: 25 gold each.
-		s.Do("press Inventory_View.ItemDragStart", "press Shop_UI_Script.Sell_Drop", "frames 1");
+		// Ether (60 gold) dragged from its cell, the second (Slot_1), onto the shop's sell place: 30 gold each; the Potion
+		// in the first cell stays.
+		s.Do("press Inventory_View.ItemDragStart Slot_1", "press Shop_UI_Script.Sell_Drop", "frames 1");
 		Assert.Equal("Sell", BuySellMessage_UI.Buy_Sell_Choice);
-		Assert.Equal("25", BuySellMessage_UI.Item_Cost);
+		Assert.Equal("30", BuySellMessage_UI.Item_Cost);
 		Assert.Equal(3, BuySellMessage_UI.Item_CalCount);
 		s.Do("press BuySellMessage_UI.Item_Minus_Button", "press BuySellMessage_UI.BuySellMessageYes", "frames 1");
 
-		Assert.Equal(50, StaticData.HeroGold);
-		Assert.Equal("1", InventoryDataSheet.Inventory[0, 3]);
+		Assert.Equal(60, StaticData.HeroGold);
+		Assert.Equal(new[] { "ItemData", "1", "1" }, new[] { InventoryDataSheet.Inventory[1, 1], InventoryDataSheet.Inventory[1, 2], InventoryDataSheet.Inventory[1, 3] });
+		Assert.Equal("3", InventoryDataSheet.Inventory[0, 3]);
 		Assert.False(Shop_UI_Script.SellItemDrop);
 		s.NoExceptions();
 	}
