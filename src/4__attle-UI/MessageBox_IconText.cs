@@ -78,7 +78,8 @@ public class MessageBox_IconText : MonoBehaviour//戦闘結果を表示する
 				else GetComponent<Text>().text = null;
 				break;
 		}
-		GetComponent<Text>().resizeTextMaxSize = (int)(40 * (StaticData.Screen_H / 768));
+		Text text = GetComponent<Text>();
+		if (text != null) text.resizeTextMaxSize = (int)(40 * (StaticData.Screen_H / 768));
 	}
 
 	public virtual void Main()
