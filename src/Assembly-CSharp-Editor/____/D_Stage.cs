@@ -4,6 +4,7 @@ using System.Collections;
 
 [System.Serializable]
 public class D_Stage : MonoBehaviour {
+	[SerializeField]
 	string DummyStage;
 
 	void OnGUI () {
