@@ -204,6 +204,17 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
+	// A hero's evasion grows with its level as its other stats do: base (column 60) plus base times growth (column 61)
+	// times the levels past the first, over 100. Hero 0 at level 21: 5 + 5 * 1 * 20 / 100 = 6.
+	[Fact]
+	public void AHerosEvasionGrowsFromItsBaseWithItsLevel()
+	{
+		var s = AtStage("1", "--HeroLevelUp", "21");
+		Assert.Equal("21", GameManager.StageHeroArray[0, 6]);
+		Assert.Equal(new[] { "5", "1", "6" }, new[] { GameManager.StageHeroArray[0, 60], GameManager.StageHeroArray[0, 61], GameManager.StageHeroArray[0, 62] });
+		s.NoExceptions();
+	}
+
 	// Stage 2's map (20 x 12) is larger than the view. In the heroes' turn a drag's press on a tile lets the camera move
 	// (ClickEvent: Camera_Move) and CameraTouch moves it against the drag while the mouse is held, until it stops at the
 	// map's edge less the margins (5 and 1). With the load page open the same drag turns the page and the camera stays.
