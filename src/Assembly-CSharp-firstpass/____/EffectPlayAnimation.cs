@@ -50,7 +50,7 @@ public class EffectPlayAnimation : MonoBehaviour {
 
 	void Update()
 	{
-		if(frame_x != 1 && frame_y != 1 && Animation_On == true)
+		if((frame_x != 1 || frame_y != 1) && Animation_On == true)
 		{
 			StartCoroutine (Aniamtion ());
 			Animation_On = false;
