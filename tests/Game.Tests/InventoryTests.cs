@@ -64,6 +64,13 @@ public class InventoryTests
 		{
 			Assert.False(InventoryDataSheet.Inventory[i, 1] == "WeaponData" && InventoryDataSheet.Inventory[i, 2] == "2");
 		}
+
+		// A weapon (WeaponData 5, past the armour sheet's rows) dropped on the headgear slot (Slot_2) is refused.
+		string headgear = GameManager.StageHeroArray[0, 26];
+		StaticFunction.ItemInsertOk("5_null", "WeaponData", 1, 0, -1, false, false);
+		s.Do("press Inventory_View.ItemDragStart Slot_1", "press State_Item_View.Equip_Drop Slot_2", "frames 1");
+		Assert.Equal(StaticData.MessageBoxStringArray[419], StaticFunction.MessageBoxString);
+		Assert.Equal(headgear, GameManager.StageHeroArray[0, 26]);
 		s.NoExceptions();
 	}
 }

@@ -461,7 +461,7 @@ public class State_Item_View : MonoBehaviour
 						{
 							Equip_Change_Ok = true;
 							Change_WeaponType_Dummy = GameManager.StageHeroArray[State_Script.State_Character_Num, 19].Split(new char[1] { '_' });
-							Change_Item_Weight = int.Parse(InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]);
+							Change_Item_Weight = ((InventoryDataSheet.DragInventory[1] == "WeaponData") ? int.Parse(InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]) : 0);
 							if (InventoryDataSheet.DragInventory[1] == "WeaponData" && int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 22]) >= Change_Item_Weight)
 							{
 								for (EW_i = 0; EW_i < Change_WeaponType_Dummy.Length; EW_i++)
@@ -499,7 +499,7 @@ public class State_Item_View : MonoBehaviour
 						{
 							Equip_Change_Ok = true;
 							Change_WeaponType_Dummy = GameManager.StageHeroArray[State_Script.State_Character_Num, 20].Split(new char[1] { '_' });
-							Change_Item_Weight = int.Parse(InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]);
+							Change_Item_Weight = ((InventoryDataSheet.DragInventory[1] == "WeaponData") ? int.Parse(InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]) : 0);
 							if (InventoryDataSheet.DragInventory[1] == "WeaponData" && int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 22]) >= Change_Item_Weight)
 							{
 								for (EW_i = 0; EW_i < Change_WeaponType_Dummy.Length; EW_i++)
@@ -535,7 +535,7 @@ public class State_Item_View : MonoBehaviour
 						}
 						else if (text == "2")
 						{
-							Change_Item_Weight = int.Parse(InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]);
+							Change_Item_Weight = ((InventoryDataSheet.DragInventory[1] == "ArmorData") ? int.Parse(InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]) : 0);
 							if (InventoryDataSheet.DragInventory[1] == "ArmorData" && InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 4] == "Headgear" && int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 22]) >= Change_Item_Weight)
 							{
 								if (InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 14] == "All" || InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 14] == GameManager.StageHeroArray[State_Script.State_Character_Num, 2])
@@ -560,7 +560,7 @@ public class State_Item_View : MonoBehaviour
 						}
 						else if (text == "3")
 						{
-							Change_Item_Weight = int.Parse(InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]);
+							Change_Item_Weight = ((InventoryDataSheet.DragInventory[1] == "ArmorData") ? int.Parse(InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 5]) : 0);
 							if (InventoryDataSheet.DragInventory[1] == "ArmorData" && InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 4] == "Armor" && int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 22]) >= Change_Item_Weight)
 							{
 								if (InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 14] == "All" || InventoryDataSheet.ArmorData[int.Parse(InventoryDataSheet.DragInventory[2]), 14] == GameManager.StageHeroArray[State_Script.State_Character_Num, 2])
@@ -1030,10 +1030,10 @@ public class State_Item_View : MonoBehaviour
 				Inventory_UI.Drag_Equip_Dummy = GameManager.StageFriendArray[State_Script.State_Character_Num, 63].Split(new char[1] { '_' });
 				Inventory_UI.Drag_Equip[1] = "ArmorData";
 				Inventory_UI.Drag_Equip[2] = Inventory_UI.Drag_Equip_Dummy[0];
-				Inventory_UI.Drag_Equip[3] = Inventory_UI.Drag_Equip_Dummy[1];
+				Inventory_UI.Drag_Equip[3] = ((Inventory_UI.Drag_Equip_Dummy.Length > 1) ? Inventory_UI.Drag_Equip_Dummy[1] : "null");
 				Inventory_UI.Drag_Equip[4] = "Accessory";
 			}
-			if (RuntimeServices.EqualityOperator(int.Parse(Inventory_UI.Drag_Equip_Dummy[0]), "false"))
+			if (Inventory_UI.Drag_Equip_Dummy[0] == "false")
 			{
 				Inventory_View.Drag_Type = null;
 				Inventory_View.Drag_On = false;
