@@ -283,7 +283,7 @@ public partial class GameManager : MonoBehaviour
                 Flash_Revers = 1;
                 Flash_alpha = 0;
                 S_Flash_On = true;
-                if (StageSettingData.StageTurnEventArray[EventContInt, 3] != "Wait")
+                if (StageSettingData.StageTurnEventArray[EventContInt, 4] != "Wait")
                 {
                     EventContInt++;
                     TurnPhase = "event";
