@@ -270,6 +270,9 @@ public class SceneManager_Loop2 : MonoBehaviour
             if (SceneArray[SceneCreat_i, 0] == "S_FullImageView"
                 && S_FullImageViewCount < int.Parse(SceneArray[SceneCreat_i, 2]))
                 S_FullImageViewCount = int.Parse(SceneArray[SceneCreat_i, 2]);
+            if ((SceneArray[SceneCreat_i, 0] == "S_CreatEvent" || SceneArray[SceneCreat_i, 0] == "S_CreatEventBackground")
+                && S_EventArrayCount < int.Parse(SceneArray[SceneCreat_i, 1]) + 1)
+                S_EventArrayCount = int.Parse(SceneArray[SceneCreat_i, 1]) + 1;
         }
         #endregion
 
@@ -639,6 +642,11 @@ public class SceneManager_Loop2 : MonoBehaviour
         else
         {
             LightChangeOn = true;
+            if (LightChageTimeWait != "Wait")
+            {
+                NowSceneData++;
+                PlayEvent = true;
+            }
         }
     }
 
@@ -715,8 +723,6 @@ public class SceneManager_Loop2 : MonoBehaviour
                         }
                         else
                         {
-                            NowSceneData++;
-                            PlayEvent = true;
                             if ((LightPM == 1 && LightStrength <= NowLightChaging) || (LightPM == -1 && LightStrength >= NowLightChaging))
                             {
                                 Camera.main.GetComponent<Light>().intensity = LightStrength;
