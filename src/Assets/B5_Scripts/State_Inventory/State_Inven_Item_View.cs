@@ -267,7 +267,7 @@ public class State_Inven_Item_View : MonoBehaviour
                 Inventory_UI.Inven_Cursor("State_Inven", transform.position.x, transform.position.y);
                 Item_View.Cal_Start                        = true;
             } else {
-                if (Inventory_UI.Now_Detail_View_Source == "State") {
+                if (Inventory_UI.Now_Detail_View_Source == "State_Inven") {
                     Inventory_UI.Now_Detail_View_Source = null;
                     Item_View.CloseButton();  
                 }
