@@ -129,7 +129,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		StaticData.Emotion_Path = "Texture/A0_Emotion_Icon/Emotion_" + EmotionPrefabSelect;
 		EmotionObject[EmotionCount].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D) Resources.Load(StaticData.Emotion_Path, typeof(Texture2D));
-		if (EmotionSelect == "!" && EmotionTargetArray != "false")
+		if (EmotionSelect == "!" && (EmotionTargetArray == "Hero" || EmotionTargetArray == "Enemy" || EmotionTargetArray == "Friend"))
 		{
 			switch (EmotionTargetArray)
 			{
@@ -160,7 +160,7 @@ public partial class GameManager : MonoBehaviour
 		EmotionCount++;
 		if (TurnPhase == "event")
 			EventContInt++;
-		else if (EmotionSelect == "!" && EmotionTargetArray != "false")
+		else if (EmotionSelect == "!" && (EmotionTargetArray == "Hero" || EmotionTargetArray == "Enemy" || EmotionTargetArray == "Friend"))
 			Emotion_CharacterStateScript.ObjectCameraCenter = true;
 		Emotion_CharacterStateScript = null;
 	}
@@ -307,7 +307,7 @@ public partial class GameManager : MonoBehaviour
 		CreatTargetTileME = 0;
 		
 		AI_TargetCountInt = 0;
-		AI_TargetCheckGroup = new int[(int) Mathf.Pow(AutoMoveData * 2, 2), 4];
+		AI_TargetCheckGroup = new int[tileMaxX * tileMaxY, 4];
 		
 		for (AI_Friend_x = 0; AI_Friend_x < tileMaxX; AI_Friend_x++)
 		{
