@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using System.Collections;
 
@@ -97,7 +98,7 @@ public class EffectAniState : MonoBehaviour
                         else
                         {
                             StaticData.BackUpEffectChangeLight = Camera.main.GetComponent<Light>().intensity;
-                            Camera.main.GetComponent<Light>().intensity = float.Parse(Insert_EffectArrayData[EffectArray_i, 1]);
+                            Camera.main.GetComponent<Light>().intensity = float.Parse(Insert_EffectArrayData[EffectArray_i, 1], CultureInfo.InvariantCulture);
                             continue;
                         }
                     }
@@ -212,8 +213,8 @@ public class EffectAniState : MonoBehaviour
                                 as GameObject;
 
                         E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.localScale =
-                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
-                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
+                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
+                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
                                         1);
 
                         E_CreatEffectObjectArrayCount++;
@@ -230,8 +231,8 @@ public class EffectAniState : MonoBehaviour
                                 as GameObject;
 
                         E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.localScale =
-                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
-                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
+                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
+                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
                                         1);
 
                         StaticData.StaticEffectArrayTexture_Path = "EffectAnimation/EffectTexture/EffectTexture_" + Insert_EffectArrayData[EffectArray_i, 1];
@@ -243,7 +244,7 @@ public class EffectAniState : MonoBehaviour
                         E_CreatEffectStateScript =
                             E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.gameObject.GetComponent("EffectPlayAnimation") as EffectPlayAnimation;
 
-                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3]);
+                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3], CultureInfo.InvariantCulture);
 
                         E_CreatEffectStateScript.Animation_On = true;
 
@@ -261,8 +262,8 @@ public class EffectAniState : MonoBehaviour
                                 as GameObject;
 
                         E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.localScale =
-                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
-                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
+                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
+                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
                                         1);
 
                         StaticData.StaticEffectArrayTexture_Path = "EffectAnimation/EffectTexture/EffectTexture_" + Insert_EffectArrayData[EffectArray_i, 1];
@@ -274,7 +275,7 @@ public class EffectAniState : MonoBehaviour
                         E_CreatEffectStateScript =
                             E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.gameObject.GetComponent("EffectPlayAnimation") as EffectPlayAnimation;
 
-                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3]);
+                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3], CultureInfo.InvariantCulture);
 
                         E_CreatEffectStateScript.Animation_On = true;
 
@@ -292,8 +293,8 @@ public class EffectAniState : MonoBehaviour
                                 as GameObject;
 
                         E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.localScale =
-                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
-                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
+                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
+                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
                                         1);
 
                         StaticData.StaticEffectArrayTexture_Path = "EffectAnimation/EffectTexture/EffectTexture_" + Insert_EffectArrayData[EffectArray_i, 1];
@@ -305,7 +306,7 @@ public class EffectAniState : MonoBehaviour
                         E_CreatEffectStateScript =
                             E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.gameObject.GetComponent("EffectPlayAnimation") as EffectPlayAnimation;
 
-                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3]);
+                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3], CultureInfo.InvariantCulture);
 
                         E_CreatEffectStateScript.Animation_On = true;
 
@@ -323,8 +324,8 @@ public class EffectAniState : MonoBehaviour
                                 as GameObject;
 
                         E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.localScale =
-                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
-                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
+                            new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
+                                        float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
                                         1);
 
                         StaticData.StaticEffectArrayTexture_Path = "EffectAnimation/EffectTexture/EffectTexture_" + Insert_EffectArrayData[EffectArray_i, 1];
@@ -336,7 +337,7 @@ public class EffectAniState : MonoBehaviour
                         E_CreatEffectStateScript =
                             E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.gameObject.GetComponent("EffectPlayAnimation") as EffectPlayAnimation;
 
-                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3]);
+                        E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3], CultureInfo.InvariantCulture);
 
                         E_CreatEffectStateScript.Animation_On = true;
 
@@ -352,36 +353,36 @@ public class EffectAniState : MonoBehaviour
                             switch (i)
                             {
                                 case 0:
-                                    CreatEffectPosition_X = gameObject.transform.position.x + float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_X = gameObject.transform.position.x + float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     CreatEffectPosition_Y = gameObject.transform.position.y;
                                     break;
                                 case 1:
-                                    CreatEffectPosition_X = gameObject.transform.position.x - float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_X = gameObject.transform.position.x - float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     CreatEffectPosition_Y = gameObject.transform.position.y;
                                     break;
                                 case 2:
                                     CreatEffectPosition_X = gameObject.transform.position.x;
-                                    CreatEffectPosition_Y = gameObject.transform.position.y + float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_Y = gameObject.transform.position.y + float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     break;
                                 case 3:
                                     CreatEffectPosition_X = gameObject.transform.position.x;
-                                    CreatEffectPosition_Y = gameObject.transform.position.y - float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_Y = gameObject.transform.position.y - float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     break;
                                 case 4:
-                                    CreatEffectPosition_X = gameObject.transform.position.x + float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
-                                    CreatEffectPosition_Y = gameObject.transform.position.y + float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_X = gameObject.transform.position.x + float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
+                                    CreatEffectPosition_Y = gameObject.transform.position.y + float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     break;
                                 case 5:
-                                    CreatEffectPosition_X = gameObject.transform.position.x + float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
-                                    CreatEffectPosition_Y = gameObject.transform.position.y - float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_X = gameObject.transform.position.x + float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
+                                    CreatEffectPosition_Y = gameObject.transform.position.y - float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     break;
                                 case 6:
-                                    CreatEffectPosition_X = gameObject.transform.position.x - float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
-                                    CreatEffectPosition_Y = gameObject.transform.position.y + float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_X = gameObject.transform.position.x - float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
+                                    CreatEffectPosition_Y = gameObject.transform.position.y + float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     break;
                                 case 7:
-                                    CreatEffectPosition_X = gameObject.transform.position.x - float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
-                                    CreatEffectPosition_Y = gameObject.transform.position.y - float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                                    CreatEffectPosition_X = gameObject.transform.position.x - float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
+                                    CreatEffectPosition_Y = gameObject.transform.position.y - float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                                     break;
                             }
 
@@ -392,8 +393,8 @@ public class EffectAniState : MonoBehaviour
                                 as GameObject;
 
                             E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.localScale =
-                                new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
-                                            float.Parse(Insert_EffectArrayData[EffectArray_i, 2]),
+                                new Vector3(float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
+                                            float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture),
                                             1);
 
                             StaticData.StaticEffectArrayTexture_Path = "EffectAnimation/EffectTexture/EffectTexture_" + Insert_EffectArrayData[EffectArray_i, 1];
@@ -405,7 +406,7 @@ public class EffectAniState : MonoBehaviour
                             E_CreatEffectStateScript =
                                 E_CreatEffectObjectArray[E_CreatEffectObjectArrayCount].transform.gameObject.GetComponent("EffectPlayAnimation") as EffectPlayAnimation;
 
-                            E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3]);
+                            E_CreatEffectStateScript.Aniamtion_Wait = float.Parse(Insert_EffectArrayData[EffectArray_i, 3], CultureInfo.InvariantCulture);
 
                             E_CreatEffectStateScript.Animation_On = true;
 
@@ -420,7 +421,7 @@ public class EffectAniState : MonoBehaviour
                     continue;
 
                 case "E_Wait":
-                    yield return new WaitForSeconds(float.Parse(Insert_EffectArrayData[EffectArray_i, 1]));
+                    yield return new WaitForSeconds(float.Parse(Insert_EffectArrayData[EffectArray_i, 1], CultureInfo.InvariantCulture));
                     continue;
 
                 case "E_Flash":
@@ -454,7 +455,7 @@ public class EffectAniState : MonoBehaviour
                                 break;
                         }
 
-                        Effect_S_Flash_WaitSec = float.Parse(Insert_EffectArrayData[EffectArray_i, 2]);
+                        Effect_S_Flash_WaitSec = float.Parse(Insert_EffectArrayData[EffectArray_i, 2], CultureInfo.InvariantCulture);
                         Effect_Flash_Revers = 1;
                         Effect_Flash_alpha = 0;
                         Effect_S_Flash_On = true;
