@@ -54,6 +54,8 @@ public class InventoryTests
 		s.Do("press Inventory_UI.Inven_Open_Button", "press Inventory_UI.State_Open_Button", "frames 2");
 		Assert.True(Inventory_UI.Static_State_UI.activeSelf);
 		Assert.Equal("hero", State_Script.State_Character_Type);
+		// Outside a battle the page shows the hero's own defence.
+		Assert.Equal(GameManager.StageHeroArray[0, 53], ((State_Script)Engine.FindLive(typeof(State_Script))).Defense_Text.text);
 
 		// Dragged from the cell onto the right-hand slot (State_Item_View Slot_0).
 		s.Do("press Inventory_View.ItemDragStart", "press State_Item_View.Equip_Drop", "frames 1");

@@ -242,7 +242,7 @@ public class State_Script : MonoBehaviour {
             M_Critical = 0;
             M_Acc = 0;
             M_Bloodsuck = 0;
-            MD_Defense = 1;
+            MD_Defense = 0;
             MD_Resistance = 0;
             MD_Evasion = 0;
             MD_Counter = 0;
@@ -486,7 +486,7 @@ public class State_Script : MonoBehaviour {
                         }
 
                     for (UW_i = 0; UW_i < L_Use_Weapon.Length; UW_i++)
-                        if (L_Use_Weapon[UW_i] != "None" && All_Use_Weapon[UW_i] == null)
+                        if (L_Use_Weapon[UW_i] != "None" && UW_Count < All_Use_Weapon.Length)
                         {
                             All_Use_Weapon[UW_Count] = L_Use_Weapon[UW_i];
                             UW_Count++;
