@@ -58,13 +58,13 @@ public partial class GameManager : MonoBehaviour {
                     }
                 }//if (RangeGuideTile_Y+1 < tileMaxY){
 
-                if (RangeGuideTile_Y-1 > 0){
+                if (RangeGuideTile_Y-1 >= 0){
                     if (StageTileSetArray[GuideTileSet_Down] == 2 || StageTileSetArray[GuideTileSet_Down] == 4 || StageTileSetArray[GuideTileSet_Down] == 3){
                         if (TargetObjectArrayString[RangeGuideTile_X,RangeGuideTile_Y-1] == "true"){
                             GuideTileSet_Down_On = false;
                         }
                     }
-                }//if (RangeGuideTile_Y-1 > 0){
+                }//if (RangeGuideTile_Y-1 >= 0){
                 if (RangeGuideTile_X+1 < tileMaxX){
                     if (StageTileSetArray[GuideTileSet_Right] == 2 || StageTileSetArray[GuideTileSet_Right] == 4 || StageTileSetArray[GuideTileSet_Right] == 3){
                         if (TargetObjectArrayString[RangeGuideTile_X+1,RangeGuideTile_Y] == "true"){
@@ -73,13 +73,13 @@ public partial class GameManager : MonoBehaviour {
                     }
                 }//if (RangeGuideTile_X+1 < tileMaxX){
 
-                if (RangeGuideTile_X-1 > 0){
+                if (RangeGuideTile_X-1 >= 0){
                     if (StageTileSetArray[GuideTileSet_Left] == 2 || StageTileSetArray[GuideTileSet_Left] == 4 || StageTileSetArray[GuideTileSet_Left] == 3){
                         if (TargetObjectArrayString[RangeGuideTile_X-1,RangeGuideTile_Y] == "true"){
                             GuideTileSet_Left_On = false;
                         }
                     }
-                }//if (RangeGuideTile_X-1 > 0){
+                }//if (RangeGuideTile_X-1 >= 0){
 
                 //斜め上左に障害物と右、上にガイドタイルが無ければ表示
                 if (!GuideTileSet_Top_On && !GuideTileSet_Left_On && StageTileSetArray[UpLeft_Target] != 2 && StageTileSetArray[UpLeft_Target] != 4 && StageTileSetArray[UpLeft_Target] != 3){
@@ -108,7 +108,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                 }
 
-                if (RangeGuideTile_Y-1 > 0){
+                if (RangeGuideTile_Y-1 >= 0){
                     if (StageTileSetArray[GuideTileSet_Down] == 3){
                         if (TargetObjectArrayString[RangeGuideTile_X,RangeGuideTile_Y-1] == "true"){
                             GuideTileSet_Down_On = false;
@@ -123,7 +123,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                 }
 
-                if (RangeGuideTile_X-1 > 0){
+                if (RangeGuideTile_X-1 >= 0){
                     if (StageTileSetArray[GuideTileSet_Left] == 3){
                         if (TargetObjectArrayString[RangeGuideTile_X-1,RangeGuideTile_Y] == "true"){
                             GuideTileSet_Left_On = false;
@@ -157,13 +157,13 @@ public partial class GameManager : MonoBehaviour {
                         }
                     }
                 }//if (RangeGuideTile_Y+1 < tileMaxY){
-                if (RangeGuideTile_Y-1 > 0){
+                if (RangeGuideTile_Y-1 >= 0){
                     if (StageTileSetArray[GuideTileSet_Down] == 2 || StageTileSetArray[GuideTileSet_Down] == 4){
                         if (TargetObjectArrayString[RangeGuideTile_X,RangeGuideTile_Y-1] == "true"){
                             GuideTileSet_Down_On = false;
                         }
                     }
-                }//if (RangeGuideTile_Y-1 > 0){
+                }//if (RangeGuideTile_Y-1 >= 0){
                 if (RangeGuideTile_X+1 < tileMaxX){
                     if (StageTileSetArray[GuideTileSet_Right] == 2 || StageTileSetArray[GuideTileSet_Right] == 4){
                         if (TargetObjectArrayString[RangeGuideTile_X+1,RangeGuideTile_Y] == "true"){
@@ -171,13 +171,13 @@ public partial class GameManager : MonoBehaviour {
                         }
                     }
                 }//if (RangeGuideTile_X+1 < tileMaxX){
-                if (RangeGuideTile_X-1 > 0){
+                if (RangeGuideTile_X-1 >= 0){
                     if (StageTileSetArray[GuideTileSet_Left] == 2 || StageTileSetArray[GuideTileSet_Left] == 4){
                         if (TargetObjectArrayString[RangeGuideTile_X-1,RangeGuideTile_Y] == "true"){
                             GuideTileSet_Left_On = false;
                         }
                     }
-                }//if (RangeGuideTile_X-1 > 0){
+                }//if (RangeGuideTile_X-1 >= 0){
 
                 //斜め上左に味方と右、上にガイドタイルが無ければ表示
                 if (!GuideTileSet_Top_On && !GuideTileSet_Left_On && StageTileSetArray[UpLeft_Target] != 2 && StageTileSetArray[UpLeft_Target] != 4){
