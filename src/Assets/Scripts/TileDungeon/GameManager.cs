@@ -1611,7 +1611,7 @@ public partial class GameManager : MonoBehaviour
 							{
 								ConditionInsert(TargetSelect, ClickTargetCheckInt, SkillActivebuff, ClickHeroCheckInt.ToString());
 								//B76 공격형 스킬의 경우 무기 컨디션 활용도 추가
-								if(InsertPart != "Item" && SkillDataSheet.SkillData[SkillSelectCheckInt,3] == "true" && WeaponActiveCondition != null)
+								if(InsertPart != "Item" && SkillDataSheet.SkillData[SkillSelectCheckInt,3] == "true" && WeaponActiveCondition != null && WeaponActiveCondition.Length > 0)
 								{
 									SkillUsePlay_Phase = "SC0_Part_5-3_enemyLoop_0";
 									WACI_i = 0;
