@@ -186,8 +186,8 @@ public partial class GameManager : MonoBehaviour
                                             { case "2": FriendMenualTarget_Type = "hero"; break; case "3": FriendMenualTarget_Type = "enemy"; break; case "4": FriendMenualTarget_Type = "friend"; break; }
 
                                             //상대방이 도발의 효과가 있다면 - 도발을 초기화 시킨다
-                                            if (StageEnemyArray[ClickTargetCheckInt, 44] == "friend" && StageFriendArray[int.Parse(FriendMenualTarget_Num), 35] == "1"
-                                                || StageEnemyArray[ClickTargetCheckInt, 44] == "hero" && StageHeroArray[int.Parse(FriendMenualTarget_Num), 35] == "1")
+                                            if (StageEnemyArray[ClickTargetCheckInt, 44] == "4" && StageFriendArray[int.Parse(FriendMenualTarget_Num), 35] == "1"
+                                                || StageEnemyArray[ClickTargetCheckInt, 44] == "2" && StageHeroArray[int.Parse(FriendMenualTarget_Num), 35] == "1")
                                             {
                                                 StageEnemyArray[ClickTargetCheckInt, 43] = "false";
                                                 StageEnemyArray[ClickTargetCheckInt, 44] = "false";
