@@ -1087,6 +1087,7 @@ public partial class GameManager : MonoBehaviour
 				TargetExpUpInt = Mathf.Round(float.Parse (StageHeroArray [DefenseArrayNum, 59]) * Exp_Plus);	//경험치 퍼센트 조작	
 				StageHeroArray [DefenseArrayNum, 35] = "1"; //방어자의 사망 on
 				StageHeroArray [DefenseArrayNum, 7] = "0";
+				StageTileCharArray [int.Parse (StageHeroArray [DefenseArrayNum, 36]), int.Parse (StageHeroArray [DefenseArrayNum, 37])] = null; //사망 좌표의 캐릭터 배열 제거
 			} else if (DefenseArrayType == 4) { //타겟이 용자아군일때		
 				DamageTargetPositionX = int.Parse (StageFriendArray [DefenseArrayNum, 36]); //용사의 좌표
 				DamageTargetPositionY = int.Parse (StageFriendArray [DefenseArrayNum, 37]);
@@ -1097,6 +1098,7 @@ public partial class GameManager : MonoBehaviour
 				TargetExpUpInt = Mathf.Round(float.Parse (StageFriendArray [DefenseArrayNum, 12]) * Exp_Plus); //경험치 퍼센트 조작	
 				StageFriendArray [DefenseArrayNum, 35] = "1"; //방어자의 사망 on
 				StageFriendArray [DefenseArrayNum, 7] = "0";
+				StageTileCharArray [int.Parse (StageFriendArray [DefenseArrayNum, 36]), int.Parse (StageFriendArray [DefenseArrayNum, 37])] = null; //사망 좌표의 캐릭터 배열 제거
 			} else if (DefenseArrayType == 3) { //타겟이 운영진일때
 				DamageTargetPositionX = int.Parse (StageEnemyArray [DefenseArrayNum, 36]); //운영진의 좌표
 				DamageTargetPositionY = int.Parse (StageEnemyArray [DefenseArrayNum, 37]);
@@ -1107,6 +1109,7 @@ public partial class GameManager : MonoBehaviour
 				TargetExpUpInt = Mathf.Round(float.Parse (StageEnemyArray [DefenseArrayNum, 12]) * Exp_Plus); //경험치 퍼센트 조작	
 				StageEnemyArray [DefenseArrayNum, 35] = "1"; //방어자의 사망 on
 				StageEnemyArray [DefenseArrayNum, 7] = "0";
+				StageTileCharArray [int.Parse (StageEnemyArray [DefenseArrayNum, 36]), int.Parse (StageEnemyArray [DefenseArrayNum, 37])] = null; //사망 좌표의 캐릭터 배열 제거
 			}
 			HeroExpUpInt += (int)TargetExpUpInt;
 			
