@@ -4,6 +4,7 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using Boo.Lang.Runtime;
 using System.Runtime.CompilerServices;
+using System.Globalization;
 
 [Serializable]
 public class DataLoadManager : MonoBehaviour
@@ -356,14 +357,14 @@ public class DataLoadManager : MonoBehaviour
 					StaticData.Level_Damage[Sheet_j] = SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + Sheet_j];
 				else if (a == 9)
 				{
-					StaticData.HealExpPercent = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 0]);
+					StaticData.HealExpPercent = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 0], CultureInfo.InvariantCulture);
 					StaticData.SelfExpPercent = StaticData.HealExpPercent * 0.5f;
-					StaticData.NormalAttackEXP = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 1]);
-					StaticData.HalfAttackEXP = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 2]);
+					StaticData.NormalAttackEXP = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 1], CultureInfo.InvariantCulture);
+					StaticData.HalfAttackEXP = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 2], CultureInfo.InvariantCulture);
 				
-					StaticData.GoldPercent_Array[0] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 3]);
-					StaticData.GoldPercent_Array[1] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 4]);
-					StaticData.GoldPercent_Array[2] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 5]);
+					StaticData.GoldPercent_Array[0] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 3], CultureInfo.InvariantCulture);
+					StaticData.GoldPercent_Array[1] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 4], CultureInfo.InvariantCulture);
+					StaticData.GoldPercent_Array[2] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 5], CultureInfo.InvariantCulture);
 				}
 				else if (a == 10)
 					StaticData.LevelCal[0, Sheet_j] = SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + Sheet_j];
@@ -374,7 +375,7 @@ public class DataLoadManager : MonoBehaviour
 				else if (a == 13)
 					StaticData.PushStopConditionArray[Sheet_j] = SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + Sheet_j];
 				else if (a == 14)
-					StaticData.GoldPercent_Array[3] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 0]);
+					StaticData.GoldPercent_Array[3] = float.Parse(SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + 0], CultureInfo.InvariantCulture);
 				else if (a == 15)
 					StaticData.LevelCal[3, Sheet_j] = SheetDataDummyArray[GameCalculationSheetDataCount * Sheet_i + Sheet_j];
 
