@@ -441,7 +441,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
             else {
                 FriendMenualTarget_Num = FriendMenualTarget_Num_Dummy[0];
             }
-            if (((string)(StageEnemyArray[int.Parse(FriendMenualTarget_Num),35]))=="1") {
+            if ((FriendMenualTarget_Type == "hero" ? ((string)(StageHeroArray[int.Parse(FriendMenualTarget_Num),35])) : FriendMenualTarget_Type == "friend" ? ((string)(StageFriendArray[int.Parse(FriendMenualTarget_Num),35])) : ((string)(StageEnemyArray[int.Parse(FriendMenualTarget_Num),35])))=="1") {
                 StageFriendArray[ClickTargetCheckInt,43] = ((string)("false"));
                 FriendMenualTarget_Num_Dummy = new string[3];
                 FriendMenualTarget_Num = null;

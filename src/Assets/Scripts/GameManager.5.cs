@@ -166,7 +166,7 @@ public partial class GameManager : MonoBehaviour
                 if (StageFriendArray[CharacterProkedCal_x, 43].Contains("_M"))
                 {
                     proke_dummy = StageFriendArray[CharacterProkedCal_x, 43].Split('_');
-                    if (StageEnemyArray[int.Parse(proke_dummy[1]), 35] == "1")
+                    if ((StageFriendArray[CharacterProkedCal_x, 44] == "2" ? StageHeroArray[int.Parse(proke_dummy[1]), 35] : StageFriendArray[CharacterProkedCal_x, 44] == "4" ? StageFriendArray[int.Parse(proke_dummy[1]), 35] : StageEnemyArray[int.Parse(proke_dummy[1]), 35]) == "1")
                     {
                         StageFriendArray[CharacterProkedCal_x, 43] = "false";
                         StageFriendArray[CharacterProkedCal_x, 44] = "false";

@@ -324,7 +324,7 @@ public partial class GameManager : MonoBehaviour
                                             else FriendMenualTarget_Num = FriendMenualTarget_Num_Dummy[0];
 
                                             //상대방이 도발의 효과가 있다면 - 도발을 초기화 시킨다
-                                            if (StageEnemyArray[int.Parse(FriendMenualTarget_Num), 35] == "1")
+                                            if ((FriendMenualTarget_Type == "hero" ? StageHeroArray[int.Parse(FriendMenualTarget_Num), 35] : FriendMenualTarget_Type == "friend" ? StageFriendArray[int.Parse(FriendMenualTarget_Num), 35] : StageEnemyArray[int.Parse(FriendMenualTarget_Num), 35]) == "1")
                                             {
                                                 StageFriendArray[ClickTargetCheckInt, 43] = "false";
                                                 FriendMenualTarget_Num_Dummy = new string[3];
