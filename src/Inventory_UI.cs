@@ -532,6 +532,11 @@ public class Inventory_UI : MonoBehaviour
 			Static_Build_Up_UI.SetActive(false);
 			if(Build_Up_Slot.BuildUp_Target == "Inven" && Build_Up_Slot.BuildUp_Item_Slot[0] != "null" && Build_Up_Slot.BuildUp_Item_Slot[0] != (string)null) {
 				StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], (int)1, (int)0, (int)- 1, (bool)false, (bool)true);
+				Build_i = (int)0;
+				while(Build_i < InventoryDataSheet.AllInventoryCountMax) {
+					Build_Up_Slot.BuildUp_Item_Slot[Build_i] = (string)("null");
+					Build_i++;
+				}
 			}
 			Static_Shop_UI.SetActive(true);
 			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage") {

@@ -96,6 +96,20 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void OpeningTheShopFromBuildUpGivesTheSmithSlotsWeaponBackOnce()
+	{
+		var s = AtEndShop(1000);
+		StaticFunction.ItemInsertOk("0_null", "WeaponData", 1, 0, -1, false, false);
+		s.Do("press Inventory_UI.Build_Up_Open_Button", "frames 2", "press Inventory_View.ItemDragStart", "press Build_Up_Slot.BuildUp_Item_Drop", "frames 20");
+
+		// The shop page, opened twice, puts the Sword back in the inventory and empties the smith slot.
+		s.Do("press Inventory_UI.Shop_Open_Button", "frames 2", "press Inventory_UI.Shop_Open_Button", "frames 2");
+		Assert.Equal(new[] { "WeaponData", "0", "1" }, new[] { InventoryDataSheet.Inventory[0, 1], InventoryDataSheet.Inventory[0, 2], InventoryDataSheet.Inventory[0, 3] });
+		Assert.Equal("null", InventoryDataSheet.Inventory[1, 1]);
+		s.NoExceptions();
+	}
+
+	[Fact]
 	public void ContinueFadesOutAndGoesThroughTheLoadingSceneToTheNextStage()
 	{
 		var s = AtEndShop(0);
