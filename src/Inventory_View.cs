@@ -311,6 +311,8 @@ public class Inventory_View : MonoBehaviour
                                                 BuildUp_Plus_Action = false;
                                             }
                                         }
+                                        if (BuildUp_Plus_Action == true)
+                                            StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], 1, 0, -10000, false, true);
 
                                         for (Drop_i = 0; Drop_i < InventoryDataSheet.AllInventoryCountMax; Drop_i++)
                                             Build_Up_Slot.BuildUp_Item_Slot[Drop_i] = InventoryDataSheet.Inventory[Item_Num, Drop_i];
