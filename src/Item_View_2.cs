@@ -232,17 +232,17 @@ public class Item_View_2 : MonoBehaviour
 								if (("D" + Buff_Dummy) == Buff_String[Buff_i]) {
 									Detail_Buff[Buff_Count,0] = "Texture/B4_UI_Ico/Icon_" + ConditionDataSheet.ConditionData[int.Parse(Buff_Dummy),0] + "_xRed";
 									Item_Buff_Icon[Buff_Count].GetComponent<Image>().color = new Color( 1 , 0 , 0 , 1 );
-									Item_View.Detail_Buff_Cover[Buff_Count] = "Texture/B6_NewButton/Skill/Game_Buff_Normal_Red";
+									Detail_Buff_Cover[Buff_Count] = "Texture/B6_NewButton/Skill/Game_Buff_Normal_Red";
 									Detail_Buff[Buff_Count,2] = "[" + StaticData.MessageBoxStringArray[424] + "]" + "\n" + StaticData.ConditionStringArray[(int.Parse(ConditionDataSheet.ConditionData[int.Parse(Buff_Dummy),2]) + 1)];
 									Detail_Buff[Buff_Count,3] = "Destroy";
 								} else {
 									Detail_Buff[Buff_Count,0] = "Texture/B4_UI_Ico/Icon_" + ConditionDataSheet.ConditionData[int.Parse(Buff_Dummy),0];
-									Item_View.Detail_Buff_Cover[Buff_Count] = "Texture/B6_NewButton/Skill/Game_Buff_Normal_Blue";
+									Detail_Buff_Cover[Buff_Count] = "Texture/B6_NewButton/Skill/Game_Buff_Normal_Blue";
 									Item_Buff_Icon[Buff_Count].GetComponent<Image>().color = new Color( 1 , 1 , 1 , 1 );
 									Detail_Buff[Buff_Count,2] = StaticData.ConditionStringArray[(int.Parse(ConditionDataSheet.ConditionData[int.Parse(Buff_Dummy),2]) + 1)];
 									Detail_Buff[Buff_Count,3] = "ActiveBuff";
 								}
-								Item_Buff_Icon[Buff_Count].GetComponent<Image>().sprite = ((Sprite)(Resources.Load(Item_View.Detail_Buff[Buff_Count,0].Replace("_xRed" , string.Empty) ,  typeof(Sprite))));
+								Item_Buff_Icon[Buff_Count].GetComponent<Image>().sprite = ((Sprite)(Resources.Load(Detail_Buff[Buff_Count,0].Replace("_xRed" , string.Empty) ,  typeof(Sprite))));
 								Detail_Buff[Buff_Count,1] = StaticData.ConditionStringArray[int.Parse(ConditionDataSheet.ConditionData[int.Parse(Buff_Dummy),2])];
 								Buff_Count += 1;
 								Buff_i += 1;
