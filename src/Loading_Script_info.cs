@@ -27,6 +27,7 @@ public class LoadingScript : MonoBehaviour
 		public void Start()
 			{
 			Loading_Ani_cont=0;
+			LoadingChracter_Num=-1;
 			Loading_ani_wait=0.175f;
 			Loading_Ani_f=Time.time+Loading_ani_wait;
 			LoadingWaitTime=3;
@@ -78,7 +79,10 @@ public class LoadingScript : MonoBehaviour
 				}
 			else if(StartStageSheet.Static_Old_LogoPage==true)
 				{
-				LoadingChracter_Num=UnityEngine.Random.Range(0,67);
+				if(LoadingChracter_Num<0)
+					{
+					LoadingChracter_Num=UnityEngine.Random.Range(0,67);
+					}
 				Loading_Character.SetActive(false);
 				Old_Loading_Character.SetActive(true);
 				Old_Loading_Character.GetComponent<Image>().material.mainTexture=Resources.Load<Texture2D>(("Texture/A2_GameCharacterTexture/Game_Char_"+LoadingChracter_Num.ToString()));
