@@ -112,7 +112,8 @@ public virtual void LevelUpCalculation(int LevelUpCalculationCheckIntTo)
                     if (SearchInsertSkill[LevelUp_i] != "Shop" && SearchInsertSkill[LevelUp_i] != null)
                     {
                         SearchInsertSkill[LevelUp_InsertCheckInt] = SearchInsertSkill[LevelUp_i];
-                        SearchInsertSkill[LevelUp_i] = null;
+                        if (LevelUp_i != LevelUp_InsertCheckInt)
+                            SearchInsertSkill[LevelUp_i] = null;
                         LevelUp_InsertCheckInt = LevelUp_InsertCheckInt + 1;
                     }
                 }
