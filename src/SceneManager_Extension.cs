@@ -5,7 +5,7 @@ public static class SceneManager_Extension {
 	{
 		public static void Do_ExceptDeleteLoad_Async (string SceneName)
 		{
-			SceneManager.LoadScene(SceneName);
+			SceneManager.LoadSceneAsync(SceneName, LoadSceneMode.Additive);
 		}
 	}
 }

@@ -33,6 +33,7 @@ namespace StandIn
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static List<MonoBehaviour> building;
 		static string pendingScene;
+		static bool pendingAdditive;
 
 		// Back to a machine just started: no objects, time 0, prefs read again from the file, the given seed.
 		public static void Reset(int seed = 1)
@@ -81,7 +82,7 @@ namespace StandIn
 		// Loads a scene at once (the first scene of the build).
 		public static void LoadScene(string name)
 		{
-			pendingScene = name;
+			RequestScene(name);
 			EndOfFrame();
 		}
 
@@ -334,9 +335,10 @@ namespace StandIn
 			return m;
 		}
 
-		internal static void RequestScene(string name)
+		internal static void RequestScene(string name, bool additive = false)
 		{
 			pendingScene = name;
+			pendingAdditive = additive;
 		}
 
 		internal static void Awaken(Component c)
@@ -676,14 +678,17 @@ namespace StandIn
 			}
 			string name = pendingScene;
 			pendingScene = null;
-			foreach (GameObject go in objects.ToArray())
+			if (!pendingAdditive)
 			{
-				DestroyNow(go);
+				foreach (GameObject go in objects.ToArray())
+				{
+					DestroyNow(go);
+				}
+				objects.Clear();
+				cameras.Clear();
+				coroutines.Clear();
+				ActiveScene = name;
 			}
-			objects.Clear();
-			cameras.Clear();
-			coroutines.Clear();
-			ActiveScene = name;
 			Output("scene: " + name);
 			if (!Scenes.TryGetValue(name, out Action build))
 			{

@@ -110,7 +110,14 @@ namespace UnityEngine.SceneManagement
 		public string name => sceneName;
 	}
 
-	// LoadScene builds the next scene from the host's scene table at the end of the frame.
+	public enum LoadSceneMode
+	{
+		Single,
+		Additive
+	}
+
+	// LoadScene builds the next scene from the host's scene table at the end of the frame; an additive load keeps the
+	// objects already there and the active scene.
 	public static class SceneManager
 	{
 		public static Scene GetActiveScene() => new Scene { sceneName = Engine.ActiveScene };
@@ -118,6 +125,11 @@ namespace UnityEngine.SceneManagement
 		public static void LoadScene(string sceneName)
 		{
 			Engine.RequestScene(sceneName);
+		}
+
+		public static void LoadSceneAsync(string sceneName, LoadSceneMode mode)
+		{
+			Engine.RequestScene(sceneName, mode == LoadSceneMode.Additive);
 		}
 	}
 }
