@@ -98,7 +98,7 @@ public class StaticExpFunction : MonoBehaviour
         EX_ArmorDefense = 0;	EX_ArmorAttack = 0;	EX_ArmorCounter = 0;	EX_ArmorResist = 0;
         EX_ArmorEvasion = 0;	EX_ArmorBlood = 0;	EX_ArmorCriticalBlock = 0;
         EX_ArmorMPBuff = 0;     EX_Armor_HP_Plus = 0;
-        EquipPlus_Attak = 0;	EquipPlus_Critical = 0;	EquipPlus_Acc = 0;	EquipPlus_Defense = 0;	EquipPlus_Counter = 0;
+        EquipPlus_Attak = 0;	EquipPlus_Critical = 0;	EquipPlus_Acc = 0;	EquipPlus_Defense = 1;	EquipPlus_Counter = 0;
         EquipPlus_Resist = 0;	EquipPlus_Evasion = 0;	EquipPlus_Invest = 0;	EquipPlus_Blood = 0;	EquipPlus_CriticalBlock = 0;
 
         //장비 추가 옵션 확인
