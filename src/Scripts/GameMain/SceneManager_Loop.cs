@@ -207,6 +207,10 @@ public class SceneManager_Loop : MonoBehaviour
         S_FullImageViewCount = 0;
         for (int SceneCreat_i = 0; SceneCreat_i < SceneArrayMaxLength; SceneCreat_i++)
         {
+            if ((SceneArray[SceneCreat_i, 0] == "S_CreatEvent" || SceneArray[SceneCreat_i, 0] == "S_CreatEventBackground") && S_EventArrayCount < int.Parse(SceneArray[SceneCreat_i, 1]) + 1)
+            {
+                S_EventArrayCount = int.Parse(SceneArray[SceneCreat_i, 1]) + 1;
+            }
             if (SceneArray[SceneCreat_i, 0] == "S_FullImageView" && S_FullImageViewCount < int.Parse(SceneArray[SceneCreat_i, 2]))
             {
                 S_FullImageViewCount = int.Parse(SceneArray[SceneCreat_i, 2]);
@@ -497,6 +501,11 @@ public class SceneManager_Loop : MonoBehaviour
         else
         {
             LightChangeOn = true;
+            if (LightChageTimeWait != "Wait")
+            {
+                NowSceneData++;
+                PlayEvent = true;
+            }
         }
     }
 
@@ -561,8 +570,6 @@ public class SceneManager_Loop : MonoBehaviour
                     }
                     else
                     {
-                        NowSceneData++;
-                        PlayEvent = true;
                         if ((LightPM == 1 && LightStrength <= NowLightChaging)
                            || (LightPM == -1 && LightStrength >= NowLightChaging))
                         {
