@@ -498,7 +498,7 @@ public partial class GameManager : MonoBehaviour
 						CharacterOverDataCal(2, ClickTargetCheckInt);
 						break;
 					case "friend":
-						if (Push_On == true && ClickTargetCheckInt != AI_ArrayCount)
+						if (Push_On == true && (AI_ArrayTo != 4 || ClickTargetCheckInt != AI_ArrayCount))
 							Push_Move("friend", ClickTargetCheckInt, Push_On, int.Parse(AI_Array[AI_ArrayCount, 36]), int.Parse(AI_Array[AI_ArrayCount, 37]), TargetPositionX, TargetPositionY, float.Parse(SkillDataSheet.SkillData[AI_UseSkillNum, 24]));
 						if (OffenseHP_Damage != 0 || OffenseMP_Damage != 0)
 							DamageCalculation(TargetProked, SkillUse_OffenseAttackStyle, StageFriendArray[ClickTargetCheckInt, 58], OffenseAcc, int.Parse(StageFriendArray[ClickTargetCheckInt, 56]), "true", OffenseCritical, OffenseDamageType, OffenseAttackType, OffenseHP_Damage, OffenseMP_Damage, AI_ArrayTo, AI_ArrayCount, 4, ClickTargetCheckInt, false, 0, StageFriendArray[ClickTargetCheckInt, 66], AI_HeadShot, StageFriendArray[ClickTargetCheckInt, 70], Skill_OffenseSkillType);
@@ -509,7 +509,7 @@ public partial class GameManager : MonoBehaviour
 						CharacterOverDataCal(4, ClickTargetCheckInt);
 						break;
 					case "enemy":
-						if (Push_On == true && ClickTargetCheckInt != AI_ArrayCount)
+						if (Push_On == true && (AI_ArrayTo != 3 || ClickTargetCheckInt != AI_ArrayCount))
 							Push_Move("enemy", ClickTargetCheckInt, Push_On, int.Parse(AI_Array[AI_ArrayCount, 36]), int.Parse(AI_Array[AI_ArrayCount, 37]), TargetPositionX, TargetPositionY, float.Parse(SkillDataSheet.SkillData[AI_UseSkillNum, 24]));
 						if (OffenseHP_Damage != 0 || OffenseMP_Damage != 0)
 							DamageCalculation(TargetProked, SkillUse_OffenseAttackStyle, StageEnemyArray[ClickTargetCheckInt, 58], OffenseAcc, int.Parse(StageEnemyArray[ClickTargetCheckInt, 56]), "true", OffenseCritical, OffenseDamageType, OffenseAttackType, OffenseHP_Damage, OffenseMP_Damage, AI_ArrayTo, AI_ArrayCount, 3, ClickTargetCheckInt, false, 0, StageEnemyArray[ClickTargetCheckInt, 66], AI_HeadShot, StageEnemyArray[ClickTargetCheckInt, 70], Skill_OffenseSkillType);
@@ -608,7 +608,7 @@ public partial class GameManager : MonoBehaviour
 					HP_MP_Bar_Calculation("Left", TargetSelect, ClickTargetCheckInt);
 				}
 				Character_AI_Associated_ClipSound = false;
-				if (TargetSelect == "enemy" && ClickTargetCheckInt != AI_ArrayCount)
+				if (TargetSelect == "enemy" && (AI_ArrayTo != 3 || ClickTargetCheckInt != AI_ArrayCount))
 					Character_AI_Associated(TargetSelect, ClickTargetCheckInt);
 				if (Character_AI_Associated_ClipSound == true)
 				{
