@@ -129,8 +129,6 @@ public partial class GameManager : MonoBehaviour
 			}
 			else
 			{
-				EventContInt=(EventContInt+1);
-				TurnPhase="event";
 				if(LightPM==1 && LightStrength<=NowLightChaging || LightPM==-1 && !(LightStrength<NowLightChaging))
 				{
 					Camera.main.GetComponent<Light>().intensity=LightStrength;

@@ -367,6 +367,10 @@ public partial class GameManager : MonoBehaviour {
 		} else {
 
 			LightChangeOn = true;
+			if (LightChageTimeWait != "Wait") {
+				EventContInt ++;
+				TurnPhase = "event";
+			}
 		}
 
 
