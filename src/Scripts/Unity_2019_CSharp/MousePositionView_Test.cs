@@ -33,6 +33,7 @@ public class MousePositionView_Test : MonoBehaviour
 		Target_Arrow.transform.position = MousePosition;
 		if (Input.GetMouseButtonDown(0))
 		{
+			Target_Arrow.SetActive(true);
 			StartPosition = Input.mousePosition;
 			StartPosition_World = Camera.main.ScreenToWorldPoint(new Vector3(StartPosition.x, StartPosition.y, 10f));
 			Target_Arrow.GetComponent<LineRenderer>().SetPosition(0, StartPosition_World);
