@@ -1487,7 +1487,7 @@ public class StaticFunction : MonoBehaviour
         while (InventoryDataSheet.Inventory[InsertSlotCount, 0] != "null")
             InsertSlotCount++;
 
-        if (F_InsertCount > 0)
+        if (F_InsertCount > 0 && ItemMinus == On)
         {
             F_Item_IsertOriginal_Dummy = F_InsertOriginal.Split("_"[0]);    //"-1"이 받아지면 무시함->빈슬롯 값무시
             if (int.Parse(F_Item_IsertOriginal_Dummy[0]) >= 0)
@@ -1620,11 +1620,11 @@ public class StaticFunction : MonoBehaviour
         if (ItemMinus == On && StaticData.HeroGold + F_InsertGold >= 0) //아이템을 판필드에 돈이 증가함
             StaticData.HeroGold += F_InsertGold;
 
-        if (!ItemMinus)
+        if (!ItemMinus && !ItemInsertErrorMessage_On)
             ItemInsertOk(F_InsertOriginal, F_InsertArrayType, F_InsertCount_BackUp, F_InsertGold, EquipHeroNum, true, ItemCalBuildUP); // 만약 뺀다면, 실제 인벤토리에서도 숫자 차감ㅇㅇ
 
 
-        if (ItemMinus == On)
+        if (ItemMinus == On || ItemInsertErrorMessage_On)
             ItemInsertErrorMessage_Start = true;
 
         for (ItemMinus_i = 0; ItemMinus_i < InventoryDataSheet.AllInventoryMax; ItemMinus_i++)
