@@ -466,4 +466,19 @@ public class BattleTests
 		s.Until("Epilogue", 60);
 		s.NoExceptions();
 	}
+
+	// With the bonus weapon at its holding limit (weapon column 25; the test build holds 8 of weapon 1) the stage still
+	// starts, and the slot it cannot fill holds no bonus (Gold_0) rather than nothing.
+	[Fact]
+	public void ABonusWeaponAtItsHoldingLimitLeavesTheStageStartingWithAnEmptyBonus()
+	{
+		var s = new Session().Start("--StartTestStage", "26").Until("00_Title", 400);
+		InventoryDataSheet.WeaponData[1, 25] = "1";
+		s.Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 0", "press Level_Select.PlayButton",
+			"press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton").Until("Stage", 300).Do("frames 100");
+		Assert.Equal(3, GameManager.BonusItemSearchArray.Length);
+		Assert.Contains("Gold_0", GameManager.BonusItemSearchArray);
+		Assert.DoesNotContain(GameManager.BonusItemSearchArray, b => b == null);
+		s.NoExceptions();
+	}
 }

@@ -187,11 +187,15 @@ public partial class GameManager : MonoBehaviour {
 		if ( BonusItemString != null ) 
 		{
 			BonusItemMaxArray = BonusItemString.Split( new Char[] { "/".ToCharArray()[0] } );
-			while ( BonusItemCount > 0 )
+			bool[] BonusTried = new bool[BonusItemMaxArray.Length];
+			int BonusRemain = BonusItemMaxArray.Length;
+			while ( BonusItemCount > 0 && BonusRemain > 0 )
 			{
 				BonusItemSearchInt = UnityEngine.Random.Range(0,BonusItemMaxArray.Length);
-				if ( BonusItemSearchInt < BonusItemMaxArray.Length && BonusItemMaxArray[BonusItemSearchInt] != null ) 
+				if ( BonusItemSearchInt < BonusItemMaxArray.Length && BonusItemMaxArray[BonusItemSearchInt] != null && !BonusTried[BonusItemSearchInt] ) 
 				{
+					BonusTried[BonusItemSearchInt] = true;
+					BonusRemain--;
 					BonusItemDummy = BonusItemMaxArray[BonusItemSearchInt].Split( new Char[] { "_".ToCharArray()[0] } );
 		
 					if ( BonusSelectItem != true && BonusItemDummy[0] == "Item")
@@ -236,6 +240,11 @@ public partial class GameManager : MonoBehaviour {
 						BonusSelectGold = true; 
 					}
 				}
+			}
+			while ( BonusItemCount > 0 )
+			{
+				BonusItemSearchArray[BonusItemCount-1] = "Gold_0";
+				BonusItemCount--;
 			}
 		}
 		BonusItemDummy = null;
