@@ -14,10 +14,12 @@ public partial class GameManager : MonoBehaviour {
 		if (S_CharacterResetArray == "Hero") {
 
 
+			if (S_CharacterResetPosition == "true") {
 			StageTileSetArrayHero = (((tileMaxY-int.Parse(StageHeroArray[S_CharacterResetArrayCheckInt,37] ))-1)*tileMaxX)+int.Parse(StageHeroArray[S_CharacterResetArrayCheckInt,36] );
 			StageTileSetArray[StageTileSetArrayHero] = 1;
 
 			StageTileCharArray[int.Parse(StageHeroArray[S_CharacterResetArrayCheckInt,36]),int.Parse(StageHeroArray[S_CharacterResetArrayCheckInt,37]) ] = null;
+			}
 			StageHeroArray[S_CharacterResetArrayCheckInt,35] = "0";
 
 			StageHeroArray[S_CharacterResetArrayCheckInt,39] = "true";
@@ -109,10 +111,12 @@ public partial class GameManager : MonoBehaviour {
 
 
 
+			if (S_CharacterResetPosition == "true") {
 			StageTileSetArrayHero = (((tileMaxY-int.Parse(StageEnemyArray[S_CharacterResetArrayCheckInt,37] ))-1)*tileMaxX)+int.Parse(StageEnemyArray[S_CharacterResetArrayCheckInt,36] );
 			StageTileSetArray[StageTileSetArrayHero] = 1;
 
 			StageTileCharArray[int.Parse(StageEnemyArray[S_CharacterResetArrayCheckInt,36]),int.Parse(StageEnemyArray[S_CharacterResetArrayCheckInt,37]) ] = null;
+			}
 
 			StageEnemyArray[S_CharacterResetArrayCheckInt,35] = "0";
 
@@ -214,10 +218,12 @@ public partial class GameManager : MonoBehaviour {
 
 
 
+			if (S_CharacterResetPosition == "true") {
 			StageTileSetArrayHero = (((tileMaxY-int.Parse(StageFriendArray[S_CharacterResetArrayCheckInt,37] ))-1)*tileMaxX)+int.Parse(StageFriendArray[S_CharacterResetArrayCheckInt,36] );
 			StageTileSetArray[StageTileSetArrayHero] = 1;
 
 			StageTileCharArray[int.Parse(StageFriendArray[S_CharacterResetArrayCheckInt,36]),int.Parse(StageFriendArray[S_CharacterResetArrayCheckInt,37]) ] = null;
+			}
 
 			StageFriendArray[S_CharacterResetArrayCheckInt,35] = "0";
 
