@@ -82,6 +82,10 @@ public partial class Game_SceneManager : MonoBehaviour {
 			LightChangeOn = false;
 		} else {
 			LightChangeOn = true;
+			if (LightChageTimeWait != "Wait") {
+				NowSceneData++;
+				PlayEvent = true;
+			}
 		}
 	}
 

@@ -163,8 +163,6 @@ public partial class Game_SceneManager:MonoBehaviour
 			}
 			else
 			{
-				NowSceneData++;
-				PlayEvent = qs;
 				if (LightPM == 1 && LightStrength <= NowLightChaging)
 				{
 					Camera.main.GetComponent<Light>().intensity = LightStrength;
@@ -325,7 +323,7 @@ public partial class Game_SceneManager:MonoBehaviour
 								}
 								Hero_Party_i++;
 							}
-							StaticData.VillageHeroArray = Hero_Party_Dummy.Split(new Char[] { '_' });
+							StaticData.VillageHeroArray = Hero_Party_Dummy != null ? Hero_Party_Dummy.Split(new Char[] { '_' }) : new string[0];
 							GameManager.PassiveStageHeroConditionArray = new string[StaticData.VillageHeroArray.Length, StaticData.ConditionSheet_Max];
 							HeroConditionNum = new int[StaticData.VillageHeroArray.Length, StaticData.ConditionSheet_Max];
 							LevelUpCal_i = 0;
