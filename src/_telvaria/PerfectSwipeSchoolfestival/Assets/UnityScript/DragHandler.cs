@@ -400,7 +400,7 @@ public class DragHandler : MonoBehaviour
         this.Slide_Control_Y = (int)Mathf.Round(FriendDragEvent_Object.transform.position.y);
         this.SkillTargetType = ((GameManager.tileMaxY - this.Slide_Control_Y - 1) * GameManager.tileMaxX) + this.Slide_Control_X;
         this.Friend_Menual_Click_Ok = false;
-        if (GameManager.OriginalItemUseFriend == "All" | GameManager.OriginalItemUseFriend == "Enemy")
+        if ((GameManager.OriginalItemUseFriend == "All" && GameManager.StageTileSetArray[this.SkillTargetType] == 3) | GameManager.OriginalItemUseFriend == "Enemy")
         {
             if (GameManager.StageTileSetArray[this.SkillTargetType] == 3)
             {
