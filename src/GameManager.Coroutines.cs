@@ -5,32 +5,26 @@ using System;
 
 public partial class GameManager : MonoBehaviour
 {
-	internal sealed partial class be : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+	internal sealed partial class ImportCharacterGenerator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
 	{
-		internal sealed partial class bf : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+		internal sealed partial class ImportCharacterEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
 		{
-			internal string ic;
+			internal int tileState;
 
-			internal int id;
+			internal string importCharacterType;
 
-			internal string ie;
+			internal int importCharacterArray;
 
-			internal string ig;
+			internal string importCharacterUseType;
 
-			internal string ih;
+			internal GameManager self;
 
-			internal int ii;
-
-			internal string ij;
-
-			internal GameManager ik;
-
-			public bf(string ImportCharacterType, int ImportCharacterArray, string ImportCharacter_UseType, GameManager self_)
+			public ImportCharacterEnumerator(string ImportCharacterType, int ImportCharacterArray, string ImportCharacter_UseType, GameManager self_)
 			{
-				ih = ImportCharacterType;
-				ii = ImportCharacterArray;
-				ij = ImportCharacter_UseType;
-				ik = self_;
+				importCharacterType = ImportCharacterType;
+				importCharacterArray = ImportCharacterArray;
+				importCharacterUseType = ImportCharacter_UseType;
+				self = self_;
 			}
 
 			public override bool MoveNext()
@@ -42,90 +36,87 @@ public partial class GameManager : MonoBehaviour
 					case 2:
 						if (GameManager.First_Condition_Target_Array == "Hero" || GameManager.First_Condition_Target_Array == "Ally" || GameManager.First_Condition_Target_Array == "All")
 						{
-							ik.ConditionInsert("hero", ii, GameManager.First_Insert_Condition_Num, "false");
+							self.ConditionInsert("hero", importCharacterArray, GameManager.First_Insert_Condition_Num, "false");
 						}
 						break;
 					case 3:
 						if (GameManager.First_Condition_Target_Array == "Friend" || GameManager.First_Condition_Target_Array == "Ally" || GameManager.First_Condition_Target_Array == "All")
 						{
-							ik.ConditionInsert("friend", ii, GameManager.First_Insert_Condition_Num, "false");
+							self.ConditionInsert("friend", importCharacterArray, GameManager.First_Insert_Condition_Num, "false");
 						}
 						break;
 					case 4:
 						if (GameManager.First_Condition_Target_Array == "Enemy" || GameManager.First_Condition_Target_Array == "All")
 						{
-							ik.ConditionInsert("enemy", ii, GameManager.First_Insert_Condition_Num, "false");
+							self.ConditionInsert("enemy", importCharacterArray, GameManager.First_Insert_Condition_Num, "false");
 						}
 						break;
 					case 5:
 						if (GameManager.First_Condition_Target_Array == "Hero" || GameManager.First_Condition_Target_Array == "Ally" || GameManager.First_Condition_Target_Array == "All")
 						{
-							ik.ConditionInsert("hero", ii, GameManager.First_Insert_Condition_Num, "false");
+							self.ConditionInsert("hero", importCharacterArray, GameManager.First_Insert_Condition_Num, "false");
 						}
 						break;
 					default:
-						if (ij == "Event")
+						if (importCharacterUseType == "Event")
 						{
-							ic = ih;
-							if (ic == "Hero")
+							if (importCharacterType == "Hero")
 							{
-								ik.Erase_Position_X = int.Parse(StageSettingData.HeroStageSetting[ii, 4]);
-								ik.Erase_Position_Y = int.Parse(StageSettingData.HeroStageSetting[ii, 5]);
+								self.Erase_Position_X = int.Parse(StageSettingData.HeroStageSetting[importCharacterArray, 4]);
+								self.Erase_Position_Y = int.Parse(StageSettingData.HeroStageSetting[importCharacterArray, 5]);
 							}
-							else if (ic == "Enemy")
+							else if (importCharacterType == "Enemy")
 							{
-								ik.Erase_Position_X = int.Parse(StageSettingData.EnemyStageSetting[ii, 4]);
-								ik.Erase_Position_Y = int.Parse(StageSettingData.EnemyStageSetting[ii, 5]);
+								self.Erase_Position_X = int.Parse(StageSettingData.EnemyStageSetting[importCharacterArray, 4]);
+								self.Erase_Position_Y = int.Parse(StageSettingData.EnemyStageSetting[importCharacterArray, 5]);
 							}
-							else if (ic == "Friend")
+							else if (importCharacterType == "Friend")
 							{
-								ik.Erase_Position_X = int.Parse(StageSettingData.FriendStageSetting[ii, 4]);
-								ik.Erase_Position_Y = int.Parse(StageSettingData.FriendStageSetting[ii, 5]);
+								self.Erase_Position_X = int.Parse(StageSettingData.FriendStageSetting[importCharacterArray, 4]);
+								self.Erase_Position_Y = int.Parse(StageSettingData.FriendStageSetting[importCharacterArray, 5]);
 							}
-							ik.Event_tileSet = (GameManager.tileMaxY - ik.Erase_Position_Y - 1) * GameManager.tileMaxX + ik.Erase_Position_X;
-							ik.NowEventDelCharacter = GameManager.StageTileCharArray[ik.Erase_Position_X, ik.Erase_Position_Y];
-							id = GameManager.StageTileSetArray[ik.Event_tileSet];
-							if (id == 2)
+							self.Event_tileSet = (GameManager.tileMaxY - self.Erase_Position_Y - 1) * GameManager.tileMaxX + self.Erase_Position_X;
+							self.NowEventDelCharacter = GameManager.StageTileCharArray[self.Erase_Position_X, self.Erase_Position_Y];
+							tileState = GameManager.StageTileSetArray[self.Event_tileSet];
+							if (tileState == 2)
 							{
-								GameManager.StageHeroArray[int.Parse(ik.NowEventDelCharacter), 35] = "1";
-								ik.DestroyCharacterCalculation(2, int.Parse(ik.NowEventDelCharacter));
+								GameManager.StageHeroArray[int.Parse(self.NowEventDelCharacter), 35] = "1";
+								self.DestroyCharacterCalculation(2, int.Parse(self.NowEventDelCharacter));
 							}
-							else if (id == 4)
+							else if (tileState == 4)
 							{
-								GameManager.StageFriendArray[int.Parse(ik.NowEventDelCharacter), 35] = "1";
-								ik.DestroyCharacterCalculation(4, int.Parse(ik.NowEventDelCharacter));
+								GameManager.StageFriendArray[int.Parse(self.NowEventDelCharacter), 35] = "1";
+								self.DestroyCharacterCalculation(4, int.Parse(self.NowEventDelCharacter));
 							}
-							else if (id == 3)
+							else if (tileState == 3)
 							{
-								GameManager.StageEnemyArray[int.Parse(ik.NowEventDelCharacter), 35] = "1";
-								ik.DestroyCharacterCalculation(3, int.Parse(ik.NowEventDelCharacter));
+								GameManager.StageEnemyArray[int.Parse(self.NowEventDelCharacter), 35] = "1";
+								self.DestroyCharacterCalculation(3, int.Parse(self.NowEventDelCharacter));
 							}
-							ie = ih;
-							if (ie == "Hero")
+							if (importCharacterType == "Hero")
 							{
-								return Yield(2, ik.StartCoroutine(ik.HeroSet(ii, int.Parse(StageSettingData.HeroStageSetting[ii, 1]), int.Parse(StageSettingData.HeroStageSetting[ii, 4]), int.Parse(StageSettingData.HeroStageSetting[ii, 5]), StageSettingData.HeroStageSetting[ii, 6], StageSettingData.HeroStageSetting[ii, 7], StageSettingData.HeroStageSetting[ii, 8], StageSettingData.HeroStageSetting[ii, 9], StageSettingData.HeroStageSetting[ii, 10], StageSettingData.HeroStageSetting[ii, 11], StageSettingData.HeroStageSetting[ii, 12], StageSettingData.HeroStageSetting[ii, 13], StageSettingData.HeroStageSetting[ii, 14], true)));
+								return Yield(2, self.StartCoroutine(self.HeroSet(importCharacterArray, int.Parse(StageSettingData.HeroStageSetting[importCharacterArray, 1]), int.Parse(StageSettingData.HeroStageSetting[importCharacterArray, 4]), int.Parse(StageSettingData.HeroStageSetting[importCharacterArray, 5]), StageSettingData.HeroStageSetting[importCharacterArray, 6], StageSettingData.HeroStageSetting[importCharacterArray, 7], StageSettingData.HeroStageSetting[importCharacterArray, 8], StageSettingData.HeroStageSetting[importCharacterArray, 9], StageSettingData.HeroStageSetting[importCharacterArray, 10], StageSettingData.HeroStageSetting[importCharacterArray, 11], StageSettingData.HeroStageSetting[importCharacterArray, 12], StageSettingData.HeroStageSetting[importCharacterArray, 13], StageSettingData.HeroStageSetting[importCharacterArray, 14], true)));
 							}
-							else if (ie == "Friend")
+							else if (importCharacterType == "Friend")
 							{
-								return Yield(3, ik.StartCoroutine(ik.FriendSet(ii, int.Parse(StageSettingData.FriendStageSetting[ii, 1]), int.Parse(StageSettingData.FriendStageSetting[ii, 4]), int.Parse(StageSettingData.FriendStageSetting[ii, 5]), StageSettingData.FriendStageSetting[ii, 6], StageSettingData.FriendStageSetting[ii, 7], StageSettingData.FriendStageSetting[ii, 8], StageSettingData.FriendStageSetting[ii, 9], StageSettingData.FriendStageSetting[ii, 10], StageSettingData.FriendStageSetting[ii, 11], StageSettingData.FriendStageSetting[ii, 12], StageSettingData.FriendStageSetting[ii, 13], StageSettingData.FriendStageSetting[ii, 14], StageSettingData.FriendStageSetting[ii, 15], true)));
+								return Yield(3, self.StartCoroutine(self.FriendSet(importCharacterArray, int.Parse(StageSettingData.FriendStageSetting[importCharacterArray, 1]), int.Parse(StageSettingData.FriendStageSetting[importCharacterArray, 4]), int.Parse(StageSettingData.FriendStageSetting[importCharacterArray, 5]), StageSettingData.FriendStageSetting[importCharacterArray, 6], StageSettingData.FriendStageSetting[importCharacterArray, 7], StageSettingData.FriendStageSetting[importCharacterArray, 8], StageSettingData.FriendStageSetting[importCharacterArray, 9], StageSettingData.FriendStageSetting[importCharacterArray, 10], StageSettingData.FriendStageSetting[importCharacterArray, 11], StageSettingData.FriendStageSetting[importCharacterArray, 12], StageSettingData.FriendStageSetting[importCharacterArray, 13], StageSettingData.FriendStageSetting[importCharacterArray, 14], StageSettingData.FriendStageSetting[importCharacterArray, 15], true)));
 							}
-							else if (ie == "Enemy")
+							else if (importCharacterType == "Enemy")
 							{
-								return Yield(4, ik.StartCoroutine(ik.EnemySet(ii, int.Parse(StageSettingData.EnemyStageSetting[ii, 1]), int.Parse(StageSettingData.EnemyStageSetting[ii, 4]), int.Parse(StageSettingData.EnemyStageSetting[ii, 5]), StageSettingData.EnemyStageSetting[ii, 6], StageSettingData.EnemyStageSetting[ii, 7], StageSettingData.EnemyStageSetting[ii, 8], StageSettingData.EnemyStageSetting[ii, 9], StageSettingData.EnemyStageSetting[ii, 10], StageSettingData.EnemyStageSetting[ii, 11], StageSettingData.EnemyStageSetting[ii, 12], StageSettingData.EnemyStageSetting[ii, 13], StageSettingData.EnemyStageSetting[ii, 14], StageSettingData.EnemyStageSetting[ii, 15], true)));
+								return Yield(4, self.StartCoroutine(self.EnemySet(importCharacterArray, int.Parse(StageSettingData.EnemyStageSetting[importCharacterArray, 1]), int.Parse(StageSettingData.EnemyStageSetting[importCharacterArray, 4]), int.Parse(StageSettingData.EnemyStageSetting[importCharacterArray, 5]), StageSettingData.EnemyStageSetting[importCharacterArray, 6], StageSettingData.EnemyStageSetting[importCharacterArray, 7], StageSettingData.EnemyStageSetting[importCharacterArray, 8], StageSettingData.EnemyStageSetting[importCharacterArray, 9], StageSettingData.EnemyStageSetting[importCharacterArray, 10], StageSettingData.EnemyStageSetting[importCharacterArray, 11], StageSettingData.EnemyStageSetting[importCharacterArray, 12], StageSettingData.EnemyStageSetting[importCharacterArray, 13], StageSettingData.EnemyStageSetting[importCharacterArray, 14], StageSettingData.EnemyStageSetting[importCharacterArray, 15], true)));
 							}
 						}
-						else if (ij == "Skill")
+						else if (importCharacterUseType == "Skill")
 						{
-							ig = ih;
-							if (ig == "Hero")
+							if (importCharacterType == "Hero")
 							{
-								return Yield(5, ik.StartCoroutine(ik.HeroSet(ii, int.Parse(SkillDataSheet.SkillData[GameManager.SkillSelectCheckInt, 38]), GameManager.TargetPositionX, GameManager.TargetPositionY, "Down", "false", "false", "false", "false", "false", "false", "false", "false", true)));
+								return Yield(5, self.StartCoroutine(self.HeroSet(importCharacterArray, int.Parse(SkillDataSheet.SkillData[GameManager.SkillSelectCheckInt, 38]), GameManager.TargetPositionX, GameManager.TargetPositionY, "Down", "false", "false", "false", "false", "false", "false", "false", "false", true)));
 							}
 						}
 						break;
 				}
-				ik.Event_tileSet = 0;
-				ik.NowEventDelCharacter = null;
+				self.Event_tileSet = 0;
+				self.NowEventDelCharacter = null;
 				YieldDefault(1);
 				return false;
 			}
@@ -139,7 +130,7 @@ public partial class GameManager : MonoBehaviour
 
 		internal GameManager self;
 
-		public be(string ImportCharacterType, int ImportCharacterArray, string ImportCharacter_UseType, GameManager self_)
+		public ImportCharacterGenerator(string ImportCharacterType, int ImportCharacterArray, string ImportCharacter_UseType, GameManager self_)
 		{
 			importCharacterType = ImportCharacterType;
 			importCharacterArray = ImportCharacterArray;
@@ -149,15 +140,15 @@ public partial class GameManager : MonoBehaviour
 
 		public override IEnumerator<UnityEngine.Coroutine> GetEnumerator()
 		{
-			return new bf(importCharacterType, importCharacterArray, importCharacterUseType, self);
+			return new ImportCharacterEnumerator(importCharacterType, importCharacterArray, importCharacterUseType, self);
 		}
 	}
 
 	[Serializable]
-	internal sealed class bg : Boo.Lang.GenericGenerator<object>
+	internal sealed class HeroSetGenerator : Boo.Lang.GenericGenerator<object>
 	{
 		[Serializable]
-		internal sealed class bh : Boo.Lang.GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed class HeroSetEnumerator : Boo.Lang.GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal int stageHeroIndex;
 
@@ -185,7 +176,7 @@ public partial class GameManager : MonoBehaviour
 
 			internal GameManager self;
 
-			public bh(int StageHeroArrayNum, int newHeroArray, int newHeroPositionX, int newHeroPositionY, string newChrDirection, string CharacterGuard, string HeroFaceChange, string HeroCharacterChange, string HeroNameChange, string HeroClassChange, string RunAwayData, bool Wait_yield, GameManager self_)
+			public HeroSetEnumerator(int StageHeroArrayNum, int newHeroArray, int newHeroPositionX, int newHeroPositionY, string newChrDirection, string CharacterGuard, string HeroFaceChange, string HeroCharacterChange, string HeroNameChange, string HeroClassChange, string RunAwayData, bool Wait_yield, GameManager self_)
 			{
 				stageHeroIndex = StageHeroArrayNum;
 				heroDataIndex = newHeroArray;
@@ -370,7 +361,7 @@ public partial class GameManager : MonoBehaviour
 
 		internal GameManager self;
 
-		public bg(int StageHeroArrayNum, int newHeroArray, int newHeroPositionX, int newHeroPositionY, string newChrDirection, string CharacterGuard, string HeroFaceChange, string HeroCharacterChange, string HeroNameChange, string HeroClassChange, string RunAwayData, bool Wait_yield, GameManager self_)
+		public HeroSetGenerator(int StageHeroArrayNum, int newHeroArray, int newHeroPositionX, int newHeroPositionY, string newChrDirection, string CharacterGuard, string HeroFaceChange, string HeroCharacterChange, string HeroNameChange, string HeroClassChange, string RunAwayData, bool Wait_yield, GameManager self_)
 		{
 			stageHeroIndex = StageHeroArrayNum;
 			heroDataIndex = newHeroArray;
@@ -389,19 +380,19 @@ public partial class GameManager : MonoBehaviour
 
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new bh(stageHeroIndex, heroDataIndex, positionX, positionY, direction, guard, faceChange, characterChange, nameChange, classChange, runAway, waitYield, self);
+			return new HeroSetEnumerator(stageHeroIndex, heroDataIndex, positionX, positionY, direction, guard, faceChange, characterChange, nameChange, classChange, runAway, waitYield, self);
 		}
 	}
 
 	[Serializable]
-	internal sealed class bi : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+	internal sealed class StartCreatStageHeroGenerator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
 	{
 		[Serializable]
-		internal sealed class bj : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+		internal sealed class StartCreatStageHeroEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
 		{
 			internal GameManager self;
 
-			public bj(GameManager self_)
+			public StartCreatStageHeroEnumerator(GameManager self_)
 			{
 				self = self_;
 			}
@@ -448,26 +439,26 @@ public partial class GameManager : MonoBehaviour
 
 		internal GameManager self;
 
-		public bi(GameManager self_)
+		public StartCreatStageHeroGenerator(GameManager self_)
 		{
 			self = self_;
 		}
 
 		public override IEnumerator<UnityEngine.Coroutine> GetEnumerator()
 		{
-			return new bj(self);
+			return new StartCreatStageHeroEnumerator(self);
 		}
 	}
 
 	[Serializable]
-	internal sealed class bk : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+	internal sealed class StartCreatStageEnemyGenerator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
 	{
 		[Serializable]
-		internal sealed class bl : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+		internal sealed class StartCreatStageEnemyEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
 		{
 			internal GameManager self;
 
-			public bl(GameManager self_)
+			public StartCreatStageEnemyEnumerator(GameManager self_)
 			{
 				self = self_;
 			}
@@ -514,26 +505,26 @@ public partial class GameManager : MonoBehaviour
 
 		internal GameManager self;
 
-		public bk(GameManager self_)
+		public StartCreatStageEnemyGenerator(GameManager self_)
 		{
 			self = self_;
 		}
 
 		public override IEnumerator<UnityEngine.Coroutine> GetEnumerator()
 		{
-			return new bl(self);
+			return new StartCreatStageEnemyEnumerator(self);
 		}
 	}
 
 	[Serializable]
-	internal sealed class bm : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+	internal sealed class StartCreatStageFriendGenerator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
 	{
 		[Serializable]
-		internal sealed class bn : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+		internal sealed class StartCreatStageFriendEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
 		{
 			internal GameManager self;
 
-			public bn(GameManager self_)
+			public StartCreatStageFriendEnumerator(GameManager self_)
 			{
 				self = self_;
 			}
@@ -580,44 +571,40 @@ public partial class GameManager : MonoBehaviour
 
 		internal GameManager self;
 
-		public bm(GameManager self_)
+		public StartCreatStageFriendGenerator(GameManager self_)
 		{
 			self = self_;
 		}
 
 		public override IEnumerator<UnityEngine.Coroutine> GetEnumerator()
 		{
-			return new bn(self);
+			return new StartCreatStageFriendEnumerator(self);
 		}
 	}
 
 	[Serializable]
-	internal sealed partial class bs : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class CharacterMoveGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed partial class bt : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class CharacterMoveEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal int mi;
+			internal int moveCharacterArrayType;
 
-			internal int mj;
+			internal int characterMoveCheckInt;
 
-			internal int mk;
+			internal int moveTargetX;
 
-			internal int ml;
+			internal int moveTargetY;
 
-			internal int mm;
+			internal GameManager self;
 
-			internal int mn;
-
-			internal GameManager mo;
-
-			public bt(int MoveCharacterArrayType, int CharacterMoveCheckInt, int MoveTargetxxTo, int MoveTargetyyTo, GameManager self_)
+			public CharacterMoveEnumerator(int MoveCharacterArrayType, int CharacterMoveCheckInt, int MoveTargetxxTo, int MoveTargetyyTo, GameManager self_)
 			{
-				mk = MoveCharacterArrayType;
-				ml = CharacterMoveCheckInt;
-				mm = MoveTargetxxTo;
-				mn = MoveTargetyyTo;
-				mo = self_;
+				moveCharacterArrayType = MoveCharacterArrayType;
+				characterMoveCheckInt = CharacterMoveCheckInt;
+				moveTargetX = MoveTargetxxTo;
+				moveTargetY = MoveTargetyyTo;
+				self = self_;
 			}
 		}
 
@@ -631,7 +618,7 @@ public partial class GameManager : MonoBehaviour
 
 		internal GameManager self;
 
-		public bs(int MoveCharacterArrayType, int CharacterMoveCheckInt, int MoveTargetxxTo, int MoveTargetyyTo, GameManager self_)
+		public CharacterMoveGenerator(int MoveCharacterArrayType, int CharacterMoveCheckInt, int MoveTargetxxTo, int MoveTargetyyTo, GameManager self_)
 		{
 			moveCharacterArrayType = MoveCharacterArrayType;
 			characterMoveCheckInt = CharacterMoveCheckInt;
@@ -642,7 +629,7 @@ public partial class GameManager : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bt(moveCharacterArrayType, characterMoveCheckInt, moveTargetX, moveTargetY, self);
+			return new CharacterMoveEnumerator(moveCharacterArrayType, characterMoveCheckInt, moveTargetX, moveTargetY, self);
 		}
 	}
 }

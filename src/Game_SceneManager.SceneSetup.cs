@@ -242,28 +242,28 @@ public partial class Game_SceneManager : MonoBehaviour
 	private float SceneCameraCenterMarginY;
 	private string[] AddMoveArray_DummyArray;
 
-	internal sealed partial class m : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+	internal sealed partial class StartGenerator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
 	{
-		internal sealed partial class n : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+		internal sealed partial class StartEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
 		{
-			internal Game_SceneManager cw;
+			internal Game_SceneManager self;
 
-			public n(Game_SceneManager self_)
+			public StartEnumerator(Game_SceneManager self_)
 			{
-				cw = self_;
+				self = self_;
 			}
 		}
 
 		internal Game_SceneManager self;
 
-		public m(Game_SceneManager self_)
+		public StartGenerator(Game_SceneManager self_)
 		{
 			self = self_;
 		}
 
 		public override IEnumerator<UnityEngine.Coroutine> GetEnumerator()
 		{
-			return new n(self);
+			return new StartEnumerator(self);
 		}
 	}
 
@@ -271,7 +271,7 @@ public partial class Game_SceneManager : MonoBehaviour
 	{
 		InventoryObject = (GameObject)Instantiate(Resources.Load("Prefab/UI/Inventory_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		Scene_Talk_Object = (GameObject)Instantiate(Resources.Load("Prefab/UI/Scene_Talk_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
-		return new m(this).GetEnumerator();
+		return new StartGenerator(this).GetEnumerator();
 	}
 
 	public virtual void SceneDataLoad() // 씬 데이터 시트 불러오는 함수
