@@ -1,6 +1,6 @@
 // The host's scene table for the ending (jobs.md J6 end, J22): the epilogue picture-book (Prologue_Scene_Script; its
 // scene's name is not in the code, here "Epilogue"), the ending film "48_Scene" and "49_Scene" and the album's
-// ending film "48_OST" (class l), with the inspector arrays as the scripts index them.
+// ending film "48_OST" (class Ending_Scene_Script), with the inspector arrays as the scripts index them.
 using System;
 using StandIn;
 using UnityEngine;
@@ -27,7 +27,7 @@ public static partial class Scenes
 	{
 		MainCamera();
 		GameObject canvas = Engine.NewObject("Canvas");
-		Script<l>("l", f =>
+		Script<Ending_Scene_Script>("Ending_Scene_Script", f =>
 		{
 			f.Scene_48_Text = Children(canvas, "Scene_48_Text", 16);
 			foreach (GameObject text in f.Scene_48_Text)

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 // The ending (jobs.md J6 end, J22): the epilogue picture-book, the ending film 48_Scene, then 49_Scene, and the
-// album's ending film 48_OST (class l).
+// album's ending film 48_OST (class Ending_Scene_Script).
 public class EndingTests
 {
 	static Session AtTitle()
@@ -29,12 +29,12 @@ public class EndingTests
 		Assert.True(EndingMovieButton().interactable);
 
 		s.Do("press TitleManager.Album_Ending").Until("48_OST", 2).Do("frames 40");
-		var film = (l)Engine.FindLive(typeof(l));
+		var film = (Ending_Scene_Script)Engine.FindLive(typeof(Ending_Scene_Script));
 		Assert.True(film.Scene_48_Text[0].activeSelf);
 		Assert.False(film.Scene_48_Text[3].activeSelf);
 		Assert.Equal("Illust_11", film.Illust_Image.sprite.name);
 
-		s.Do("press l.Touch_Button").Until("00_Title", 2).Do("frames 20");
+		s.Do("press Ending_Scene_Script.Touch_Button").Until("00_Title", 2).Do("frames 20");
 		Assert.Equal("Album", TitleManager.Title_Page);
 		Assert.Equal("Album", StaticData.GamePart);
 		Assert.False(StaticData.Title_ALBUM_SONG);
@@ -47,16 +47,16 @@ public class EndingTests
 	public void TheEndingFilmTypesItsLastLinesThen49_SceneGoesBackToTheAlbum()
 	{
 		var s = StoryTests.NewGame("48_Scene", "--StartTestVillage", "48_Scene");
-		var film = (l)Engine.FindLive(typeof(l));
+		var film = (Ending_Scene_Script)Engine.FindLive(typeof(Ending_Scene_Script));
 		for (int i = 0; i < 8000 && film.Prologue_TextString != StaticData.TalkStringArray[1113]; i++)
 		{
 			s.Do("frames 1");
 		}
 		Assert.Equal("Illust_42", film.Illust_Image.sprite.name);
-		s.Do("frames 1", "press l.Touch_Button");
+		s.Do("frames 1", "press Ending_Scene_Script.Touch_Button");
 		Assert.Equal(StaticData.TalkStringArray[1113], film.Solo_Text[0].text);
 
-		s.Until("49_Scene", 3000).Do("frames 1", "press l.Touch_Button").Until("00_Title", 2).Do("frames 20");
+		s.Until("49_Scene", 3000).Do("frames 1", "press Ending_Scene_Script.Touch_Button").Until("00_Title", 2).Do("frames 20");
 		Assert.Equal("Album", TitleManager.Title_Page);
 		s.NoExceptions();
 	}

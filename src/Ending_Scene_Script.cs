@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using UnityEngine.Networking;
 
 [System.Serializable]
-public class l : MonoBehaviour
+public class Ending_Scene_Script : MonoBehaviour
 {
 
 	/// <summary> 장면 텍스트 게임오브젝트 </summary>
