@@ -173,7 +173,6 @@ public class Album_Icon : MonoBehaviour
 			}
 		public void Update()
 			{
-			bool Bool_True = true;
 			SpriteNum=Int32.Parse(Object_Name)+TitleManager.AlbumTouchCountMax;
 			if(TitleManager.AlbumPage!=null)
 				{
@@ -185,7 +184,7 @@ public class Album_Icon : MonoBehaviour
 					}
 				else if(get_TitleManagerAlbumPage=="Event")
 					{
-					if(StaticSystemFunction.AlbumEventArtOpen.Length>SpriteNum&&StaticSystemFunction.AlbumEventArtOpen[SpriteNum]==Bool_True)
+					if(StaticSystemFunction.AlbumEventArtOpen.Length>SpriteNum&&StaticSystemFunction.AlbumEventArtOpen[SpriteNum]==true)
 						{
 						PhotoButton.GetComponent<Image>().sprite=Resources.Load<Sprite>(("Illust/AlbumList/Illust_"+StaticData.Album_image_Array[SpriteNum].ToString()));
 						PhotoButton.GetComponent<Button>().interactable=true;

@@ -43,7 +43,6 @@ public class Arraw_Control : MonoBehaviour
 
     public virtual void Update()
     {
-        bool rb = true;
 
         TextText = StartPosition_World.ToString(); 
 
@@ -54,7 +53,7 @@ public class Arraw_Control : MonoBehaviour
                 switch (Arraow_ScrollPhase)
                 {
                     case 0:
-                        if (AR_Game_Click_On == rb && StaticDataSheet.Insert_Touch_Ok == rb)
+                        if (AR_Game_Click_On == true && StaticDataSheet.Insert_Touch_Ok == true)
                         {
                             if (Input.GetButtonDown("Fire1") &&
                                 !UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject() &&
@@ -134,7 +133,7 @@ public class Arraw_Control : MonoBehaviour
                                 GetComponent<Renderer>().enabled = false;
                                 GetComponent<LineRenderer>().enabled = false;
 
-                                if (ScrollControl == rb)
+                                if (ScrollControl == true)
                                     EndScroll_AutoMove(StartPosition_World);
                                 else
                                     Arraow_ScrollPhase = 0;
@@ -149,7 +148,7 @@ public class Arraw_Control : MonoBehaviour
                                 GetComponent<Renderer>().enabled = false;
                                 GetComponent<LineRenderer>().enabled = false;
 
-                                if (ScrollControl == rb)
+                                if (ScrollControl == true)
                                     EndScroll_AutoSkill(StartPosition_World);
                                 else
                                     Arraow_ScrollPhase = 0;
@@ -165,7 +164,7 @@ public class Arraw_Control : MonoBehaviour
                     switch (Arraow_ScrollPhase)
                     {
                         case 0:
-                            if (AR_Game_Click_On == rb && StaticDataSheet.Insert_Touch_Ok == rb)
+                            if (AR_Game_Click_On == true && StaticDataSheet.Insert_Touch_Ok == true)
                             {
                                 if (Input.GetTouch(0).phase == TouchPhase.Began &&
                                     !UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId) &&
@@ -244,7 +243,7 @@ public class Arraw_Control : MonoBehaviour
                                     GetComponent<Renderer>().enabled = false;
                                     GetComponent<LineRenderer>().enabled = false;
 
-                                    if (ScrollControl == rb)
+                                    if (ScrollControl == true)
                                         EndScroll_AutoMove(StartPosition_World);
                                     else
                                         Arraow_ScrollPhase = 0;
@@ -259,7 +258,7 @@ public class Arraw_Control : MonoBehaviour
                                     GetComponent<Renderer>().enabled = false;
                                     GetComponent<LineRenderer>().enabled = false;
 
-                                    if (ScrollControl == rb)
+                                    if (ScrollControl == true)
                                         EndScroll_AutoSkill(StartPosition_World);
                                     else
                                         Arraow_ScrollPhase = 0;
@@ -315,7 +314,6 @@ public class Arraw_Control : MonoBehaviour
 
     public virtual void EndScroll_AutoSkill(Vector3 Skill_Position)
     {
-		bool i = true;
 
         // mouse front change character direction .
         if (GameManager.Character_Mouse_Change_Direction == null)
@@ -410,7 +408,7 @@ public class Arraw_Control : MonoBehaviour
             else
                 Slide_Control = "false";
         }
-        else if (GameManager.SkillButton_MoveAction == i)
+        else if (GameManager.SkillButton_MoveAction == true)
         {
             if (GameManager.TargetPositionX == int.Parse(GameManager.StageHeroArray[GameManager.ClickHeroCheckInt, 36]) &&
                 GameManager.TargetPositionY == int.Parse(GameManager.StageHeroArray[GameManager.ClickHeroCheckInt, 37]))

@@ -18,11 +18,10 @@ public class BG_EffectAniState : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool boolean = true;
 		StartTime = 0;
 		frame = 0;
 		framePluse = 1;
-		if (RandomStart == boolean)
+		if (RandomStart == true)
 		{
 			RandomStartCount = Random.Range(0, 10);
 		}
@@ -31,7 +30,6 @@ public class BG_EffectAniState : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
 		StartTime += 0.5f * Time.deltaTime;
 		if ((RandomStart && StartTime <= RandomStartCount))
 		{
@@ -39,7 +37,7 @@ public class BG_EffectAniState : MonoBehaviour
 		}
 		else
 		{
-			if (Reverse == boolean)
+			if (Reverse == true)
 			{
 				this.gameObject.GetComponent<Renderer>().enabled = true;
 				if (!(StaticData.f_nextTime < f_nextTime2))

@@ -38,8 +38,7 @@ public class BuildUpGift_Ani : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Reset == flag)
+		if (Reset == true)
 		{
 			x = 0;
 			y = 0.75f;

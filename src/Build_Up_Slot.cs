@@ -104,7 +104,6 @@ public class Build_Up_Slot: MonoBehaviour {
 	
 	public void  BuildUp_Item_Drop (){ // 드랍 Drop !
 
-		bool Ok = true;
 
 		print (Inventory_View.Drag_Type);
 		print (Inventory_UI.Drag_Equip[3]);
@@ -127,7 +126,7 @@ public class Build_Up_Slot: MonoBehaviour {
 			    int.Parse(StaticData.VillageHeroArray[State_Inventory.VillageHeroArray_Num])))) BuildUp_Ok = true;
 			}
 		
-		if (BuildUp_Ok == Ok) {
+		if (BuildUp_Ok == true) {
 						Open_BuidUp_Hide = false;
 						StaticFunction.ButtonClickSound (StaticSoundData.MenuListCilck);
 
@@ -163,7 +162,7 @@ public class Build_Up_Slot: MonoBehaviour {
 								if (BuildUp_Target == "Inven") {
 										Drop_i = 0;				
 										for (; Drop_i < InventoryDataSheet.AllInventoryMax; Drop_i++) {
-												if (BuildUp_Plus_Action == Ok && BuildUp_Item_Slot [1] == InventoryDataSheet.Inventory [Drop_i, 1]
+												if (BuildUp_Plus_Action == true && BuildUp_Item_Slot [1] == InventoryDataSheet.Inventory [Drop_i, 1]
 										    && BuildUp_Item_Slot [2] == InventoryDataSheet.Inventory [Drop_i, 2] && BuildUp_Item_Slot [4] == InventoryDataSheet.Inventory [Drop_i, 4]) {
 														InventoryDataSheet.Inventory [Drop_i, 3] = (int.Parse (InventoryDataSheet.Inventory [Drop_i, 3]) + 1).ToString ();
 														BuildUp_Plus_Action = false;
@@ -173,7 +172,7 @@ public class Build_Up_Slot: MonoBehaviour {
 										}
 
 										print (BuildUp_Plus_Action);
-										if (BuildUp_Plus_Action == Ok)
+										if (BuildUp_Plus_Action == true)
 												StaticFunction.ItemInsertOk (BuildUp_Item_Slot [2] + "_" + BuildUp_Item_Slot [4], BuildUp_Item_Slot [1], 1, 0, -10000, false, true); //빈슬롯에 입력 실행
 								}
 						}

@@ -88,13 +88,12 @@ private float TextColor_2;
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool ph = true;
 
 		Contents_Text.resizeTextMaxSize = ((int)((28 * (StaticData.Screen_H / StaticData.Text_Size_Scrren))));
 		Cover_Buff_Name.resizeTextMaxSize = ((int)((32 * (StaticData.Screen_H / StaticData.Text_Size_Scrren))));
 		Cover_Contents.resizeTextMaxSize = ((int)((28 * (StaticData.Screen_H / StaticData.Text_Size_Scrren))));
 
-		if(Shop_UI_Script.Buildup_Go_On == ph){
+		if(Shop_UI_Script.Buildup_Go_On == true){
 			Shop_Go_Button.SetActive(true);
 			Shop_Close.SetActive(false);
 		}
@@ -244,7 +243,7 @@ CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[Build_Up_S
 		if(Build_Up_Slot.BuildUp_Item_Slot[0] ==  "null" || BuildUp_Select_Num < 0 || PlayBuildUp_Now == "false") PlayBuildUp.interactable = false;
 		else PlayBuildUp.interactable = true;
 
-		if(BuildUp_Button_Draw == ph)
+		if(BuildUp_Button_Draw == true)
 		{
 			Cover_i = 0;
 			while(Cover_i < BuildUp_Select_Button.Length)

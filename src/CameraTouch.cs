@@ -37,7 +37,6 @@ public class CameraTouch : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
 		if (!StaticData.UI_Scroll_On)
 		{
 			if (Input.GetMouseButtonDown(0))
@@ -101,16 +100,16 @@ public class CameraTouch : MonoBehaviour
 				}
 				if ((StaticData.X_Scroll == "AlbumPage"))
 				{
-					if (this.ListScroll == boolean)
+					if (this.ListScroll == true)
 					{
-						if ((this.MouseDeltaOrder == "Move_Right") || ((this.touchDeltaPosition2.x > Scroll_Max_x) && (this.ListScroll == boolean)))
+						if ((this.MouseDeltaOrder == "Move_Right") || ((this.touchDeltaPosition2.x > Scroll_Max_x) && (this.ListScroll == true)))
 						{
 							this.ListScroll = false;
 						}
 					}
-					if (this.ListScroll == boolean)
+					if (this.ListScroll == true)
 					{
-						if ((this.MouseDeltaOrder == "Move_Left") || ((this.touchDeltaPosition2.x < Scroll_Max_x * -1) && (this.ListScroll == boolean)))
+						if ((this.MouseDeltaOrder == "Move_Left") || ((this.touchDeltaPosition2.x < Scroll_Max_x * -1) && (this.ListScroll == true)))
 						{
 							this.ListScroll = false;
 						}
@@ -121,9 +120,9 @@ public class CameraTouch : MonoBehaviour
 				{
 				case "OptionPage":
 				{
-					if (this.ListScroll == boolean)
+					if (this.ListScroll == true)
 					{
-						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == true))
 						{
 							if (StaticSystemFunction.OptionPage > 0)
 							{
@@ -137,9 +136,9 @@ public class CameraTouch : MonoBehaviour
 							this.ListScroll = false;
 						}
 					}
-					if (this.ListScroll == boolean)
+					if (this.ListScroll == true)
 					{
-						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == true))
 						{
 							if (StaticSystemFunction.OptionPage < StaticSystemFunction.OptionPageMax)
 							{
@@ -157,9 +156,9 @@ public class CameraTouch : MonoBehaviour
 				}
 				case "LoadStage":
 				{
-					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == boolean)))
+					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == true)))
 					{
-						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == true))
 						{
 							if (StaticData.SL_SystemListPage > 0)
 							{
@@ -177,9 +176,9 @@ public class CameraTouch : MonoBehaviour
 							this.ListScroll = false;
 						}
 					}
-					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == boolean)))
+					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == true)))
 					{
-						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == true))
 						{
 							print(StaticData.SL_SystemListPage);
 							print(StaticSystemFunction.StageSaveMaxCount);
@@ -203,9 +202,9 @@ public class CameraTouch : MonoBehaviour
 				}
 				case "LoadGame":
 				{
-					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == boolean)))
+					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == true)))
 					{
-						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == true))
 						{
 							if (StaticData.SL_SystemListPage > 0)
 							{
@@ -223,9 +222,9 @@ public class CameraTouch : MonoBehaviour
 							this.ListScroll = false;
 						}
 					}
-					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == boolean)))
+					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == true)))
 					{
-						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == true))
 						{
 							if (StaticData.SL_SystemListPage < StaticData.SaveFilePageMax)
 							{
@@ -247,9 +246,9 @@ public class CameraTouch : MonoBehaviour
 				}
 				case "SaveGame":
 				{
-					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == boolean)))
+					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == true)))
 					{
-						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y > Scroll_Max_y) || (this.MouseDeltaOrder == "Move_Up")) && (this.ListScroll == true))
 						{
 							if (StaticData.SL_SystemListPage > 0)
 							{
@@ -267,9 +266,9 @@ public class CameraTouch : MonoBehaviour
 							this.ListScroll = false;
 						}
 					}
-					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == boolean)))
+					if ((!StaticSystemFunction.StaticFunction_UI_MessageBox && (!StaticFunction.UI_MessageBox && this.ListScroll == true)))
 					{
-						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == boolean))
+						if (((this.touchDeltaPosition2.y < Scroll_Max_y * -1) || (this.MouseDeltaOrder == "Move_Down")) && (this.ListScroll == true))
 						{
 							if (StaticData.SL_SystemListPage < StaticData.SaveFilePageMax)
 							{
@@ -291,7 +290,7 @@ public class CameraTouch : MonoBehaviour
 				}
 				}
 			}
-			if (StaticDataSheet.CameraTouch == boolean)
+			if (StaticDataSheet.CameraTouch == true)
 			{
 				if ((StaticData.X_Scroll == null) && (StaticData.Y_Scroll == null))
 				{
@@ -307,7 +306,7 @@ public class CameraTouch : MonoBehaviour
 									{
 										if (StartStageSheet.Staic_Out_platform == 2)
 										{
-											if ((UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage" && Camera_Move == boolean) || UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != "Stage")
+											if ((UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage" && Camera_Move == true) || UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != "Stage")
 											{
 												if (Input.GetMouseButtonDown(0))
 												{
@@ -326,7 +325,7 @@ public class CameraTouch : MonoBehaviour
 										}
 										else
 										{
-											if (Input.touchCount > 0 && ((UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage" && Camera_Move == boolean) || UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != "Stage"))
+											if (Input.touchCount > 0 && ((UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage" && Camera_Move == true) || UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != "Stage"))
 											{
 												touchDeltaPosition = Input.GetTouch(0).deltaPosition;
 												this.transform.Translate(-touchDeltaPosition.x * this.speed, -touchDeltaPosition.y * this.speed, 0f);

@@ -24,10 +24,9 @@ public class CharacterEmotion : MonoBehaviour
 
     public virtual void Start()
     {
-        bool boolean = true;
         this.gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(this.TextureOffset_x, this.TextureOffset_y);
         this.gameObject.GetComponent<Renderer>().material.mainTextureScale = new Vector2(this.TextureTilling_x, this.TextureTilling_y);
-        if (ClipSoundOn == boolean)
+        if (ClipSoundOn == true)
         {
             StaticFunction.BGSClipSound(ClipSoundArray);
         }
@@ -42,8 +41,7 @@ public class CharacterEmotion : MonoBehaviour
 
     public virtual void Update()
     {
-        bool boolean = true;
-        if (EmotionTextureAnimationOn == boolean)
+        if (EmotionTextureAnimationOn == true)
         {
             f_nextTime = Time.time;
             if (!(f_nextTime < f_nextTime2))
@@ -57,7 +55,7 @@ public class CharacterEmotion : MonoBehaviour
                 }
             }
         }
-        if (PrefabObjectDestroy == boolean)
+        if (PrefabObjectDestroy == true)
         {
             UnityEngine.Object.DestroyImmediate(this.gameObject);
         }

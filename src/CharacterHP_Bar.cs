@@ -30,7 +30,6 @@ public class CharacterHP_Bar : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool Active = true;
 		if(ParentScript.Character_Type == "hero")
 		{
 			OBJOffset = 0.125f;
@@ -54,7 +53,7 @@ public class CharacterHP_Bar : MonoBehaviour
 		
 		
 		
-		if(ParentScript.HP_Cal_Start == Active)
+		if(ParentScript.HP_Cal_Start == true)
 		{
 			if(ParentScript.Character_Type == "hero")
 			{

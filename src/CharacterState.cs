@@ -105,7 +105,6 @@ public class CharacterState : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool on=true;		
 
 		
 		// Main Script GameManager Get Data
@@ -120,7 +119,7 @@ public class CharacterState : MonoBehaviour {
 			Part_Start_Y = abs_Y;
 		}
 
-		if(CharacterAnimation_On == on)
+		if(CharacterAnimation_On == true)
 		{
 			StaticDataSheet.Insert_Touch_Ok = false;	// 무빙 가동 전 아이템 인서트 이벤트 불가능.
 			if(CharacterJump == true && Jump_WalkEnd == true)
@@ -306,12 +305,11 @@ public class CharacterState : MonoBehaviour {
 	// Character Jump Animation
 	public virtual void Jump_Animation()
 	{
-		bool	on=true;
 		
 		if(JumpStep == 0)
 		{
 			// Scene Object = sound X
-			if (SceneObject==false && GameJump_Sound==on)
+			if (SceneObject==false && GameJump_Sound==true)
 				StaticFunction.BGSClipSound(StaticSoundData.Jump_ClipSound);
 			
 			JumpStep = 1;

@@ -34,11 +34,10 @@ public class ConditionAniState : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool Active = true;
 		
 		if(Object_Name == "1_NowEffect")
 		{
-			if(ParentScript.NowCharacterConditionEffectArray_Cal_1 == Active)
+			if(ParentScript.NowCharacterConditionEffectArray_Cal_1 == true)
 			{
 				ConditionEffectImage = null;
 				
@@ -73,7 +72,7 @@ public class ConditionAniState : MonoBehaviour
 				ParentScript.NowCharacterConditionEffectArray_Cal_1 = false;
 			}
 		}
-		else if(ParentScript.NowCharacterConditionEffectArray_Cal == Active)
+		else if(ParentScript.NowCharacterConditionEffectArray_Cal == true)
 		{
 			ConditionEffectImage = null;
 			

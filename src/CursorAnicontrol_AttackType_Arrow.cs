@@ -25,9 +25,8 @@ public class CursorAnicontrol_AttackType_Arrow : MonoBehaviour {
 
 	public virtual void Update ()
 	{
-		bool on=true;
 			
-			if(StaticData.AttackType_Cursor_Off == on)
+			if(StaticData.AttackType_Cursor_Off == true)
 				DestroyImmediate(this.gameObject);
 			
 					

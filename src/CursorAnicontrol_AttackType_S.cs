@@ -9,9 +9,8 @@ public class CursorAnicontrol_AttackType_S : MonoBehaviour {
 
 	public virtual void Update ()
 	{
-		bool on=true;
 			
-			if(StaticData.AttackType_Cursor_Off == on)
+			if(StaticData.AttackType_Cursor_Off == true)
 				DestroyImmediate(this.gameObject);
 	}
 

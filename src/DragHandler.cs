@@ -395,7 +395,6 @@ public class DragHandler : MonoBehaviour
 
     public virtual void DragNextTarget(GameObject FriendDragEvent_Object)
     {
-        bool flag = true;
         this.Slide_Control_X = (int)Mathf.Round(FriendDragEvent_Object.transform.position.x);
         this.Slide_Control_Y = (int)Mathf.Round(FriendDragEvent_Object.transform.position.y);
         this.SkillTargetType = ((GameManager.tileMaxY - this.Slide_Control_Y - 1) * GameManager.tileMaxX) + this.Slide_Control_X;
@@ -421,7 +420,7 @@ public class DragHandler : MonoBehaviour
                 }
             }
         }
-        if (this.Friend_Menual_Click_Ok == flag)
+        if (this.Friend_Menual_Click_Ok == true)
         {
             string SwitchInsert_214;
             SwitchInsert_214 = GameManager.StageFriendArray[GameManager.Skill_Use_Int, 44];
@@ -457,7 +456,6 @@ public class DragHandler : MonoBehaviour
 
     public virtual void EndScroll_AutoSkill(Vector3 Skill_Position, string DragObjectTag)
     {
-        bool flag = true;
         if (GameManager.Skill_Item_Select == "Item" && InventoryDataSheet.ItemData[int.Parse(InventoryDataSheet.DragInventory[2]), 4] == "0")
         {
             this.Slide_Control_X = (int)Mathf.Round(Skill_Position.x);
@@ -567,7 +565,7 @@ public class DragHandler : MonoBehaviour
             }
             else
             {
-                if (GameManager.SkillButton_MoveAction == flag)
+                if (GameManager.SkillButton_MoveAction == true)
                 {
                     print("Auto Move");
                     if (GameManager.TargetPositionX == int.Parse(GameManager.StageHeroArray[GameManager.ClickHeroCheckInt, 36]) && GameManager.TargetPositionY == int.Parse(GameManager.StageHeroArray[GameManager.ClickHeroCheckInt, 37]))

@@ -56,12 +56,11 @@ public class FirstSelectCard_Script : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        bool On = true;
 
         print(Card_Close);
         print(Card_Close_Phase);
 
-        if (Card_Open == On)
+        if (Card_Open == true)
         {
 
             switch (Card_Open_Phase)
@@ -118,7 +117,7 @@ public class FirstSelectCard_Script : MonoBehaviour
 
 
 
-        if (Card_Close == On)
+        if (Card_Close == true)
         {
 
             switch (Card_Close_Phase)
@@ -197,7 +196,7 @@ public class FirstSelectCard_Script : MonoBehaviour
 
         }
 
-        if (Card_Out == On)
+        if (Card_Out == true)
         {
             switch (Card_Out_Phase)
             {

@@ -4,7 +4,6 @@ public partial class GameManager : MonoBehaviour
 {
     public void ClickEvent(GameObject ClickEvent_Object)
     {
-        bool pm = true;
 
         ClickEvent_Name = ClickEvent_Object.transform.gameObject.transform.tag;
         ClickEvent_X = (int)ClickEvent_Object.transform.gameObject.transform.position.x;
@@ -34,7 +33,7 @@ public partial class GameManager : MonoBehaviour
                         {
                             case "hero":
                                 {
-                                    if (Event_DoubleClick_On == pm)
+                                    if (Event_DoubleClick_On == true)
                                     {
                                         Event_DoubleClick_On = false;
                                         CameraCenter(ClickX, ClickY);
@@ -93,7 +92,7 @@ public partial class GameManager : MonoBehaviour
                                         //예외를 하나 하나 나누는 방식보다는 기존 스텟창 데이터가 출력된 이상태에서 
                                         //바뀐 점이 있으면 데이터 Start를 False로 만들도록 한다
 
-                                        if (NowStateOn == pm)
+                                        if (NowStateOn == true)
                                             if (State_Script.State_Character_Type == "enemy" || (State_Script.State_Character_Type == "friend" && State_Script.Bakup_Equip_Accessory == StageFriendArray[State_Script.State_Character_Num, 63]) || (State_Script.State_Character_Type == "hero" && State_Script.Bakup_Equip_Headgear == StageHeroArray[State_Script.State_Character_Num, 26] && State_Script.Bakup_Equip_Armor == StageHeroArray[State_Script.State_Character_Num, 27] && State_Script.Bakup_Equip_Accessory == StageHeroArray[State_Script.State_Character_Num, 28] && (Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 24] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 25]) || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 25] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 24]))))
                                             {
                                                 if (State_Script.State_Character_Type == "hero")
@@ -133,7 +132,7 @@ public partial class GameManager : MonoBehaviour
 
                             case "enemy":
                                 {
-                                    if (Event_DoubleClick_On == pm)
+                                    if (Event_DoubleClick_On == true)
                                     {
                                         Event_DoubleClick_On = false;
                                         CameraCenter(TargetPositionX, TargetPositionY);
@@ -231,7 +230,7 @@ public partial class GameManager : MonoBehaviour
                                         //예외를 하나 하나 나누는 방식보다는 기존 스텟창 데이터가 출력된 이상태에서 
                                         //바뀐 점이 있으면 데이터 Start를 False로 만들도록 한다
 
-                                        if (NowStateOn == pm)
+                                        if (NowStateOn == true)
                                             if (State_Script.State_Character_Type == "enemy" || (State_Script.State_Character_Type == "friend" && State_Script.Bakup_Equip_Accessory == StageFriendArray[State_Script.State_Character_Num, 63]) || (State_Script.State_Character_Type == "hero" && State_Script.Bakup_Equip_Headgear == StageHeroArray[State_Script.State_Character_Num, 26] && State_Script.Bakup_Equip_Armor == StageHeroArray[State_Script.State_Character_Num, 27] && State_Script.Bakup_Equip_Accessory == StageHeroArray[State_Script.State_Character_Num, 28] && (Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 24] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 25]) || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 25] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 24]))))
                                             {
                                                 if (State_Script.State_Character_Type == "hero")
@@ -269,7 +268,7 @@ public partial class GameManager : MonoBehaviour
                                         StaticFunction.Draw_HelpMessage_On(6, true);
                                     }
 
-                                    if (Event_DoubleClick_On == pm)
+                                    if (Event_DoubleClick_On == true)
                                     {
                                         Event_DoubleClick_On = false;
                                         CameraCenter(TargetPositionX, TargetPositionY);
@@ -361,7 +360,7 @@ public partial class GameManager : MonoBehaviour
                                         //예외를 하나 하나 나누는 방식보다는 기존 스텟창 데이터가 출력된 이상태에서 
                                         //바뀐 점이 있으면 데이터 Start를 False로 만들도록 한다
 
-                                        if (NowStateOn == pm)
+                                        if (NowStateOn == true)
                                             if (State_Script.State_Character_Type == "enemy" || (State_Script.State_Character_Type == "friend" && State_Script.Bakup_Equip_Accessory == StageFriendArray[State_Script.State_Character_Num, 63]) || (State_Script.State_Character_Type == "hero" && State_Script.Bakup_Equip_Headgear == StageHeroArray[State_Script.State_Character_Num, 26] && State_Script.Bakup_Equip_Armor == StageHeroArray[State_Script.State_Character_Num, 27] && State_Script.Bakup_Equip_Accessory == StageHeroArray[State_Script.State_Character_Num, 28] && (Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 24] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 25]) || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 25] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 24]))))
                                             {
                                                 if (State_Script.State_Character_Type == "hero")
@@ -402,7 +401,7 @@ public partial class GameManager : MonoBehaviour
                                         StaticFunction.Draw_HelpMessage_On(14, false);
                                     }
 
-                                    if (Event_DoubleClick_On == pm) { Event_DoubleClick_On = false; Camera.main.orthographicSize = StaticData.CameraZoomReset; }
+                                    if (Event_DoubleClick_On == true) { Event_DoubleClick_On = false; Camera.main.orthographicSize = StaticData.CameraZoomReset; }
 
                                     else
                                     {
@@ -412,7 +411,7 @@ public partial class GameManager : MonoBehaviour
                                         //예외를 하나 하나 나누는 방식보다는 기존 스텟창 데이터가 출력된 이상태에서 
                                         //바뀐 점이 있으면 데이터 Start를 False로 만들도록 한다
 
-                                        if (NowStateOn == pm)
+                                        if (NowStateOn == true)
                                             if (State_Script.State_Character_Type == "enemy" || (State_Script.State_Character_Type == "friend" && State_Script.Bakup_Equip_Accessory == StageFriendArray[State_Script.State_Character_Num, 63]) || (State_Script.State_Character_Type == "hero" && State_Script.Bakup_Equip_Headgear == StageHeroArray[State_Script.State_Character_Num, 26] && State_Script.Bakup_Equip_Armor == StageHeroArray[State_Script.State_Character_Num, 27] && State_Script.Bakup_Equip_Accessory == StageHeroArray[State_Script.State_Character_Num, 28] && (Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 24] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 25]) || (State_Script.Bakup_Equip_L_Weapon == StageHeroArray[State_Script.State_Character_Num, 25] && State_Script.Bakup_Equip_R_Weapon == StageHeroArray[State_Script.State_Character_Num, 24]))))
                                             {
                                                 if (State_Script.State_Character_Type == "hero")

@@ -10,7 +10,6 @@ public partial class GameManager : MonoBehaviour
 {
 	public virtual void ConditionInsert( string ConditionInsertTargetType, int ConditionInsertTargetInt, string ConditionInsertArrayString, string DotFromHero )
 	{
-		bool i = true;
 		switch ( ConditionInsertTargetType )
 		{
 			case "hero":
@@ -116,7 +115,7 @@ public partial class GameManager : MonoBehaviour
 									StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = int.Parse( ConditionDataSheet.ConditionData[CD_Insert_x, 1] );
 									if ( CD_Insert_x == 126 )
 									ConditionInsert_HP_Full = true;
-									if ( TurnPhase == "friend" && !Push_Move_On && Defense_Counter == i && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
+									if ( TurnPhase == "friend" && !Push_Move_On && Defense_Counter == true && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
 									StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] + 1;
 								}
 							}
@@ -131,7 +130,7 @@ public partial class GameManager : MonoBehaviour
 										Type_CD_I_Condition_Dummy_Insert = CD_Insert_Search_ConditionArray_insert[CD_Insert_y].Replace( CD_I_Condition_Dummy_Insert, string.Empty );
 										StageFriendConditionArray[ConditionInsertTargetInt, CD_Insert_x] = Type_CD_I_Condition_Dummy_Insert;
 										StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = int.Parse( ConditionDataSheet.ConditionData[CD_Insert_x, 1] );
-										if ( TurnPhase == "friend" && !Push_Move_On && Defense_Counter == i && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
+										if ( TurnPhase == "friend" && !Push_Move_On && Defense_Counter == true && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
 										StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = StageFriendConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] + 1;
 									}
 								}
@@ -175,7 +174,7 @@ public partial class GameManager : MonoBehaviour
 									StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = int.Parse( ConditionDataSheet.ConditionData[CD_Insert_x, 1] );
 									if ( CD_Insert_x == 126 )
 									ConditionInsert_HP_Full = true;
-									if ( TurnPhase == "enemy" && !Push_Move_On && Defense_Counter == i && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
+									if ( TurnPhase == "enemy" && !Push_Move_On && Defense_Counter == true && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
 									StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] + 1;
 									if ( DotFromHero != "false" )
 									StageEnemyConditionTargetArray[ConditionInsertTargetInt, CD_Insert_x] = DotFromHero;
@@ -192,7 +191,7 @@ public partial class GameManager : MonoBehaviour
 										Type_CD_I_Condition_Dummy_Insert = CD_Insert_Search_ConditionArray_insert[CD_Insert_y].Replace( CD_I_Condition_Dummy_Insert, string.Empty );
 										StageEnemyConditionArray[ConditionInsertTargetInt, CD_Insert_x] = Type_CD_I_Condition_Dummy_Insert;
 										StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = int.Parse( ConditionDataSheet.ConditionData[CD_Insert_x, 1] );
-										if ( TurnPhase == "enemy" && !Push_Move_On && Defense_Counter == i && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
+										if ( TurnPhase == "enemy" && !Push_Move_On && Defense_Counter == true && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x], "99" ) )
 										StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] = StageEnemyConditionTurnArray[ConditionInsertTargetInt, CD_Insert_x] + 1;
 										if ( DotFromHero != "false" )
 										StageEnemyConditionTargetArray[ConditionInsertTargetInt, CD_Insert_x] = DotFromHero;
@@ -277,7 +276,6 @@ public partial class GameManager : MonoBehaviour
 	
 	public static void GUI__NextHeroFriendButton()
 	{
-		bool a = true;
 		AliveCount = false;
 		if ( ClickSelect == "hero" )
 		{
@@ -292,7 +290,7 @@ public partial class GameManager : MonoBehaviour
 					ClickSelect = "hero";
 				}
 			}
-			if ( !AliveCount && StageInFriend == a )
+			if ( !AliveCount && StageInFriend == true )
 			{
 				for ( NextHero_i = 0; NextHero_i < MaxFriendCount; NextHero_i++ )
 				if ( !AliveCount && (bool)StageFriendImgArray[NextHero_i])
@@ -358,7 +356,7 @@ public partial class GameManager : MonoBehaviour
 				AliveCount = true;
 				ClickSelect = "hero";
 			}
-			if ( !AliveCount && StageInFriend == a )
+			if ( !AliveCount && StageInFriend == true )
 			{
 				for ( NextHero_i = 0; NextHero_i < MaxFriendCount; NextHero_i++ )
 				if ( !AliveCount && (bool)StageFriendImgArray[NextHero_i])
@@ -403,7 +401,6 @@ public partial class GameManager : MonoBehaviour
 	
 	public virtual void AliveCharacterSearch_Update()
 	{
-		bool a = true;
 		StaticDataSheet.CameraTouch = false;
 		AliveCount = false;
 		if ( ClickHeroCheckInt + 1 < MaxHeroCount )
@@ -427,7 +424,7 @@ public partial class GameManager : MonoBehaviour
 				AliveCount = true;
 			}
 		}
-		if ( AliveCount == a )
+		if ( AliveCount == true )
 		{
 			HeroMenualSelect_InGame( NextCharacterSelect, true );
 			AliveCharacterSearch_Do = false;

@@ -10,7 +10,6 @@ public partial class GameManager : MonoBehaviour
 		bool CreatMoveTile,
 		int TileObjectNum)
 	{
-		bool isTrue = true;
 
 		RangeTileGuide = false;
 
@@ -46,7 +45,7 @@ public partial class GameManager : MonoBehaviour
 
 		for (int CMST = MoveSearchCharacter; 0 <= CMST; CMST--)
 		{
-			if (SearchFirst == isTrue)
+			if (SearchFirst == true)
 			{
 				MoveObjectArrayString[SearchFirstX, SearchFirstY] = "true";
 				SearchFirst = false;

@@ -5,7 +5,6 @@ public partial class GameManager : MonoBehaviour
 {
 	public static void CreatTargetTile(string TargetTileUseTo, int CreatTargetTileStartXTo, int CreatTargetTileStartYTo, int CreatTargetTileMETo, int CreatTargetTileRangeTo, bool CreatTargetTileOk)
 	{
-		bool flag = true;
 		MonoBehaviour.print((object)CreatTargetTileRangeType);
 		RangeTileGuide = false;
 		TargetObjectArrayPlus = new bool[tileMaxX, tileMaxY];
@@ -20,7 +19,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		for (TargetSearchFirst = true; 0 <= CreatTargetTileRangeTo; CreatTargetTileRangeTo--)
 		{
-			if (TargetSearchFirst == flag)
+			if (TargetSearchFirst == true)
 			{
 				TargetObjectArrayString[CreatTargetTileStartXTo, CreatTargetTileStartYTo] = "true";
 				TargetSearchFirst = false;
@@ -162,7 +161,7 @@ public partial class GameManager : MonoBehaviour
 			{
 				for (CTT_y2 = 0; CTT_y2 < tileMaxY; CTT_y2++)
 				{
-					if (TargetObjectArrayBoolean[CTT_x2, CTT_y2] == flag)
+					if (TargetObjectArrayBoolean[CTT_x2, CTT_y2] == true)
 					{
 						TargetObjectArrayString[CTT_x2, CTT_y2] = "true";
 					}
@@ -182,7 +181,7 @@ public partial class GameManager : MonoBehaviour
 				{
 					TargetObjectArrayString[CTT_x, CTT_y] = "false";
 				}
-				if (CreatTargetTileOk == flag && TargetObjectArrayString[CTT_x, CTT_y] == "true" && TargetObjectArray[CTT_x, CTT_y] == null)
+				if (CreatTargetTileOk == true && TargetObjectArrayString[CTT_x, CTT_y] == "true" && TargetObjectArray[CTT_x, CTT_y] == null)
 				{
 					TargetObjectArray[CTT_x, CTT_y] = (UnityEngine.Object.Instantiate(Resources.Load("Prefab/E_Tiles/GamObjectTile_" + CreatTargetTileImageArray, typeof(GameObject)), new Vector3(CTT_x, CTT_y, TargetTileDepth), Quaternion.Euler(0f, -180f, 0f)) as GameObject);
 				}
@@ -193,7 +192,7 @@ public partial class GameManager : MonoBehaviour
 		{
 			EraseTargetTileHole(CreatTargetTileRangeHole, CreatTargetTileStartXTo, CreatTargetTileStartYTo);
 		}
-		if (CreatTargetTileOk == flag)
+		if (CreatTargetTileOk == true)
 		{
 			for (CTT_x = 0; CTT_x < tileMaxX; CTT_x++)
 			{
@@ -222,7 +221,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (TargetTileUseTo == "PLAYER")
 		{
-			if (CreatTargetTileOk == flag)
+			if (CreatTargetTileOk == true)
 			{
 				CTT_Count = 0;
 				for (CTT_x = 0; CTT_x < tileMaxX; CTT_x++)

@@ -6,7 +6,6 @@ public partial class GameManager : MonoBehaviour
 	//데미지 계산
 	public virtual void DamageCalculation(string TargetProkedTo, int OffenseAttackStyleTo, string DefenseStrongWeakTypeTo, int UseAccTo, int UseTargetEvationTo, string UseCriticalOnTo, int UseCriticalTo, string UseDamageTypeTo, int UseAttackTypeTo, int UseHP_AttackTo, int UseMP_AttackTo, int OffenseArrayType, int OffenseArrayNum, int DefenseArrayType, int DefenseArrayNum, bool UseDirectionDamageOnTo, int UseDirectionDamageTo, string MPdefenseTo, float HeadShoot, string DefenseHeaShoot, int OffenseSkillType)
 	{
-		bool DamageCalculation_true = true;
 		bool SkillImmunity_On = false; //상성 면역 여부
 		
 		UseHP_Damage = 0; //데미지 HP, HP 회복 MP도.
@@ -61,19 +60,19 @@ public partial class GameManager : MonoBehaviour
 		//방어자 레벨과, 모멘텀 찾기
 		if (DefenseArrayType == 2) {
 			DefenseLevel = int.Parse (StageHeroArray [DefenseArrayNum, 6]);	
-			if(Hero_NotDead[DefenseArrayNum]==DamageCalculation_true) //DeadOnceKill 전개
+			if(Hero_NotDead[DefenseArrayNum]==true) //DeadOnceKill 전개
 				NotKill_Buff=false;
 			
 			Defense_Momentum_Num = Momentum_HeroArray [DefenseArrayNum]; //상황변수
 		} else if (DefenseArrayType == 3) {
 			DefenseLevel = int.Parse (StageEnemyArray [DefenseArrayNum, 6]);
-			if(Enemy_NotDead[DefenseArrayNum]==DamageCalculation_true) //DeadOnceKill 전개
+			if(Enemy_NotDead[DefenseArrayNum]==true) //DeadOnceKill 전개
 				NotKill_Buff=false;
 			
 			Defense_Momentum_Num = Momentum_EnemyArray [DefenseArrayNum]; //상황변수
 		} else if (DefenseArrayType == 4) {
 			DefenseLevel = int.Parse (StageFriendArray [DefenseArrayNum, 6]);
-			if(Friend_NotDead[DefenseArrayNum]==DamageCalculation_true) //DeadOnceKill 전개
+			if(Friend_NotDead[DefenseArrayNum]==true) //DeadOnceKill 전개
 				NotKill_Buff=false;
 			
 			Defense_Momentum_Num = Momentum_FriendArray [DefenseArrayNum]; //상황변수
@@ -206,7 +205,7 @@ public partial class GameManager : MonoBehaviour
 			HeadShootRandomInt = Random.Range (0, 100);
 			if (HeadShoot > HeadShootRandomInt) { //실제 도달했는지를 확인해야, 실제 도달했을 때에만 헤드샷 쏜다.
 				HeadShoot_On = true;
-				if (NotKill_Buff == DamageCalculation_true)
+				if (NotKill_Buff == true)
 					HeadShoot_On = false; //주었다가 뺏긴다 전개
 							    
 			}
@@ -239,7 +238,7 @@ public partial class GameManager : MonoBehaviour
 				UseCriticalTo -= (int)Defense_Momentum_Data [4]; //모멘텀 치명타 억제
 				DamageEffectHP_Backup = int.Parse (StageHeroArray [DefenseArrayNum, 7]); //HP 백업
 				DamageEffectMP_Backup = int.Parse (StageHeroArray [DefenseArrayNum, 8]); //MP 백업 //실제 적용은 나중에
-				if (Push_On == DamageCalculation_true && Push_Move_On == DamageCalculation_true) { //넉백 되었을 경우
+				if (Push_On == true && Push_Move_On == true) { //넉백 되었을 경우
 					DamageTargetPositionX = Push_Position_X; //넉백 후 좌표
 					DamageTargetPositionY = Push_Position_Y;
 				} else { //넉백이 안됬을때
@@ -252,7 +251,7 @@ public partial class GameManager : MonoBehaviour
 				UseCriticalTo -= (int)Defense_Momentum_Data [4]; //모멘텀 치명타 억제
 				DamageEffectHP_Backup = int.Parse (StageFriendArray [DefenseArrayNum, 7]); //HP 백업
 				DamageEffectMP_Backup = int.Parse (StageFriendArray [DefenseArrayNum, 8]); //MP 백업 //실제 적용은 나중에
-				if (Push_On == DamageCalculation_true && Push_Move_On == DamageCalculation_true) { //넉백 되었을 경우
+				if (Push_On == true && Push_Move_On == true) { //넉백 되었을 경우
 					DamageTargetPositionX = Push_Position_X; //넉백 후 좌표
 					DamageTargetPositionY = Push_Position_Y;
 				} else {
@@ -265,7 +264,7 @@ public partial class GameManager : MonoBehaviour
 				UseCriticalTo -= (int)Defense_Momentum_Data [4]; //모멘텀 치명타 억제
 				DamageEffectHP_Backup = int.Parse (StageEnemyArray [DefenseArrayNum, 7]); //HP 백업
 				DamageEffectMP_Backup = int.Parse (StageEnemyArray [DefenseArrayNum, 8]); //MP 백업 //실제 적용은 나중에
-				if (Push_On == DamageCalculation_true && Push_Move_On == DamageCalculation_true) { //넉백 되었을 경우
+				if (Push_On == true && Push_Move_On == true) { //넉백 되었을 경우
 					DamageTargetPositionX = Push_Position_X; //넉백 후 좌표
 					DamageTargetPositionY = Push_Position_Y;
 				} else {
@@ -289,7 +288,7 @@ public partial class GameManager : MonoBehaviour
 				UseTargetEvationTo += (int)Defense_Momentum_Data [2]; 
 			}
 			//방향데미지 특성 적용
-			if (UseDirectionDamageOnTo == DamageCalculation_true) { //방향데미지가 적용되어있을 경우
+			if (UseDirectionDamageOnTo == true) { //방향데미지가 적용되어있을 경우
 				UseCriticalTo = (int)Mathf.Round (UseCriticalTo * float.Parse (StaticData.DirectionCriticalPercent [UseDirectionDamageTo])); //적용3
 				if (UseTargetEvationTo < 100) //어떻게 해서라도 무조건 회피하는 상황이 오면 회피 못함  //조건 안넣어주면 회피가 안굳어짐
 					UseTargetEvationTo = (int)Mathf.Round (UseTargetEvationTo * float.Parse (StaticData.DirectionEvetionPercent [UseDirectionDamageTo])); //적용4
@@ -468,7 +467,7 @@ public partial class GameManager : MonoBehaviour
 					break;
 				}
 						
-				if (Push_On == DamageCalculation_true) //넉백 데미지
+				if (Push_On == true) //넉백 데미지
 					UseHP_Damage = (int)(UseHP_Damage + Mathf.Round (UseHP_Damage * Push_DamageCal)); //소수점 적용되는걸 방지.
 
 
@@ -476,7 +475,7 @@ public partial class GameManager : MonoBehaviour
 				if (UseHP_AttackTo > 0 || UseMP_AttackTo > 0) { //회복 제외.
 					//공격자 데미지 특성 적용
 				
-					if (UseDirectionDamageOnTo == DamageCalculation_true) { //방향데미지가 적용되어있을 경우
+					if (UseDirectionDamageOnTo == true) { //방향데미지가 적용되어있을 경우
 					
 						//아래의 능력치는 정수로 적용되기에. 소수점 이하가 나오지 않도록 적용해준다.
 						UseHP_Damage = (int)Mathf.Round (UseHP_Damage * float.Parse (StaticData.DirectionDamage [UseDirectionDamageTo])); //적용1
@@ -493,7 +492,7 @@ public partial class GameManager : MonoBehaviour
 							Offense_DirectAttack [1] = Enemy_DirectAttack [OffenseArrayNum, 1];
 							Offense_DirectAttack [2] = Enemy_DirectAttack [OffenseArrayNum, 2];
 							if (Damage_Give_Item != null)
-								StaticFunction.ItemInsertOk (Damage_Give_Item, "ItemData", 1, 0, -1, DamageCalculation_true, !DamageCalculation_true); //주었다가 뺏긴다는 항목을 위해.
+								StaticFunction.ItemInsertOk (Damage_Give_Item, "ItemData", 1, 0, -1, true, !true); //주었다가 뺏긴다는 항목을 위해.
 						} else if (OffenseArrayType == 4) { //공격자가 용자아군일때
 							Offense_DirectAttack [0] = Friend_DirectAttack [OffenseArrayNum, 0];
 							Offense_DirectAttack [1] = Friend_DirectAttack [OffenseArrayNum, 1];
@@ -777,7 +776,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				
 				//흡혈 탈진침공!
-				if (BloodsuckingOn == DamageCalculation_true) { //흡혈 관련
+				if (BloodsuckingOn == true) { //흡혈 관련
 					if (SkillUse_Bloodsucking > 0) {
 						Bloodsucking_HP_Backup = 0;
 						Bloodsucking_MP_Backup = 0;
@@ -898,9 +897,9 @@ public partial class GameManager : MonoBehaviour
 				if (DamageEffectHP_Backup != 0 && DamageEffectMP_Backup != 0) { //기준값을 나누기 위한 설정
 					DualNumber_HP_Position_LengthFloat = (DualNumber_HP_Position_LengthString.Length);
 					DualNumber_MP_Position_LengthFloat = (DualNumber_MP_Position_LengthString.Length); //HP 와 MP 모두
-					DualNumberEffect = DamageCalculation_true;
+					DualNumberEffect = true;
 				}
-				if (DualNumberEffect == DamageCalculation_true) //HP MP 모두 존재
+				if (DualNumberEffect == true) //HP MP 모두 존재
 					DamageTargetPositionX -= DualNumber_HP_Position_LengthFloat / 4.0f; //기준값
 				if (CriticalRandomInt < UseCriticalTo) { //크리티컬 판정			
 					if (DamageEffectHP_Backup != 0 || DamageEffectMP_Backup != 0) {
@@ -932,7 +931,7 @@ public partial class GameManager : MonoBehaviour
 					TargetEffectArrayCount++;
 				} else
 					Effect_HP_Miss = true;
-				if (DualNumberEffect == DamageCalculation_true) {//이중 표시 종료
+				if (DualNumberEffect == true) {//이중 표시 종료
 					DamageTargetPositionX += DualNumber_HP_Position_LengthFloat / 4.0f + DualNumber_MP_Position_LengthFloat / 4.0f; //HP안에 MP가있는 이상한 상황 방지 
 					DamageEffectDelayTime += 0.5f;
 				}
@@ -950,7 +949,7 @@ public partial class GameManager : MonoBehaviour
 					Effect_MP_Miss = true;
 				
 				if (UseHP_AttackTo < 0 || UseMP_AttackTo < 0) {//회복 정보가 들어가있는 경우					
-					if (Effect_HP_Miss == DamageCalculation_true && Effect_MP_Miss == DamageCalculation_true) {//HP와 MP가 모두 0일때 Full로 표시해준다.
+					if (Effect_HP_Miss == true && Effect_MP_Miss == true) {//HP와 MP가 모두 0일때 Full로 표시해준다.
 						DamageTargetPositionX -= DualNumber_MP_Position_LengthFloat / 4.0f; //Full HP 글자 넣어주기 위한 여유수치.
 						if (UseHP_AttackTo < 0)
 							TargetEffectArray [TargetEffectArrayCount, 0] = "Green"; //HP 회복이니 녹색.
@@ -1210,7 +1209,7 @@ public partial class GameManager : MonoBehaviour
 						EnemyDropItemDummy = EnemyDropItemDummy+">"+EnemyDropItemSelectDummy; 		
 				}
 			}
-			if (EnemyDropGold == DamageCalculation_true) {
+			if (EnemyDropGold == true) {
 				TargetEffectArray [TargetEffectArrayCount, 0] = "EnemyDropGold"; 
 				TargetEffectArray [TargetEffectArrayCount, 1] = "$"+DeadGold.ToString (); 
 				TargetEffectArray [TargetEffectArrayCount, 2] = DamageTargetPositionX.ToString (); 

@@ -352,7 +352,6 @@ public partial class GameManager : UnityEngine.MonoBehaviour
     }
 
     public static void HeroMenualSelect_InGame ( int ChracterMenualNum, bool ChracterMenualCenter ) {
-        bool on = true;
         CameraTouch.Camera_Move = false;
         Friend_TargetEnemyIcon = false;
         StaticDataSheet.Insert_Touch_Ok = false;
@@ -363,7 +362,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         ClickX = int.Parse(((string)(StageHeroArray[ClickHeroCheckInt,36])));
         ClickY = int.Parse(((string)(StageHeroArray[ClickHeroCheckInt,37])));
         HeroCalculation(ClickHeroCheckInt, false, false, null);
-        if (NowStateOn == on) {
+        if (NowStateOn == true) {
             State_Script.State_Character_Num = ClickHeroCheckInt;
             State_Script.State_Character_Type = "hero";
             State_Script.Bakup_Equip_R_Weapon = ((string)(StageHeroArray[State_Script.State_Character_Num,24]));
@@ -377,7 +376,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         }
         if (TurnPhase != "event") {
             SelectCursorCenter(ClickX, ClickY);
-            if (ChracterMenualCenter == on) {
+            if (ChracterMenualCenter == true) {
                 CameraCenter(ClickX, ClickY);
             }
         }
@@ -398,7 +397,6 @@ public partial class GameManager : UnityEngine.MonoBehaviour
     }
 
     public static void FriendMenualSelect_InGame ( int ChracterMenualNum, bool ChracterMenualCenter ) {
-        bool on = true;
         CameraTouch.Camera_Move = false;
         Friend_TargetEnemyIcon = true;
         StaticDataSheet.Insert_Touch_Ok = false;
@@ -407,7 +405,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         TargetPositionX = int.Parse(((string)(StageFriendArray[ClickTargetCheckInt,36])));
         TargetPositionY = int.Parse(((string)(StageFriendArray[ClickTargetCheckInt,37])));
         FriendEnemyCalculation(4, ClickTargetCheckInt, false, false);
-        if (NowStateOn == on) {
+        if (NowStateOn == true) {
             State_Script.State_Character_Num = ClickTargetCheckInt;
             State_Script.State_Character_Type = "friend";
             State_Script.Bakup_Equip_Accessory = ((string)(StageFriendArray[State_Script.State_Character_Num,63]));
@@ -419,7 +417,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         TargetSelect = ClickSelect;
         if (TurnPhase != "event") {
             SelectCursorCenter(TargetPositionX, TargetPositionY);
-            if (ChracterMenualCenter == on) {
+            if (ChracterMenualCenter == true) {
                 CameraCenter(TargetPositionX, TargetPositionY);
             }
         }

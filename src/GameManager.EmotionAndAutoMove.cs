@@ -458,7 +458,6 @@ public partial class GameManager : MonoBehaviour
 	
 	public virtual void  InvenInBombPlaySound()
 	{
-		bool TrueItem = true;
 		InvenInBombItem = false;
 		for (InvenInBomb_i = 0; InvenInBomb_i < InventoryDataSheet.AllInventoryMax; InvenInBomb_i++)
 		{
@@ -468,7 +467,7 @@ public partial class GameManager : MonoBehaviour
 				InvenInBombItem = true;
 			}
 		}
-		if (InvenInBombItem == TrueItem)
+		if (InvenInBombItem == true)
 			Not_BombItem = false;
 		else
 			Not_BombItem = true;

@@ -25,7 +25,6 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual IEnumerator EnemySet(int StageEnemyArrayNum, int newEnemyArray, int newEnemyPositionX, int newEnemyPositionY, string newEnemyDirection, string EnemyGuard, string EnemyFaceChange, string EnemyCharacterChange, string EnemyNameChange, string EnemyClassChange, string EnemyDropItem, string EnemyTargetViewChange, string EnemyRunAwayMessage, string AI_CrossEnemy, bool Wait_yield)
 	{
-		bool pq = true;
 		ES_ii = 0;
 		for(; ES_ii < EnemyDataSheet.MaxEnemyArrayCount; ES_ii++){
 		StageEnemyArray[StageEnemyArrayNum,ES_ii] = EnemyDataSheet.EnemyArrayData[newEnemyArray,ES_ii];
@@ -139,16 +138,15 @@ public partial class GameManager : MonoBehaviour
 		CharacterWACal("enemy",StageEnemyArrayNum);
 		StageEnemyImgArray[StageEnemyArrayNum].GetComponent<Renderer>().enabled = true;
 		MaxEnemyCount++;
-		if(Wait_yield == pq){
+		if(Wait_yield == true){
 			yield return null;
 		}
 	}
 
 	public virtual void State_On_Button(string L_R)
 	{
-		bool a = true;
 		if(TurnPhase == "hero"){
-		if(NowStateOn == a){
+		if(NowStateOn == true){
 		Inventory_UI.FaceState_Off = true;
 		}
 		else if(NowStateOn == false || L_R == "Left" && (State_Script.State_Character_Type != Left_State_Type || State_Script.State_Character_Num != Left_State_Int) || L_R == "Right" && (State_Script.State_Character_Type != Right_State_Type || State_Script.State_Character_Num != Right_State_Int)){
@@ -178,7 +176,7 @@ public partial class GameManager : MonoBehaviour
 		HelpDummy_On = true;
 		}
 		}
-		if(HelpDummy_On == a){
+		if(HelpDummy_On == true){
 		StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 		StaticFunction.Draw_HelpMessage_On(13,true);
 		}
@@ -202,7 +200,7 @@ public partial class GameManager : MonoBehaviour
 		NowStateOn = true;
 		State_Script.ConditionIconPageNum = 0;
 		State_Script.Data_Start = true;
-		if(Inventory_UI.Now_ItemView_On == a){
+		if(Inventory_UI.Now_ItemView_On == true){
 		Item_View.Cal_Start = true;
 		}
 		}
@@ -211,8 +209,7 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void State_On(string LB_RB)
 	{
-		bool a = true;
-		if(Game_Click_On == a){
+		if(Game_Click_On == true){
 		Game_Click_On = false;
 		Game_Click_Time = Time.time + Game_Click_Delay;
 		State_On_Button(LB_RB);
@@ -395,9 +392,8 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void Inventory_Button()
 	{
-		bool a = true;
-		if(Game_Click_On == a){
-		if(StaticDataSheet.Insert_Touch_Ok == a){
+		if(Game_Click_On == true){
+		if(StaticDataSheet.Insert_Touch_Ok == true){
 		if(TurnPhase == "hero"){
 		Game_Click_Time = Time.time + Game_Click_Delay;
 		Game_Click_On = false;
@@ -421,7 +417,7 @@ public partial class GameManager : MonoBehaviour
 		Inventory_UI.Inven_Click_List_Num = -1;
 		Inventory_UI.Inven_Cursor("Inventory",-1,-1);
 		StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
-		if(SkillButton_On == a && SkillSelectNum == 10){
+		if(SkillButton_On == true && SkillSelectNum == 10){
 		ClearMoveObjectArray();
 		ClearTargetObjectArray();
 		ClearScopeObjectArray();

@@ -3,7 +3,6 @@ public partial class GameManager : UnityEngine.MonoBehaviour
 {
 	public static void GUI_Draw_RightFace(string RightFace_Type, int RightFace_Num, bool Counter_Attack)
 	{
-		bool counterAttack = true;
 		if (RightFace_Type == "false")
 		{
 			GameManager.Static_Face_Right_Object.SetActive(false);
@@ -38,7 +37,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
 								if (GameManager.R_Skill_UI_Ckeck == "Skill_Offense")
 								{
 									GameManager.Right_OffenseType_Data = "Skill_" + GameManager.GameFace_SkillMessage_SkillAttackType;
-									if (Counter_Attack == counterAttack)
+									if (Counter_Attack == true)
 									{
 										GameManager.RightFace_Script.A_Type_Color_String = "Red";
 									}
@@ -163,7 +162,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
 						if (GameManager.R_Skill_UI_Ckeck == "Skill_Offense")
 						{
 							GameManager.Right_OffenseType_Data = "Skill_" + GameManager.GameFace_SkillMessage_SkillAttackType;
-							if (Counter_Attack == counterAttack)
+							if (Counter_Attack == true)
 							{
 								GameManager.RightFace_Script.A_Type_Color_String = "Red";
 							}
@@ -258,7 +257,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
 					if (GameManager.R_Skill_UI_Ckeck == "Skill_Offense")
 					{
 						GameManager.Right_OffenseType_Data = "Skill_" + GameManager.GameFace_SkillMessage_SkillAttackType;
-						if (Counter_Attack == counterAttack)
+						if (Counter_Attack == true)
 						{
 							GameManager.RightFace_Script.A_Type_Color_String = "Red";
 						}
@@ -445,11 +444,10 @@ public partial class GameManager : UnityEngine.MonoBehaviour
 	}
 	public static void CharacterShot(UnityEngine.GameObject ShotChatacter, bool Enabled)
 	{
-		bool enabled = true;
 		if (ShotChatacter)
 		{
 			GameManager.CharacterShot_Script = (CharacterState)ShotChatacter.transform.gameObject.GetComponent("CharacterState");
-			if (Enabled == enabled)
+			if (Enabled == true)
 			{
 				GameManager.CharacterShot_Script.ExtraMotion = "Shot";
 			}

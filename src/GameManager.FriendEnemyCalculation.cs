@@ -4,7 +4,6 @@ public partial class GameManager : UnityEngine.MonoBehaviour {
     public static void FriendEnemyCalculation(int FriendEnemyCalculationTo, int FriendEnemyCalculationCheckIntTo, bool FriendEnemy_HpReset, bool FriendEnemy_MpReset) 
     {
         int z = 0;
-            bool isTrue = true;
             FE_Offense_Off = false;
             FE_Defense_Off = false;
             FE_Acc_Off = false;
@@ -310,9 +309,9 @@ public partial class GameManager : UnityEngine.MonoBehaviour {
                 FE_StageInMaxMP = int.Parse(StageFriendArray[FriendEnemyCalculationCheckIntTo, 17]) + FE_ConditionMaxMp;
                 FE_StageInMaxHP = Mathf.Round(FE_StageInMaxHP * FE_ConditionPercentMaxHp);
                 FE_StageInMaxMP = Mathf.Round(FE_StageInMaxMP * FE_ConditionPercentMaxMp);
-                if (FriendEnemy_HpReset == isTrue)
+                if (FriendEnemy_HpReset == true)
                     StageFriendArray[FriendEnemyCalculationCheckIntTo, 7] = FE_StageInMaxHP.ToString();
-                if (FriendEnemy_MpReset == isTrue)
+                if (FriendEnemy_MpReset == true)
                     StageFriendArray[FriendEnemyCalculationCheckIntTo, 8] = FE_StageInMaxMP.ToString();
                 FE_StageInAttack = int.Parse(StageFriendArray[FriendEnemyCalculationCheckIntTo, 9]) + Mathf.Round(FE_ConditionAttack) + (FE_StageInMaxHP - int.Parse(StageFriendArray[FriendEnemyCalculationCheckIntTo, 7]))* 0.01f*FE_HP_PlusAttack;
                 FE_StageInAttack_Min = (int)(FE_StageInAttack - FE_StageInAttack * int.Parse(StageFriendArray[FriendEnemyCalculationCheckIntTo, 3])* 0.01f);
@@ -385,16 +384,16 @@ public partial class GameManager : UnityEngine.MonoBehaviour {
                 else StageFriendArray[FriendEnemyCalculationCheckIntTo, 46] = "true";
 
                 if (FE_ConditionBlock == null) FE_ConditionBlock = "false";
-                if (FE_Offense_Off == isTrue) {
+                if (FE_Offense_Off == true) {
                     FE_StageInAttack_Min = 0;
                     FE_StageInAttack = 0;
                 }
-                if (FE_Defense_Off == isTrue) FE_StageInDefense = 0;
-                if (FE_Acc_Off == isTrue) FE_StageInAcc = 0;
-                if (FE_Critical_Off == isTrue) FE_StageInCritical = 0;
-                if (FE_Counter_Off == isTrue) FE_StageInCounter = 0;
-                if (FE_Rasist_Off == isTrue) FE_StageInResist = 0;
-                if (FE_Evasion_Off == isTrue) FE_StageInEvasion = 0;
+                if (FE_Defense_Off == true) FE_StageInDefense = 0;
+                if (FE_Acc_Off == true) FE_StageInAcc = 0;
+                if (FE_Critical_Off == true) FE_StageInCritical = 0;
+                if (FE_Counter_Off == true) FE_StageInCounter = 0;
+                if (FE_Rasist_Off == true) FE_StageInResist = 0;
+                if (FE_Evasion_Off == true) FE_StageInEvasion = 0;
 
                 StageFriendArray[FriendEnemyCalculationCheckIntTo, 27] = FE_ConditionBlock;
                 StageFriendArray[FriendEnemyCalculationCheckIntTo, 71] = FE_MagicAttackDown;
@@ -672,9 +671,9 @@ public partial class GameManager : UnityEngine.MonoBehaviour {
                 FE_StageInMaxMP = int.Parse(StageEnemyArray[FriendEnemyCalculationCheckIntTo, 17]) + FE_ConditionMaxMp;
                 FE_StageInMaxHP = Mathf.Round(FE_StageInMaxHP * FE_ConditionPercentMaxHp);
                 FE_StageInMaxMP = Mathf.Round(FE_StageInMaxMP * FE_ConditionPercentMaxMp);
-                if (FriendEnemy_HpReset == isTrue)
+                if (FriendEnemy_HpReset == true)
                     StageEnemyArray[FriendEnemyCalculationCheckIntTo, 7] = FE_StageInMaxHP.ToString();
-                if (FriendEnemy_MpReset == isTrue)
+                if (FriendEnemy_MpReset == true)
                     StageEnemyArray[FriendEnemyCalculationCheckIntTo, 8] = FE_StageInMaxMP.ToString();
                 FE_StageInAttack = int.Parse(StageEnemyArray[FriendEnemyCalculationCheckIntTo, 9]) + Mathf.Round(FE_ConditionAttack) +
                                    (FE_StageInMaxHP - int.Parse(StageEnemyArray[FriendEnemyCalculationCheckIntTo, 7]))* 0.01f*FE_HP_PlusAttack;
@@ -750,16 +749,16 @@ public partial class GameManager : UnityEngine.MonoBehaviour {
                     StageEnemyArray[FriendEnemyCalculationCheckIntTo, 46] = "true";
 
                 if (FE_ConditionBlock == null) FE_ConditionBlock = "false";
-                if (FE_Offense_Off == isTrue) {
+                if (FE_Offense_Off == true) {
                     FE_StageInAttack_Min = 0;
                     FE_StageInAttack = 0;
                 }
-                if (FE_Defense_Off == isTrue) FE_StageInDefense = 0;
-                if (FE_Acc_Off == isTrue) FE_StageInAcc = 0;
-                if (FE_Critical_Off == isTrue) FE_StageInCritical = 0;
-                if (FE_Counter_Off == isTrue) FE_StageInCounter = 0;
-                if (FE_Rasist_Off == isTrue) FE_StageInResist = 0;
-                if (FE_Evasion_Off == isTrue) FE_StageInEvasion = 0;
+                if (FE_Defense_Off == true) FE_StageInDefense = 0;
+                if (FE_Acc_Off == true) FE_StageInAcc = 0;
+                if (FE_Critical_Off == true) FE_StageInCritical = 0;
+                if (FE_Counter_Off == true) FE_StageInCounter = 0;
+                if (FE_Rasist_Off == true) FE_StageInResist = 0;
+                if (FE_Evasion_Off == true) FE_StageInEvasion = 0;
 
                 StageEnemyArray[FriendEnemyCalculationCheckIntTo, 27] = FE_ConditionBlock;
                 StageEnemyArray[FriendEnemyCalculationCheckIntTo, 71] = FE_MagicAttackDown;

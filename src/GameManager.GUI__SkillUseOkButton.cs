@@ -5,7 +5,6 @@ public partial class GameManager : MonoBehaviour
 {
     public virtual void GUI__SkillUseOkButton(string InsertPart)
 	{
-		bool pr = true;
 		print(SkillUsePlay_Phase);
 		switch(SkillUsePlay_Phase)
 		{
@@ -138,7 +137,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-				if(SelfActivebuff_On == pr)
+				if(SelfActivebuff_On == true)
 					SkillUsePlay_Phase = "SC0_Part_2_Active_1";
 				else
 					SkillUsePlay_Phase = "SC0_Part_3";
@@ -156,7 +155,7 @@ public partial class GameManager : MonoBehaviour
 					//자가 버프 적용 컨디션 적용
 					for(SelfActivebuff_i = 0; SelfActivebuff_i < StaticData.ConditionSheet_Max; SelfActivebuff_i++)
 					{
-						if(Active_On_Condition[SelfActivebuff_i] == pr && SkillActionTurn_SaveArray[ClickHeroCheckInt,SelfActivebuff_i] == "true")
+						if(Active_On_Condition[SelfActivebuff_i] == true && SkillActionTurn_SaveArray[ClickHeroCheckInt,SelfActivebuff_i] == "true")
 						{
 							if(SkillActionTurn_Save == false && ConditionDataSheet.ConditionData[SelfActivebuff_i,36] == "true")
 							{
@@ -323,10 +322,10 @@ public partial class GameManager : MonoBehaviour
 				switch(TargetSelect)
 				{
 					case "hero":
-						if(Push_On == pr)
+						if(Push_On == true)
 							Push_Move("hero", ClickTargetCheckInt, Push_On, int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37]), float.Parse(StageHeroArray[ClickTargetCheckInt,36]), float.Parse(StageHeroArray[ClickTargetCheckInt,37]), float.Parse(SkillDataSheet.SkillData[SkillSelectCheckInt,24]));
 						DefenseEvasion = int.Parse(StageHeroArray[ClickTargetCheckInt,62]);
-						if(OffenseDirectionDamageOn == pr)
+						if(OffenseDirectionDamageOn == true)
 							OffenseDirectionDamage = AI_TargetSearchDirection[int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37])];
 						if(OffenseHP_Damage != 0 || OffenseMP_Damage != 0)
 							DamageCalculation(TargetProked, SkillUse_OffenseAttackStyle, StageHeroArray[ClickTargetCheckInt,66], OffenseAcc, DefenseEvasion, UseCriticalOn, OffenseCritical,OffenseDamageType, OffenseAttackType, OffenseHP_Damage, OffenseMP_Damage,Skill_Use_OffenseArray[0], Skill_Use_OffenseArray[1], 2, ClickTargetCheckInt, OffenseDirectionDamageOn, OffenseDirectionDamage, StageHeroArray[ClickTargetCheckInt,77], 0, "true", Skill_OffenseSkillType);
@@ -335,10 +334,10 @@ public partial class GameManager : MonoBehaviour
 						break;
 
 					case "friend":
-						if(Push_On == pr)
+						if(Push_On == true)
 							Push_Move("friend", ClickTargetCheckInt, Push_On, int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37]), float.Parse(StageFriendArray[ClickTargetCheckInt,36]), float.Parse(StageFriendArray[ClickTargetCheckInt,37]), float.Parse(SkillDataSheet.SkillData[SkillSelectCheckInt,24]));
 						DefenseEvasion = int.Parse(StageFriendArray[ClickTargetCheckInt,56]);
-						if(OffenseDirectionDamageOn == pr)
+						if(OffenseDirectionDamageOn == true)
 							OffenseDirectionDamage = AI_TargetSearchDirection[int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37])];
 						if(OffenseHP_Damage != 0 || OffenseMP_Damage != 0)
 							DamageCalculation(TargetProked, SkillUse_OffenseAttackStyle, StageFriendArray[ClickTargetCheckInt,58], OffenseAcc, DefenseEvasion, UseCriticalOn, OffenseCritical,OffenseDamageType, OffenseAttackType, OffenseHP_Damage, OffenseMP_Damage,Skill_Use_OffenseArray[0], Skill_Use_OffenseArray[1], 4, ClickTargetCheckInt, OffenseDirectionDamageOn, OffenseDirectionDamage, StageFriendArray[ClickTargetCheckInt,66], 0, StageFriendArray[ClickTargetCheckInt,70], Skill_OffenseSkillType);
@@ -348,16 +347,16 @@ public partial class GameManager : MonoBehaviour
 
 					case "enemy":
 						//B9 공격한 적 위치 체크
-						if(Push_On == pr)
+						if(Push_On == true)
 							Push_Move("enemy", ClickTargetCheckInt, Push_On, int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37]), float.Parse(StageEnemyArray[ClickTargetCheckInt,36]), float.Parse(StageEnemyArray[ClickTargetCheckInt,37]), float.Parse(SkillDataSheet.SkillData[SkillSelectCheckInt,24]));
 						StageEnemyArray[ClickTargetCheckInt,42]="99";
 						DefenseEvasion = int.Parse(StageEnemyArray[ClickTargetCheckInt,56]);
-						if(OffenseDirectionDamageOn == pr)
+						if(OffenseDirectionDamageOn == true)
 							OffenseDirectionDamage = AI_TargetSearchDirection[int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37])];
 						if(OffenseHP_Damage != 0 || OffenseMP_Damage != 0)
 							DamageCalculation(TargetProked, SkillUse_OffenseAttackStyle,StageEnemyArray[ClickTargetCheckInt,58], OffenseAcc, DefenseEvasion, UseCriticalOn, OffenseCritical,OffenseDamageType, OffenseAttackType, OffenseHP_Damage, OffenseMP_Damage, Skill_Use_OffenseArray[0], Skill_Use_OffenseArray[1], 3, ClickTargetCheckInt, OffenseDirectionDamageOn, OffenseDirectionDamage, StageEnemyArray[ClickTargetCheckInt,66], SkillUseHeadShot, StageEnemyArray[ClickTargetCheckInt,70], Skill_OffenseSkillType);
 						//컨디션 적용
-						if(SkillUseOK_Check == pr)
+						if(SkillUseOK_Check == true)
 						{
 							if(Item_AutoBomb == false)
 								ConditionInsert(TargetSelect, ClickTargetCheckInt, SkillActivebuff, ClickHeroCheckInt.ToString());
@@ -390,7 +389,7 @@ public partial class GameManager : MonoBehaviour
 						break;
 
 					case "enemy":
-						if(InsertPart != "Item" && SkillUseOK_Check == pr)
+						if(InsertPart != "Item" && SkillUseOK_Check == true)
 						{
 							if(SkillUseDeadMessage != "false")
 								StageEnemyArray[ClickTargetCheckInt,28] = SkillUseDeadMessage;
@@ -719,7 +718,7 @@ public partial class GameManager : MonoBehaviour
 				break;
 			case "SCM_Part_5-11":
 				//HP풀상 회복시 상한도달 처리
-				if(Item_AutoBomb == false && ConditionInsert_HP_Full == pr)
+				if(Item_AutoBomb == false && ConditionInsert_HP_Full == true)
 				{
 					switch(TargetSelect)
 					{
@@ -753,7 +752,7 @@ public partial class GameManager : MonoBehaviour
 
 				//타일이 대상인 경우 캐릭터 사망이 일어나지 않기 때문에 대상이 밀려나야 이펙트가 나옴
 				SkillUsePlay_Wait = 0;
-				if(Push_On == pr && Push_Move_On == pr)
+				if(Push_On == true && Push_Move_On == true)
 				{
 					switch(TargetSelect)
 					{
@@ -816,7 +815,7 @@ public partial class GameManager : MonoBehaviour
 				{
 					Character_AI_Associated(TargetSelect, ClickTargetCheckInt);
 				}
-				if(Character_AI_Associated_ClipSound == pr)
+				if(Character_AI_Associated_ClipSound == true)
 				{
 					StaticFunction.ButtonClickSound(StaticSoundData.AssociatedSound);
 					Character_AI_Associated_ClipSound = false;
@@ -836,7 +835,7 @@ public partial class GameManager : MonoBehaviour
 					}
 				}
 				SkillUsePlay_Wait = 0;
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 					SkillUsePlay_Wait = Time.time + StaticData.NumEffectWait;
 				if(SkillUsePlay_Wait == 0)
 					SkillUsePlay_Phase = "SCM_Part_5-13";
@@ -858,7 +857,7 @@ public partial class GameManager : MonoBehaviour
 					}
 				}
 				SkillUsePlay_Wait = 0;
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 				{
 					SkillUsePlay_Wait = Time.time + StaticData.NumEffectWait;
 					DeadEffectOn = false;
@@ -883,7 +882,7 @@ public partial class GameManager : MonoBehaviour
 			case "SCM_Part_5-15":
 				SkillUsePlay_Wait = 0;
 				DestroyAtteckTypeEffectCursor_Object();
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 				{
 					if(StaticData.FASTGAME == "1")
 						SkillUsePlay_Wait = Time.time + StaticData.S_DeadEffectWait;
@@ -913,7 +912,7 @@ public partial class GameManager : MonoBehaviour
 						DestroyCharacterCalculation(3, ClickTargetCheckInt);
 						break;
 				}
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 				{
 					SkillUsePlay_Wait = Time.time + StaticData.DeadEffectWait;
 					DeadEffectOn = false;
@@ -989,7 +988,7 @@ public partial class GameManager : MonoBehaviour
 					//이동 배열 초기화
 					ClearTargetObjectArray();
 					//카운터 계산
-					if(Defense_Counter == pr)
+					if(Defense_Counter == true)
 					{
 						switch(TargetSelect)
 						{
@@ -1012,7 +1011,7 @@ public partial class GameManager : MonoBehaviour
 				break;
 
 			case "SCM_Part_5-19":
-				if(CreatTargetTileScope == 0 && Push_Move_On == false && Defense_Counter == pr)
+				if(CreatTargetTileScope == 0 && Push_Move_On == false && Defense_Counter == true)
 				{
 					if(OriginalItemUseFriend != "None" || TargetSelect != "TileArray")
 					{
@@ -1040,7 +1039,7 @@ public partial class GameManager : MonoBehaviour
 				L_Skill_UI_Ckeck = "Defense";
 				GUI_Draw_LeftFace("hero",ClickHeroCheckInt, false);
 				SkillUsePlay_Wait = 0;
-				if(Defense_Counter == pr)
+				if(Defense_Counter == true)
 				{
 					ScoreEffect("White","Counter!",TargetPositionX, TargetPositionY);
 					SkillUsePlay_Wait = Time.time + StaticData.NumEffectWait;
@@ -1182,7 +1181,7 @@ public partial class GameManager : MonoBehaviour
 					}
 				}
 				SkillUsePlay_Wait = 0;
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 					SkillUsePlay_Wait = Time.time + StaticData.NumEffectWait;
 				if(SkillUsePlay_Wait == 0)
 					SkillUsePlay_Phase = "SCM_CounterPart-5";
@@ -1205,7 +1204,7 @@ public partial class GameManager : MonoBehaviour
 					}
 				}
 				SkillUsePlay_Wait = 0;
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 					SkillUsePlay_Wait = Time.time + StaticData.NumEffectWait;
 				if(SkillUsePlay_Wait == 0)
 					SkillUsePlay_Phase = "SCM_CounterPart-6";
@@ -1226,7 +1225,7 @@ public partial class GameManager : MonoBehaviour
 
 			case "SCM_CounterPart-7":
 				SkillUsePlay_Wait = 0;
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 				{
 					if(StaticData.FASTGAME == "1")
 						SkillUsePlay_Wait = Time.time + StaticData.S_DeadEffectWait;
@@ -1245,7 +1244,7 @@ public partial class GameManager : MonoBehaviour
 			case "SCM_CounterPart-8":
 				SkillUsePlay_Wait = 0;
 				DestroyCharacterCalculation(2, ClickHeroCheckInt);
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 				{
 					SkillUsePlay_Wait = Time.time + StaticData.DeadEffectWait;
 					DeadEffectOn = false;
@@ -1287,7 +1286,7 @@ public partial class GameManager : MonoBehaviour
 					StageHeroArray[ClickHeroCheckInt,12] = HeroExpDummyInt.ToString();
 					CharacterInsertSkill = true;
 					LevelUpCalculation(ClickHeroCheckInt);
-					if(CharacterLevelUp == pr)
+					if(CharacterLevelUp == true)
 					{
 						HeroCalculation(ClickHeroCheckInt ,true, true, null);
 						print("Skill Momentum"+Mometum_Friend_Data.ToString());
@@ -1300,7 +1299,7 @@ public partial class GameManager : MonoBehaviour
 				}
 
 				SkillUsePlay_Wait = 0;
-				if(CharacterLevelUp == pr)
+				if(CharacterLevelUp == true)
 				{
 					CameraCenter(int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37]));
 					SelectCursorCenter(int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37]));
@@ -1335,7 +1334,7 @@ public partial class GameManager : MonoBehaviour
 					}
 				}
 				SkillUsePlay_Wait = 0;
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 				{
 					StaticFunction.ButtonClickSound(StaticSoundData.CasherClipSound);
 					SkillUsePlay_Wait = Time.time + StaticData.GoldEffectWait;
@@ -1553,7 +1552,7 @@ public partial class GameManager : MonoBehaviour
 						case 2:
 							TargetSelect = "hero";
 							ClickTargetCheckInt = ScopeCheckGroup[DamageScopeCount_i,1];
-							if(OffenseDirectionDamageOn == pr)
+							if(OffenseDirectionDamageOn == true)
 								OffenseDirectionDamage = AI_TargetSearchDirection[int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37])];
 							DefenseEvasion = int.Parse(StageHeroArray[ClickTargetCheckInt,62]);
 
@@ -1564,7 +1563,7 @@ public partial class GameManager : MonoBehaviour
 						case 4:
 							TargetSelect = "friend";
 							ClickTargetCheckInt = ScopeCheckGroup[DamageScopeCount_i,1];
-							if(OffenseDirectionDamageOn == pr)
+							if(OffenseDirectionDamageOn == true)
 								OffenseDirectionDamage = AI_TargetSearchDirection[int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37])];
 							DefenseEvasion = int.Parse(StageFriendArray[ClickTargetCheckInt,56]);
 							if(OffenseHP_Damage != 0 || OffenseMP_Damage != 0)
@@ -1575,7 +1574,7 @@ public partial class GameManager : MonoBehaviour
 							TargetSelect = "enemy";
 							ClickTargetCheckInt = ScopeCheckGroup[DamageScopeCount_i,1];
 							StageEnemyArray[ClickTargetCheckInt,42]="99";
-							if(OffenseDirectionDamageOn == pr)
+							if(OffenseDirectionDamageOn == true)
 								OffenseDirectionDamage = AI_TargetSearchDirection[int.Parse(StageHeroArray[ClickHeroCheckInt,36]), int.Parse(StageHeroArray[ClickHeroCheckInt,37])];
 							DefenseEvasion = int.Parse(StageEnemyArray[ClickTargetCheckInt,56]);
 							if(OffenseHP_Damage != 0 || OffenseMP_Damage != 0)
@@ -1607,7 +1606,7 @@ public partial class GameManager : MonoBehaviour
 							break;
 
 						case 3:
-							if(SkillUseOK_Check == pr)
+							if(SkillUseOK_Check == true)
 							{
 								ConditionInsert(TargetSelect, ClickTargetCheckInt, SkillActivebuff, ClickHeroCheckInt.ToString());
 								//B76 공격형 스킬의 경우 무기 컨디션 활용도 추가
@@ -1820,7 +1819,7 @@ public partial class GameManager : MonoBehaviour
 				for(DamageScopeCount_i = 0; DamageScopeCount_i < BaseMaxCharacterCount; DamageScopeCount_i++)
 					if(ScopeCheckGroup[DamageScopeCount_i,0] == 3)
 						Character_AI_Associated(ScopeCheckGroup[DamageScopeCount_i,0].ToString(), ScopeCheckGroup[DamageScopeCount_i,1]);
-				if(Character_AI_Associated_ClipSound == pr)
+				if(Character_AI_Associated_ClipSound == true)
 				{
 					StaticFunction.ButtonClickSound(StaticSoundData.AssociatedSound);
 					Character_AI_Associated_ClipSound = false;
@@ -1835,7 +1834,7 @@ public partial class GameManager : MonoBehaviour
 						DeadEffectOn = true;
 					}
 				}
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 					SkillUsePlay_Wait = Time.time + StaticData.NumEffectWait;
 				if(SkillUsePlay_Wait == 0)
 					SkillUsePlay_Phase = "SC0_Part_13";
@@ -1857,7 +1856,7 @@ public partial class GameManager : MonoBehaviour
 						DeadEffectOn = true;
 					}
 				}
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 					SkillUsePlay_Wait = Time.time + StaticData.NumEffectWait;
 				if(SkillUsePlay_Wait == 0)
 					SkillUsePlay_Phase = "SC0_Part_14";
@@ -1881,7 +1880,7 @@ public partial class GameManager : MonoBehaviour
 				SkillUsePlay_Wait = 0;
 				for(DamageScopeCount_i = 0; DamageScopeCount_i < BaseMaxCharacterCount; DamageScopeCount_i++)
 					DestroyCharacterCalculation(ScopeCheckGroup[DamageScopeCount_i, 0], ScopeCheckGroup[DamageScopeCount_i, 1]);
-				if(DeadEffectOn == pr)
+				if(DeadEffectOn == true)
 				{
 					SkillUsePlay_Wait = Time.time + StaticData.DeadEffectWait;
 					DeadEffectOn = false;
@@ -2001,7 +2000,7 @@ public partial class GameManager : MonoBehaviour
 				GUI__SkillUseOkButton_On = false;
 				if(Item_AutoBomb == false)
 				{
-					if(StageInHero == pr)
+					if(StageInHero == true)
 					{
 						//액션이 있음
 						if(!SkillActionTurn_Save && StageHeroActionFullPoint[ClickHeroCheckInt] < StageHeroActionNowPoint[ClickHeroCheckInt])

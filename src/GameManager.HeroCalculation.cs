@@ -11,7 +11,6 @@ public partial class GameManager : MonoBehaviour
 {
 	public static void HeroCalculation(int HeroCalculationCheckIntTo, bool HeroHpReset, bool HeroMpReset, string ActiveBuffReset)
 	{
-		bool flag = true;
 		GameManager.Hero_DirectAttack[HeroCalculationCheckIntTo, 0] = 0;
 		GameManager.Hero_DirectAttack[HeroCalculationCheckIntTo, 1] = 0;
 		GameManager.Hero_DirectAttack[HeroCalculationCheckIntTo, 2] = 0;
@@ -147,7 +146,7 @@ public partial class GameManager : MonoBehaviour
 					GameManager.Calculation_j = checked(GameManager.Calculation_j + 1);
 				}
 			}
-			if (GameManager.StageHeroPassiveNotReset_On == flag)
+			if (GameManager.StageHeroPassiveNotReset_On == true)
 			{
 				GameManager.PassiveStageHeroConditionArray[HeroCalculationCheckIntTo, GameManager.Calculation_i] = "false";
 			}
@@ -1053,7 +1052,7 @@ public partial class GameManager : MonoBehaviour
 			{
 				if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == "All" || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[0] || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[1])
 				{
-					if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == flag)
+					if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == true)
 					{
 						GameManager.StrongWeakSearch = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 18].Split(new char[]
 						{
@@ -1289,7 +1288,7 @@ public partial class GameManager : MonoBehaviour
 			{
 				if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == "All" || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[0] || ConditionDataSheet.ConditionData[GameManager.Calculation_i, 22] == GameManager.CharacterAttacktype[1])
 				{
-					if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == flag)
+					if (ConditionDataSheet.ConditionData[GameManager.Calculation_i, 39] == "false" || GameManager.Active_On_Condition[GameManager.Calculation_i] == true)
 					{
 						GameManager.StrongWeakSearch = ConditionDataSheet.ConditionData[GameManager.Calculation_i, 18].Split(new char[]
 						{

@@ -7,7 +7,6 @@ public partial class GameManager : MonoBehaviour
 {
 	public static void EnemyMenualSelect_InGame(int ChracterMenualNum, bool ChracterMenualCenter)
 	{
-		bool flag = true;
 		CameraTouch.Camera_Move = false;
 		Friend_TargetEnemyIcon = true;
 		StaticDataSheet.Insert_Touch_Ok = false;
@@ -16,7 +15,7 @@ public partial class GameManager : MonoBehaviour
 		TargetPositionX = int.Parse(StageEnemyArray[ClickTargetCheckInt, 36]);
 		TargetPositionY = int.Parse(StageEnemyArray[ClickTargetCheckInt, 37]);
 		FriendEnemyCalculation(3, ClickTargetCheckInt, false, false);
-		if (NowStateOn == flag)
+		if (NowStateOn == true)
 		{
 			State_Script.State_Character_Num = ClickTargetCheckInt;
 			State_Script.State_Character_Type = "enemy";
@@ -27,7 +26,7 @@ public partial class GameManager : MonoBehaviour
 		if (TurnPhase != "event")
 		{
 			SelectCursorCenter(TargetPositionX, TargetPositionY);
-			if (ChracterMenualCenter == flag)
+			if (ChracterMenualCenter == true)
 			{
 				CameraCenter(TargetPositionX, TargetPositionY);
 			}

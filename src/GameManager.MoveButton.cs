@@ -267,8 +267,7 @@ public partial class GameManager : MonoBehaviour
 
 	public static void MoveButton()
 	{
-		bool flag = true;
-		if (Game_Click_On == flag && StaticDataSheet.Insert_Touch_Ok == flag)
+		if (Game_Click_On == true && StaticDataSheet.Insert_Touch_Ok == true)
 		{
 			Game_Click_Time = Time.time + Game_Click_Delay;
 			Game_Click_On = false;

@@ -5,7 +5,6 @@ public partial class GameManager : MonoBehaviour {
     //建立「範圍」的物件「磚塊」
     //CreatScopeTile.(開始起始X,開始起始Y,要偵測的「CreatScopeTileTo」次數,前面要取得的代號,可否建立「範圍磚塊」)
     public static void CreatScopeTile(int CreatScopeTileStartXTo, int CreatScopeTileStartYTo, int CreatScopeTileTo, string CreatTargetTileScopeOriginalTo, bool CreatScopeTileOk) {
-        bool dui = true;
         Draw_Scope_Center = new Vector2(CreatScopeTileStartXTo, CreatScopeTileStartYTo);
         ScopeTileGuide = false;
 
@@ -13,7 +12,7 @@ public partial class GameManager : MonoBehaviour {
         ScopeSearchFirst = true;
         //檢查出範圍
         for (; 0 <= CreatScopeTileToChangeInt; CreatScopeTileToChangeInt--) {
-            if (ScopeSearchFirst == dui) {
+            if (ScopeSearchFirst == true) {
                 ScopeObjectArrayString[CreatScopeTileStartXTo, CreatScopeTileStartYTo] = "true";
                 ScopeSearchFirst = false;
             }
@@ -108,7 +107,7 @@ public partial class GameManager : MonoBehaviour {
                 }
                 for (CreatScopeTile_y = 0; CreatScopeTile_y < tileMaxY; CreatScopeTile_y++) {
                     for (CreatScopeTile_x = 0; CreatScopeTile_x < tileMaxX; CreatScopeTile_x++) {
-                        if (ScopeObjectArrayBoolean[CreatScopeTile_x, CreatScopeTile_y] == dui) {
+                        if (ScopeObjectArrayBoolean[CreatScopeTile_x, CreatScopeTile_y] == true) {
                             ScopeObjectArrayString[CreatScopeTile_x, CreatScopeTile_y] = "true";
                         }
                     }
@@ -129,7 +128,7 @@ public partial class GameManager : MonoBehaviour {
         for (CreatScopeTile_y = 0; CreatScopeTile_y < tileMaxY; CreatScopeTile_y++) {
             for (CreatScopeTile_x = 0; CreatScopeTile_x < tileMaxX; CreatScopeTile_x++) {
                 ScopetileSetA = (tileMaxY - CreatScopeTile_y - 1) * tileMaxX + CreatScopeTile_x;
-                if (CreatScopeTileOk == dui && ScopeObjectArrayString[CreatScopeTile_x, CreatScopeTile_y] == "true" && !ScopeObjectArray[CreatScopeTile_x, CreatScopeTile_y]) {
+                if (CreatScopeTileOk == true && ScopeObjectArrayString[CreatScopeTile_x, CreatScopeTile_y] == "true" && !ScopeObjectArray[CreatScopeTile_x, CreatScopeTile_y]) {
                     ScopeObjectArray[CreatScopeTile_x, CreatScopeTile_y] = Instantiate(Resources.Load<GameObject>("Prefab/E_Tiles/GamObjectTile_" + CreatScopeTileImageArray.ToString()), new Vector3(CreatScopeTile_x, CreatScopeTile_y, ScopeTileDepth), Quaternion.Euler(0, -180, 0));
                     CreatScopeGuideTile(CreatScopeTile_x, CreatScopeTile_y, "Scope" + CreatScopeTileImageArray.ToString());
                 }
@@ -215,7 +214,6 @@ public partial class GameManager : MonoBehaviour {
     //創造目標瓷磚搜索（無生成瓷磚）.
     //Creating TargetTileSearch Only  
     public static void CreatTargetTileSearchOnly(int CreatTargetTileStartXTo, int CreatTargetTileStartYTo, int CreatTargetTileMETo, int CreatTargetTileRangeTo) {
-        bool dui = true;
 
         TargetObjectArrayBoolean_Search = new bool[tileMaxX, tileMaxY];
         TargetObjectArrayString_Search = new string[tileMaxX, tileMaxY];
@@ -229,7 +227,7 @@ public partial class GameManager : MonoBehaviour {
         TargetSearchFirst_Search = true;
         //檢查出可以移動的範圍
         for (; 0 <= CreatTargetTileRangeTo; CreatTargetTileRangeTo--) {
-            if (TargetSearchFirst_Search == dui) {
+            if (TargetSearchFirst_Search == true) {
                 TargetObjectArrayString_Search[CreatTargetTileStartXTo, CreatTargetTileStartYTo] = "true";
                 TargetSearchFirst_Search = false;
             }
@@ -371,7 +369,7 @@ public partial class GameManager : MonoBehaviour {
                 }
                 for (CTT_x2 = 0; CTT_x2 < tileMaxX; CTT_x2++) {
                     for (CTT_y2 = 0; CTT_y2 < tileMaxY; CTT_y2++) {
-                        if (TargetObjectArrayBoolean_Search[CTT_x2, CTT_y2] == dui) {
+                        if (TargetObjectArrayBoolean_Search[CTT_x2, CTT_y2] == true) {
                             TargetObjectArrayString_Search[CTT_x2, CTT_y2] = "true";
                         }
                     }
@@ -400,12 +398,11 @@ public partial class GameManager : MonoBehaviour {
 
 
     public static void EraseTargetTileHole_Search(int TileHoleCount, int Erase_StartX, int Erase_StartY) {
-        bool dui = true;
         EraseTargetSearchFirst_Search = true;
         TargetEraseObjectArrayInt_Search = new int[tileMaxX, tileMaxY];
         for (; 0 <= TileHoleCount; TileHoleCount--) {
 
-            if (EraseTargetSearchFirst_Search == dui) {
+            if (EraseTargetSearchFirst_Search == true) {
                 TargetObjectArrayString_Search[Erase_StartX, Erase_StartY] = "hole";
                 EraseTargetSearchFirst_Search = false;
             }

@@ -169,7 +169,6 @@ public partial class GameManager : MonoBehaviour {
 	}
 
 	public virtual  void  CreatBonusItem ( string BonusItemString  ){
-		bool TrueInt = true;
 		
 		BonusItemString = BonusItemString.Replace(System.Convert.ToChar(34).ToString(), string.Empty);
 		
@@ -224,7 +223,7 @@ public partial class GameManager : MonoBehaviour {
 								if ( BonusInvenSearch_MaxCount_Cal <= 0 ) BonusItemInsertOk = false ; //有找到or沒有孔了 不可加
 															
 							}
-							if ( BonusItemInsertOk == TrueInt ) 
+							if ( BonusItemInsertOk == true ) 
 							{
 								BonusItemSearchArray[BonusItemCount-1] = BonusItemMaxArray[BonusItemSearchInt];
 								BonusItemCount--;

@@ -6,7 +6,6 @@ public partial class GameManager : MonoBehaviour
 {
     public virtual IEnumerator Start()
     {
-        bool i = true;
         Static_GameManager_Canvas = gameObject;
         Friend_TargetEnemyIcon = false;
         FriendMenualTarget_Num_Dummy = new string[3];
@@ -143,7 +142,7 @@ public partial class GameManager : MonoBehaviour
             }
         }
         S_Event = new GameObject[S_EventCount];
-        if (StaticSystemFunction.GameLoad_On != i)
+        if (StaticSystemFunction.GameLoad_On != true)
         {
             Small_WinCount = 0;
             MaxHeroCount = 0;
@@ -263,7 +262,7 @@ public partial class GameManager : MonoBehaviour
         StageItemImgArray = new GameObject[StageSettingData.StageSetting_ItemCount + Enemy_Drop_Equip_Max];
         StageItemArray = new string[StageSettingData.StageSetting_ItemCount + Enemy_Drop_Equip_Max, MaxItemArrayCount];
 
-        if (StaticSystemFunction.GameLoad_On == i)
+        if (StaticSystemFunction.GameLoad_On == true)
         {
             yield return StartCoroutine("GameLoadFile_ING");
         }
@@ -290,7 +289,7 @@ public partial class GameManager : MonoBehaviour
         ScopeGuideObjectArray = new GameObject[tileMaxX,tileMaxY];
         StaticFunction.UI_MessageBox = false;
         TurnPhase = "hero";
-        if (StaticSystemFunction.GameLoad_On != i)
+        if (StaticSystemFunction.GameLoad_On != true)
         {
             StageTurnInt = 1;
             EventContInt = 0;
@@ -298,16 +297,16 @@ public partial class GameManager : MonoBehaviour
         StartStageWinPageData_Cal();
         alpha_FadeOut = 0;
         alpha_FadeIn = 1;
-        if (StaticSystemFunction.GameLoad_On != i)
+        if (StaticSystemFunction.GameLoad_On != true)
         {
             StaticSystemFunction.GameNextStage_alpha_Title = 0;
             StaticSystemFunction.GameNextStage_On = false;
         }
-        if (StaticSystemFunction.StageLoad_On != i && StaticSystemFunction.GameLoad_On != i)
+        if (StaticSystemFunction.StageLoad_On != true && StaticSystemFunction.GameLoad_On != true)
         {
             StaticSystemFunction.StageSaveFile((stageNumber - 1).ToString(), StageSettingData.BaseStageSetting[0, 1], MaxHeroCount + MaxFriendCount, MaxEnemyCount, StageMaxTurn);
         }
-        if (StaticSystemFunction.GameLoad_On != i)
+        if (StaticSystemFunction.GameLoad_On != true)
         {
             Camera.main.orthographicSize = StaticData.CameraZoomReset;
             if (StageSettingData.StageTurnEventArray[EventContInt, 0] == StageTurnInt.ToString())
@@ -391,9 +390,8 @@ public partial class GameManager : MonoBehaviour
     }
     public virtual void LateUpdate()
     {
-        bool a = true;
         NextCharacterButton_SelectCharacterType = ClickSelect;
-        if (StaticDataSheet.CameraCenter_On == a)
+        if (StaticDataSheet.CameraCenter_On == true)
         {
             if (LateUpdate_CameraCenterX <= StaticData.BackgroundMarginX)
             {
@@ -414,13 +412,13 @@ public partial class GameManager : MonoBehaviour
             Camera.main.transform.position = new Vector3(LateUpdate_CameraCenterX, LateUpdate_CameraCenterY, StaticData.MainCameraDepth);
             StaticDataSheet.CameraCenter_On = false;
         }
-        if (ClickHeroMoveCheckInt >= 0 && TurnPhase == "hero" && StaticData.CharacterMoveAnimation == a)
+        if (ClickHeroMoveCheckInt >= 0 && TurnPhase == "hero" && StaticData.CharacterMoveAnimation == true)
         {
             MoveEndWaitFunction(ClickHeroMoveCheckInt);
         }
         if (TurnPhase == "friend" || TurnPhase == "enemy")
         {
-            if (StaticData.CharacterMoveAnimation == a)
+            if (StaticData.CharacterMoveAnimation == true)
             {
                 if (TurnPhase == "friend")
                 {
@@ -437,9 +435,8 @@ public partial class GameManager : MonoBehaviour
     }
     public virtual void MoveEndWaitFunction(int MoveEndCharacter_Int)
     {
-        bool a = true;
         StaticData.CharacterMoveAnimation = false;
-        if (AutoSkillAction_On == a)
+        if (AutoSkillAction_On == true)
         {
             StageHeroArray[ClickHeroMoveCheckInt, 39] = "false";
             StageHeroArray[ClickHeroMoveCheckInt, 41] = "false";
@@ -447,7 +444,7 @@ public partial class GameManager : MonoBehaviour
             StageHeroArray[ClickHeroMoveCheckInt, 43] = StageHeroArray[ClickHeroMoveCheckInt, 37];
             StageHeroArray[ClickHeroMoveCheckInt, 44] = StageHeroArray[ClickHeroMoveCheckInt, 38];
             ClickHeroMoveCheckInt = -1;
-            if (StaticData.ItemInsert_On == a)
+            if (StaticData.ItemInsert_On == true)
             {
                 DestroyImmediate(StageItemImgArray[Item_InsertArrayInt]);
                 StageItemArray[Item_InsertArrayInt, 6] = "false";
@@ -457,7 +454,7 @@ public partial class GameManager : MonoBehaviour
         else
         {
             ClickHeroMoveCheckInt = -1;
-            if (StaticData.ItemInsert_On == a)
+            if (StaticData.ItemInsert_On == true)
             {
 
                 DestroyImmediate(StageItemImgArray[Item_InsertArrayInt]);

@@ -190,8 +190,7 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void Momentum_Help(string MH_LR)
 	{
-		bool flag = true;
-		if (StaticDataSheet.Insert_Touch_Ok == flag)
+		if (StaticDataSheet.Insert_Touch_Ok == true)
 		{
 			StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 			StaticData.Touch_Message_Canvas = UnityEngine.Object.Instantiate((GameObject)Resources.Load(RuntimeServices.op_Addition("Prefab/UI/Game/Message_MomBuff", StaticData.Canvas_Screen_Data), typeof(GameObject)), new Vector3(0f, 0f, 0f), Quaternion.Euler(0f, 0f, 0f));
@@ -214,8 +213,7 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void Momentum_Turn()
 	{
-		bool flag = true;
-		if (StaticDataSheet.Insert_Touch_Ok == flag)
+		if (StaticDataSheet.Insert_Touch_Ok == true)
 		{
 			StaticFunction.UI_MessageBox = true;
 			StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);

@@ -83,8 +83,7 @@ public partial class GameManager : MonoBehaviour
 	public virtual void Creat_DefenseTypeEffectCursor(string AttackTypeCursor, string CDTE_X_DefenseType,
 		int CDTE_X_DefenseTargetInt)
 	{
-		bool flag = true;
-		if (Defense_Cursor_On == flag && AttackTypeCursor != "false" && int.Parse(AttackTypeCursor) >= 0 &&
+		if (Defense_Cursor_On == true && AttackTypeCursor != "false" && int.Parse(AttackTypeCursor) >= 0 &&
 		    int.Parse(AttackTypeCursor) < 6)
 		{
 			string text = CDTE_X_DefenseType;
@@ -125,10 +124,9 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void SkillUsePlayButton(bool SkillUsePlayClickSound)
 	{
-		bool flag = true;
 		if (!GUI__SkillUseOkButton_On)
 		{
-			if (SkillUsePlayClickSound == flag)
+			if (SkillUsePlayClickSound == true)
 			{
 				StaticFunction.ButtonClickSound(StaticSoundData.SystemButton_ClipSound);
 			}

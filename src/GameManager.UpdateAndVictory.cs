@@ -10,24 +10,23 @@ public partial class GameManager : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		bool pa=true;
-		if(AliveCharacterSearch_Do==pa)AliveCharacterSearch_Update();
+		if(AliveCharacterSearch_Do==true)AliveCharacterSearch_Update();
 		if(TurnPhase=="hero" && Not_BombItem==false && !(BombSoundNextTime>=Time.time))InvenInBombPlaySound();
 		Skill_Break_Message.SetActive(Stage_Skill_Block);
-		if(Empty_ItemBomb_On==pa)Item_Bomb("Empty_Message", PlayerButtonType, PlayerButtonInt);
-		if(Hero_Dot_Play_On==pa)Hero_Dot_Play(Hero_Dot_Start_End);
-		if(NormalDefensButton_On==pa)NormalDefenseWait();
-		if(Insert_FirstBuff_On==pa)Insert_FirstBuff();
-		if(PlayerMessage_Close_On==pa)PlayerMessage_Close();
-		if(EnemyTrunButton_CancelButton==pa)
+		if(Empty_ItemBomb_On==true)Item_Bomb("Empty_Message", PlayerButtonType, PlayerButtonInt);
+		if(Hero_Dot_Play_On==true)Hero_Dot_Play(Hero_Dot_Start_End);
+		if(NormalDefensButton_On==true)NormalDefenseWait();
+		if(Insert_FirstBuff_On==true)Insert_FirstBuff();
+		if(PlayerMessage_Close_On==true)PlayerMessage_Close();
+		if(EnemyTrunButton_CancelButton==true)
 		{
 			EnemyTrunButton_CancelButton=false;
 			UnityEngine.Object.Destroy(StaticData.Message_AI_Turn);
 			HeroMenualSelect_InGame(ClickHeroCheckInt, true);
 		}
-		if(GUI__DirectionOkButton_On==pa)GUI__DirectionOkButton();
-		if(GUI__SkillUseOkButton_On==pa)GUI__SkillUseOkButton(Skill_Item_Select);
-		if(AutoSkillAction_On==pa)
+		if(GUI__DirectionOkButton_On==true)GUI__DirectionOkButton();
+		if(GUI__SkillUseOkButton_On==true)GUI__SkillUseOkButton(Skill_Item_Select);
+		if(AutoSkillAction_On==true)
 		{
 			switch(Character_Auto_Action)
 			{
@@ -62,7 +61,7 @@ public partial class GameManager : MonoBehaviour
 		{
 			case "SaveGame_On":
 			{
-				if(StaticSystemFunction.SaveGameData_On[StaticData.SaveDataInt]==pa)
+				if(StaticSystemFunction.SaveGameData_On[StaticData.SaveDataInt]==true)
 				{
 					StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 					StaticData.Select_Message_Canvas=(GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/SystemGroup/Overwrite_Message_Canvas"+StaticData.Canvas_Screen_Data, typeof(GameObject)),new Vector3(0,0,0 ), Quaternion.Euler (0,0,0) );
@@ -111,10 +110,10 @@ public partial class GameManager : MonoBehaviour
 				break;
 			}
 		}
-		if(AI_turn_Play==pa)AI_turn_Update();
-		if(HeroTurnReturn_On==pa)HeroTurnReturn_Update();
+		if(AI_turn_Play==true)AI_turn_Update();
+		if(HeroTurnReturn_On==true)HeroTurnReturn_Update();
 		StaticData.f_nextTime=Time.time;
-		if(LightChangeOn==pa)
+		if(LightChangeOn==true)
 		{
 			LightChanging();
 			if(LightChageTimeWait=="Wait")
@@ -136,12 +135,12 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 		}
-		if(Event_waitOn==pa)Event_wait();
+		if(Event_waitOn==true)Event_wait();
 		if(TurnPhase=="event" && TurnMessageObjectType==(string)null)
 		{
 			if(EventContInt<StageSettingData.TurnEventArrayMax)
 			{
-				if(Victory_On!=pa)
+				if(Victory_On!=true)
 				{
 					if(StageSettingData.StageTurnEventArray[EventContInt, 0]==StageTurnInt.ToString())EventContFunction();
 					else
@@ -170,7 +169,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else
 				{
-					if(StageVictoryQual[0]!="Move_Hero_Exit_Tile" || StageVictoryQual[0]=="Move_Hero_Exit_Tile" && StaticData.CharacterMoveAnimation_End==pa)
+					if(StageVictoryQual[0]!="Move_Hero_Exit_Tile" || StageVictoryQual[0]=="Move_Hero_Exit_Tile" && StaticData.CharacterMoveAnimation_End==true)
 					{
 						if(StageSettingData.StageTurnEventArray[EventContInt, 0]=="Win_After")
 						{
@@ -197,7 +196,7 @@ public partial class GameManager : MonoBehaviour
 					}
 				}
 			}
-			else if(Victory_On!=pa)
+			else if(Victory_On!=true)
 			{
 				if(StageTurnInt==1)
 				{
@@ -214,7 +213,7 @@ public partial class GameManager : MonoBehaviour
 			}
 			else
 			{
-				if(StageVictoryQual[0]!="Move_Hero_Exit_Tile" || StageVictoryQual[0]=="Move_Hero_Exit_Tile" && StaticData.CharacterMoveAnimation_End==pa)
+				if(StageVictoryQual[0]!="Move_Hero_Exit_Tile" || StageVictoryQual[0]=="Move_Hero_Exit_Tile" && StaticData.CharacterMoveAnimation_End==true)
 				{
 					TurnPhase=(string)null;
 					StaticDataSheet.Insert_Touch_Ok=false;
@@ -223,18 +222,18 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 		}
-		if(TurnPhase=="hero" && StaticDataSheet.Animation_Effect_ing==false && StaticDataSheet.Insert_Touch_Ok==pa && StaticData.CharacterMoveAnimation_End==pa)
+		if(TurnPhase=="hero" && StaticDataSheet.Animation_Effect_ing==false && StaticDataSheet.Insert_Touch_Ok==true && StaticData.CharacterMoveAnimation_End==true)
 		{
 			if(StartStageSheet.Staic_Out_platform==2)
 			{
-				if(Game_Click_On==pa && Input.GetButtonDown("Fire1"))
+				if(Game_Click_On==true && Input.GetButtonDown("Fire1"))
 				{
 					IsPointerOverUIObject( new Vector2 (Input.mousePosition.x, Input.mousePosition.y),(Vector3)Input.mousePosition);
 				}
 			}
 			else
 			{
-				if(Game_Click_On==pa && Input.touchCount == 1)
+				if(Game_Click_On==true && Input.touchCount == 1)
 				{
 					if(Input.GetTouch(0).phase==TouchPhase.Began)
 					{
@@ -335,7 +334,6 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void VictoryDefeat()
 	{
-		bool g=true;
 		switch(StageVictoryQual[0])
 		{
 			case "Alive_Turn":
@@ -379,7 +377,7 @@ public partial class GameManager : MonoBehaviour
 				if(Victory_On==false)
 				{
 					Victory_On=true;
-					if(Boss==g)
+					if(Boss==true)
 					{
 						for(VD_i=0; VD_i<MaxEnemyCount; VD_i++)
 						{
@@ -434,8 +432,8 @@ public partial class GameManager : MonoBehaviour
 				break;
 			}
 		}
-		if(GameOver_On==g)GameOver();
-		else if(Victory_On==g)
+		if(GameOver_On==true)GameOver();
+		else if(Victory_On==true)
 		{
 			print("Victory?");
 			StaticData.CharacterMoveAnimation_End=true;
@@ -443,10 +441,10 @@ public partial class GameManager : MonoBehaviour
 		}
 		else
 		{
-			if(Hero_Dot_Play_On==g && Hero_Dot_Phase=="Data_End_Victory")Hero_Dot_Phase="Hero_Dot_Play_Go_Next";
-			if(AI_turn_Play==g)AI_Phase=AI_VictoryDefeat_Phase;
-			if(GUI__SkillUseOkButton_On==g)SkillUsePlay_Phase="Last_Cal";
-			if(HeroTurnReturn_On==g)HeroTurnReturn_Phase="TurnMessage";
+			if(Hero_Dot_Play_On==true && Hero_Dot_Phase=="Data_End_Victory")Hero_Dot_Phase="Hero_Dot_Play_Go_Next";
+			if(AI_turn_Play==true)AI_Phase=AI_VictoryDefeat_Phase;
+			if(GUI__SkillUseOkButton_On==true)SkillUsePlay_Phase="Last_Cal";
+			if(HeroTurnReturn_On==true)HeroTurnReturn_Phase="TurnMessage";
 		}
 		Boss=false;
 	}

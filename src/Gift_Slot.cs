@@ -63,7 +63,6 @@ public class Gift_Slot : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (Gift_Item_Slot[0] != "null" && Gift_Item_Slot[0] != null)
 		{
 			Gift_Item_Object.SetActive(true);
@@ -129,7 +128,7 @@ public class Gift_Slot : MonoBehaviour
 				Gift_Guide_Ani.SetActive(true);
 			}
 		}
-		if (Gift_Get_On != flag)
+		if (Gift_Get_On != true)
 		{
 			return;
 		}
@@ -194,7 +193,7 @@ public class Gift_Slot : MonoBehaviour
 			Gift_Get_Phase = null;
 			Gift_Get_On = false;
 			StaticFunction.ButtonClickSound(7);
-			if (Build_Up_Slot.Open_BuidUp_Hide == flag)
+			if (Build_Up_Slot.Open_BuidUp_Hide == true)
 			{
 				Build_Up_Slot.RandomBuff_Origin_Cal();
 			}
@@ -224,7 +223,6 @@ public class Gift_Slot : MonoBehaviour
 
 	public virtual void Gift_Item_Drop()
 	{
-		bool flag = true;
 		if (Gift_Get_On)
 		{
 			return;
@@ -249,7 +247,7 @@ public class Gift_Slot : MonoBehaviour
 		{
 			Gift_Ok = true;
 		}
-		if (Inventory_View.Drag_Type != "BuildUp" && Gift_Ok == flag && Build_Up_Slot.BuildUp_Item_Slot[0] != "null" && Build_Up_Slot.BuildUp_Item_Slot[0] != null && (Gift_Item_Slot[0] == "null" || Gift_Item_Slot[0] == null))
+		if (Inventory_View.Drag_Type != "BuildUp" && Gift_Ok == true && Build_Up_Slot.BuildUp_Item_Slot[0] != "null" && Build_Up_Slot.BuildUp_Item_Slot[0] != null && (Gift_Item_Slot[0] == "null" || Gift_Item_Slot[0] == null))
 		{
 			Inventory_UI.Inven_Cursor("Inventory", -1, -1);
 			StaticFunction.ButtonClickSound(90);

@@ -77,7 +77,6 @@ public class ItemGetMessage : MonoBehaviour
 
     public void Update()
     {
-        bool _Bool_True = true;
         if (!Game_Click_On && !(Game_Click_Time >= Time.time))
         {
             Game_Click_On = true;
@@ -217,7 +216,7 @@ public class ItemGetMessage : MonoBehaviour
                 Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color((float)1, (float)1, (float)1, (float)1);
             }
 
-            if (Get_Item_Scene_DoubleHand == _Bool_True)
+            if (Get_Item_Scene_DoubleHand == true)
             {
                 DoubleHand.SetActive(true);
             }
@@ -233,18 +232,17 @@ public class ItemGetMessage : MonoBehaviour
 
     public void CloseButton()
     {
-        bool _Bool_True = true;
-        if (Game_Click_On == _Bool_True)
+        if (Game_Click_On == true)
         {
             Game_Click_Time = Time.time + GameManager.Game_Click_Delay;
             StaticFunction.ButtonClickSound(StaticSoundData.Normal_Click);
             if (SceneManager.GetActiveScene().name == "Stage")
             {
-                if (GameManager.GUI__SkillUseOkButton_On == _Bool_True)
+                if (GameManager.GUI__SkillUseOkButton_On == true)
                 {
                     GameManager.SkillUsePlay_Phase = "SCM_ExpPart-6";
                 }
-                else if (GameManager.GUI__DirectionOkButton_On == _Bool_True)
+                else if (GameManager.GUI__DirectionOkButton_On == true)
                 {
                     GameManager.MoveOkPhase = "End";
                 }
@@ -252,7 +250,7 @@ public class ItemGetMessage : MonoBehaviour
             else
             {
                 Game_SceneManager.NowSceneData++;
-                Game_SceneManager.PlayEvent = _Bool_True;
+                Game_SceneManager.PlayEvent = true;
             }
 
             StaticSystemFunction.StaticFunction_UI_MessageBox = false;

@@ -142,8 +142,7 @@ public class Item_View : MonoBehaviour
   // Update is called every frame, if the MonoBehaviour is enabled.
   public virtual void Update()
   {
-    bool flag = true;
-    if (Item_View.Cal_Start == flag)
+    if (Item_View.Cal_Start == true)
     {
       if (StaticData.Canvas_Screen_Data == "_All")
         this.CoverSpriteSelect = "_Wide";
@@ -504,7 +503,7 @@ public class Item_View : MonoBehaviour
                   Item_View.Detail_Sub[4, 0] = "Texture/B5_State_Inventory/Item_State_Icon_13";
                   this.Weapon_SubIcon[4].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[4, 0], typeof (Sprite));
                   this.EX_ArmorCounter = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 21]) + this.EquipPlus_Counter);
-                  if (this.St_Cal == flag)
+                  if (this.St_Cal == true)
                   {
                     if ((double) this.St_Equip_Counter < (double) this.EX_ArmorCounter)
                       this.ChageTextColor("Blue");
@@ -524,7 +523,7 @@ public class Item_View : MonoBehaviour
                   Item_View.Detail_Sub[4, 0] = "Texture/B5_State_Inventory/Item_State_Icon_3";
                   this.Weapon_SubIcon[4].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[4, 0], typeof (Sprite));
                   this.EX_ArmorBlood = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 24]) + this.EquipPlus_Blood);
-                  if (this.St_Cal == flag)
+                  if (this.St_Cal == true)
                   {
                     if ((double) this.St_Equip_Blood < (double) this.EX_ArmorBlood)
                       this.ChageTextColor("Blue");
@@ -544,7 +543,7 @@ public class Item_View : MonoBehaviour
                   this.EquipPlus_Invest = 0.0f;
                 this.EX_WeaponAttakMax = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 11]) * (this.EquipPlus_Attak * 0.01f + 1f));
                 this.EX_WeaponAttakMin = (int) Mathf.Round((float) this.EX_WeaponAttakMax - (float) this.EX_WeaponAttakMax * 0.01f * this.EquipPlus_Invest);
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   print((object) this.St_Equip_Attack);
                   print((object) this.EX_WeaponAttakMax);
@@ -561,7 +560,7 @@ public class Item_View : MonoBehaviour
                 this.Weapon_Text[0].GetComponent<Text>().text = this.EX_WeaponAttakMin.ToString() + "~" + this.EX_WeaponAttakMax.ToString();
                 Item_View.Detail_Sub[0, 2] = StaticData.MessageBoxStringArray[65] + " : " + this.Weapon_Text[0].GetComponent<Text>().text;
                 this.EX_WeaponCritical = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 16]) + this.EquipPlus_Critical);
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Critical < (double) this.EX_WeaponCritical)
                     this.ChageTextColor("Blue");
@@ -578,7 +577,7 @@ public class Item_View : MonoBehaviour
                 this.EX_WeaponAcc = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 20]) + this.EquipPlus_Acc);
                 if (this.EX_WeaponAcc > 100)
                   this.EX_WeaponAcc = 100;
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Acc < (double) this.EX_WeaponAcc)
                     this.ChageTextColor("Blue");
@@ -675,7 +674,7 @@ public class Item_View : MonoBehaviour
               this.Armor_Text[3].GetComponent<Text>().text = InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 8];
               Item_View.Detail_Sub[2, 2] = StaticData.MessageBoxStringArray[62] + " : " + this.Armor_Text[3].GetComponent<Text>().text;
               this.EX_ArmorResist = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 27]) + this.EquipPlus_Resist);
-              if (this.St_Cal == flag)
+              if (this.St_Cal == true)
               {
                 if ((double) this.St_Equip_Resist < (double) this.EX_ArmorResist)
                   this.ChageTextColor("Blue");
@@ -690,7 +689,7 @@ public class Item_View : MonoBehaviour
               this.Armor_Text[0].GetComponent<Text>().text = this.EX_ArmorResist.ToString() + "%";
               Item_View.Detail_Sub[0, 2] = StaticData.MessageBoxStringArray[70] + " : " + this.Armor_Text[0].GetComponent<Text>().text;
               this.EX_ArmorCriticalBlock = Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 26]) + this.EquipPlus_CriticalBlock);
-              if (this.St_Cal == flag)
+              if (this.St_Cal == true)
               {
                 if ((double) this.St_Equip_CriticalBlock < (double) this.EX_ArmorCriticalBlock)
                   this.ChageTextColor("Blue");
@@ -838,7 +837,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_1";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Defense < (double) this.EX_ArmorDefense)
                     this.ChageTextColor("Blue");
@@ -860,7 +859,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_5";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Resist < (double) this.EX_ArmorResist)
                     this.ChageTextColor("Blue");
@@ -882,7 +881,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_13";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Counter < (double) this.EX_ArmorCounter)
                     this.ChageTextColor("Blue");
@@ -904,7 +903,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_9";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Evasion < (double) this.EX_ArmorEvasion)
                     this.ChageTextColor("Blue");
@@ -926,7 +925,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_10";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_CriticalBlock < (double) this.EX_ArmorCriticalBlock)
                     this.ChageTextColor("Blue");
@@ -948,7 +947,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_6";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Attack < (double) this.EX_WeaponAttakMax)
                     this.ChageTextColor("Blue");
@@ -970,7 +969,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_8";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Critical < (double) this.EX_WeaponCritical)
                     this.ChageTextColor("Blue");
@@ -992,7 +991,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_12";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_HP_Plus < (double) this.EX_Armor_HP_Plus)
                     this.ChageTextColor("Blue");
@@ -1014,7 +1013,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_7";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_MPBuff < (double) this.EX_ArmorMPBuff)
                     this.ChageTextColor("Blue");
@@ -1036,7 +1035,7 @@ public class Item_View : MonoBehaviour
                 this.Armor_Text[this.ArmorDataCount].SetActive(true);
                 Item_View.Detail_Sub[this.ArmorDataCount, 0] = "Texture/B5_State_Inventory/Item_State_Icon_4";
                 this.Armor_SubIcon[this.ArmorDataCount].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Sub[this.ArmorDataCount, 0], typeof (Sprite));
-                if (this.St_Cal == flag)
+                if (this.St_Cal == true)
                 {
                   if ((double) this.St_Equip_Acc < (double) this.EX_WeaponAcc)
                     this.ChageTextColor("Blue");
@@ -1145,7 +1144,6 @@ public class Item_View : MonoBehaviour
 
   public virtual void State_Data(string OriginalDataArray, string OriginalDataType)
   {
-    bool flag = true;
     this.St_EquipPlus_Attak = 0.0f;
     this.St_EquipPlus_Critical = 0.0f;
     this.St_EquipPlus_Acc = 0.0f;
@@ -1156,7 +1154,7 @@ public class Item_View : MonoBehaviour
     this.St_EquipPlus_Invest = 0.0f;
     this.St_EquipPlus_Blood = 0.0f;
     this.St_EquipPlus_CriticalBlock = 0.0f;
-    if ((Inventory_UI.Now_Detail_View_Source == "Inventory" && GameManager.NowStateOn == flag ? (State_Script.State_Character_Type == "hero" ? true : false) : false) || (Inventory_UI.Now_Detail_View_Source == "Shop" && Item_View.Shop_HeroButton_Num >= 0))
+    if ((Inventory_UI.Now_Detail_View_Source == "Inventory" && GameManager.NowStateOn == true ? (State_Script.State_Character_Type == "hero" ? true : false) : false) || (Inventory_UI.Now_Detail_View_Source == "Shop" && Item_View.Shop_HeroButton_Num >= 0))
     {
       this.St_Cal = true;
       if (OriginalDataArray == "ArmorData")

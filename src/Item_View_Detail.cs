@@ -94,7 +94,6 @@ public class Item_View_Detail : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isTrue = true;
 		if (Detail_Source == "1")
 		{
 			string detail_Cover = Item_View.Detail_Cover;
@@ -119,7 +118,7 @@ public class Item_View_Detail : MonoBehaviour
 				((Graphic)Detail_Level).color = new Color(1f, 1f, 1f, 1f);
 				break;
 			case "Item":
-				if (Item_View.QuickItem == isTrue)
+				if (Item_View.QuickItem == true)
 				{
 					((Behaviour)QuickItemMark).enabled = true;
 				}
@@ -171,7 +170,7 @@ public class Item_View_Detail : MonoBehaviour
 				}
 				StrongWeak_UI_On = true;
 			}
-			if (StrongWeak_UI_On == isTrue)
+			if (StrongWeak_UI_On == true)
 			{
 				StrongWeak_UI.SetActive(true);
 			}
@@ -427,7 +426,7 @@ public class Item_View_Detail : MonoBehaviour
 			}
 			StrongWeak_UI_On = true;
 		}
-		if (StrongWeak_UI_On == isTrue)
+		if (StrongWeak_UI_On == true)
 		{
 			StrongWeak_UI.SetActive(true);
 		}

@@ -33,12 +33,11 @@ public class LangChange_Button : MonoBehaviour
 
     public void LangChangeButton()
     {
-        bool _Bool_True = true;
-        if (Game_Click_On == _Bool_True)
+        if (Game_Click_On == true)
         {
             Game_Click_Time = (float)Time.time + Game_Click_Delay;
             Game_Click_On = false;
-            StaticSystemFunction.Gamming_Change_Language = _Bool_True;
+            StaticSystemFunction.Gamming_Change_Language = true;
             StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
             StaticDataSheet.LanguageInt++;
             if (StaticDataSheet.LanguageInt >= ((Array)StaticData.Language).Length)

@@ -38,19 +38,18 @@ public class Load_Button : MonoBehaviour
 
     public void Update()
     {
-        bool _Bool_True = true;
         string listPart = StaticData.SystemListPart;
         if (listPart == "SaveGame")
         {
-            if (StaticSystemFunction.SaveGameData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == _Bool_True)
+            if (StaticSystemFunction.SaveGameData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == true)
             {
                 First_Line.text = (string)RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
                 Second_Line.text = StaticSystemFunction.Load_DateTimeStringArray[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])];
                 Close_Object.SetActive(false);
-                Click_Button.interactable = _Bool_True;
+                Click_Button.interactable = true;
                 if (Bar_Num_Int + StaticData.SL_SystemListPage * StaticData.ItemInvetoryPageMaxInt == StaticData.SaveDataInt)
                 {
-                    Select_Object.SetActive(_Bool_True);
+                    Select_Object.SetActive(true);
                     ChageTextColor("Black");
                     First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
                     ChageTextColor("Yellow");
@@ -69,10 +68,10 @@ public class Load_Button : MonoBehaviour
                 First_Line.text = (string)RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
                 Second_Line.text = "    -  -     :  ";
                 Close_Object.SetActive(false);
-                Click_Button.interactable = _Bool_True;
+                Click_Button.interactable = true;
                 if (Bar_Num_Int + StaticData.SL_SystemListPage * StaticData.ItemInvetoryPageMaxInt == StaticData.SaveDataInt)
                 {
-                    Select_Object.SetActive(_Bool_True);
+                    Select_Object.SetActive(true);
                     ChageTextColor("Black");
                     First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
                     ChageTextColor("Yellow");
@@ -89,15 +88,15 @@ public class Load_Button : MonoBehaviour
         }
         else if (listPart == "LoadGame")
         {
-            if (StaticSystemFunction.SaveGameData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == _Bool_True)
+            if (StaticSystemFunction.SaveGameData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == true)
             {
                 First_Line.text = (string)RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
                 Second_Line.text = StaticSystemFunction.Load_DateTimeStringArray[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])];
                 Close_Object.SetActive(false);
-                Click_Button.interactable = _Bool_True;
+                Click_Button.interactable = true;
                 if (Bar_Num_Int + StaticData.SL_SystemListPage * StaticData.ItemInvetoryPageMaxInt == StaticData.SaveDataInt)
                 {
-                    Select_Object.SetActive(_Bool_True);
+                    Select_Object.SetActive(true);
                     ChageTextColor("Black");
                     First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
                     ChageTextColor("Yellow");
@@ -113,21 +112,21 @@ public class Load_Button : MonoBehaviour
             }
             else
             {
-                Close_Object.SetActive(_Bool_True);
+                Close_Object.SetActive(true);
                 Click_Button.interactable = false;
             }
         }
         else if (listPart == "LoadStage")
         {
-            if (int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int]) <= StaticData.SaveStageMaxInt && StaticSystemFunction.StageSaveData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == _Bool_True)
+            if (int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int]) <= StaticData.SaveStageMaxInt && StaticSystemFunction.StageSaveData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == true)
             {
                 First_Line.text = StaticSystemFunction.StageLoad_NameStringArray[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])].Replace("\n", string.Empty);
                 Second_Line.text = StaticSystemFunction.StageLoad_DateTimeStringArray[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])];
                 Close_Object.SetActive(false);
-                Click_Button.interactable = _Bool_True;
+                Click_Button.interactable = true;
                 if (Bar_Num_Int + StaticData.SL_SystemListPage * StaticData.ItemInvetoryPageMaxInt == StaticData.SaveDataInt)
                 {
-                    Select_Object.SetActive(_Bool_True);
+                    Select_Object.SetActive(true);
                     ChageTextColor("Black");
                     First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
                     ChageTextColor("Yellow");
@@ -143,7 +142,7 @@ public class Load_Button : MonoBehaviour
             }
             else
             {
-                Close_Object.SetActive(_Bool_True);
+                Close_Object.SetActive(true);
                 Click_Button.interactable = false;
             }
         }

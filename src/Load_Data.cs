@@ -16,8 +16,7 @@ public class Load_Data : MonoBehaviour
 			}
 		public void Update()
 			{
-			bool LoadData_On_bool = true;
-			if(Load_Data.LoadData_On==LoadData_On_bool&&Update_Count==5)
+			if(Load_Data.LoadData_On==true&&Update_Count==5)
 				{
 				Load_Data.LoadData_On=false;
 				}

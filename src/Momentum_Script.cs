@@ -102,11 +102,10 @@ public class Momentum_Script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		Bar_Data = 0.5f + GameManager.Momentum_Count + GameManager.Momentum_AI_Count;
 		AI_DamagePercent = (int)Mathf.Ceil((Bar_Data - 0.5f) * 10000f);
 		GameManager.Momentum_DamagePercent = Mathf.Ceil((float)AI_DamagePercent * 0.01f * 2f);
-		if (AI_Part == flag)
+		if (AI_Part == true)
 		{
 			if (!(AI_CountTime >= Time.time))
 			{

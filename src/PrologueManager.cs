@@ -119,12 +119,11 @@ public class PrologueManager : MonoBehaviour{
 
 
 	public void Update () {
-		bool dontKnowWhy = true;
 
 		delayCount = Time.deltaTime;
         TextTyping();
 
-        if (PrologueTextOn == dontKnowWhy) {
+        if (PrologueTextOn == true) {
 		
 			Story_Text.text = Prologue_TextStringTo;
 			Story_Text.color = new Color(0,0,0,1);
@@ -134,11 +133,11 @@ public class PrologueManager : MonoBehaviour{
 
 			//클릭 아이콘
 			if(!NextPage && Prologue_TextStringTo != null ){
-				if(PrologueTextFullDisplay != dontKnowWhy){
-					Click_Icon.enabled = dontKnowWhy;
+				if(PrologueTextFullDisplay != true){
+					Click_Icon.enabled = true;
 					Click_Icon.color = new Color(1,1,1,0.5f);
 				}else{
-					Click_Icon.enabled = dontKnowWhy;
+					Click_Icon.enabled = true;
 					Click_Icon.color = new Color(1,1,1,1);
 				}
 			}
@@ -146,7 +145,7 @@ public class PrologueManager : MonoBehaviour{
 
 
 		//---------------------------------------------
-		if (NextPage == dontKnowWhy) {
+		if (NextPage == true) {
             switch( NextPage_String ){
 
                 case "Start":{
@@ -168,11 +167,11 @@ public class PrologueManager : MonoBehaviour{
 						    Illust_Image = BookPage_01_Script.Book_Image;
 						    Click_Icon = BookPage_01_Script.Click_Icon;
 						    Story_Text = BookPage_01_Script.Story_Text;
-						    BookPage_01_Script.Click_Button.interactable = dontKnowWhy;
+						    BookPage_01_Script.Click_Button.interactable = true;
 
 						    if (PrologueIllust < 7) {
 							    BookPage_00 = (GameObject)Instantiate (Resources.Load ("Prefab/UI/Scene/Book_Canvas"+StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0));
-							    BookPage_00.SetActive (dontKnowWhy);
+							    BookPage_00.SetActive (true);
 							    BookPage_00.GetComponent<Canvas> ().sortingOrder = 2;//페이지 순서 조절
 							    BookPage_00_Script = (Book)BookPage_00.transform.gameObject.GetComponent ("Book");
 							    BookPage_00_Script.Click_Button.interactable = false;
@@ -189,11 +188,11 @@ public class PrologueManager : MonoBehaviour{
 						    Click_Icon = BookPage_00_Script.Click_Icon;
 
 						    Story_Text = BookPage_00_Script.Story_Text;
-						    BookPage_00_Script.Click_Button.interactable = dontKnowWhy;
+						    BookPage_00_Script.Click_Button.interactable = true;
 
 						    if (PrologueIllust < 7) {
 							    BookPage_01 = (GameObject)Instantiate (Resources.Load ("Prefab/UI/Scene/Book_Canvas"+StaticData.Canvas_Screen_Data, typeof(GameObject)),new Vector3 (0, 0, 0),Quaternion.Euler (0, 0, 0));
-							    BookPage_01.SetActive (dontKnowWhy);
+							    BookPage_01.SetActive (true);
 							    BookPage_01.GetComponent<Canvas> ().sortingOrder = 2;//페이지 순서 조절
 							    BookPage_01_Script = (Book)BookPage_01.transform.gameObject.GetComponent ("Book");
 							    BookPage_01_Script.Click_Button.interactable = false;
@@ -222,22 +221,21 @@ public class PrologueManager : MonoBehaviour{
 	
 	
 	public static void Prolrogue_Button(){
-		bool dontKnowWhy = true;
 		if (GoNext == false && NextPage == false) {
-			if (PrologueTextFullDisplay != dontKnowWhy){// false 텍스트가 풀이 다 안돼 있을때 
+			if (PrologueTextFullDisplay != true){// false 텍스트가 풀이 다 안돼 있을때 
 				Prologue_i = Prologue_Textlength;
 				Prologue_TextStringTo = Prologue_TextString;
-				PrologueTextFullDisplay = dontKnowWhy;
+				PrologueTextFullDisplay = true;
 
 			} else {// true 텍스트가 풀이 돼 있음.
                 if (GoNext == false){
 					if (PrologueIllust < 7) {
 						StaticFunction.BGSClipSound (StaticSoundData.BookOpen_Click);
 						NextPage_String = "Start";
-						NextPage = dontKnowWhy;
+						NextPage = true;
 					} else {
 						StaticFunction.BGSClipSound (StaticSoundData.BookClose_Click);
-						GoNext = dontKnowWhy;
+						GoNext = true;
 					}
 				}
 			}
@@ -245,15 +243,14 @@ public class PrologueManager : MonoBehaviour{
 	}
 
     public void OnGUI () {
-		bool dontKnowWhy = true;
 
-		if (BlackScreen == dontKnowWhy) {			
+		if (BlackScreen == true) {			
 			GUI.DrawTexture (RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load ("Illust/Illust_11",typeof(Texture2D)));
 		}
 
 
-		if (GoNext == dontKnowWhy) {
-			StaticData.BGM_SoundOff = dontKnowWhy;
+		if (GoNext == true) {
+			StaticData.BGM_SoundOff = true;
 
 
 
@@ -265,7 +262,7 @@ public class PrologueManager : MonoBehaviour{
 
 			GUI.DrawTexture (RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load ("Illust/Illust_11",typeof(Texture2D)));
 			if (alpha_FadeOut >= 1f) {//페이드 아웃
-				BlackScreen = dontKnowWhy;
+				BlackScreen = true;
 				Wait_N_GoNext ();
 			}
 		}

@@ -104,7 +104,6 @@ public class Prologue_Scene_Script : MonoBehaviour {
 
 	// Update is called once per frame
 	public void Update () {
-		bool b_1 = true;
 		#region 클릭 딜레이
 		if (Game_Click_On == false & Game_Click_Time < Time.time) {
 			Game_Click_On = true;
@@ -118,7 +117,7 @@ public class Prologue_Scene_Script : MonoBehaviour {
 			{
 				Illust_Image.sprite = IllustTexture;
 			}
-			if (PrologueTextOn == b_1) {
+			if (PrologueTextOn == true) {
 				Story_Text.text = Prologue_TextStringTo;
 				Story_Text.color = new Color(0, 0, 0, 1);
 				if (Dummy_Text) {
@@ -134,7 +133,7 @@ public class Prologue_Scene_Script : MonoBehaviour {
 					} // if
 				} // if
 			} // if
-			if (NextText == b_1) {
+			if (NextText == true) {
 				switch (NextText_String) {
 				case "Start":
 					Next_Image (Button_Count);
@@ -148,7 +147,7 @@ public class Prologue_Scene_Script : MonoBehaviour {
 					break;
 				}
 			}
-			if (NextPage == b_1) {
+			if (NextPage == true) {
 				switch (NextPage_String) {
 				case "Start":
 					Illust_FadeOut-=0.8f*Time.deltaTime;
@@ -184,7 +183,7 @@ public class Prologue_Scene_Script : MonoBehaviour {
 			}
 
 			// 자동 진행
-			if (AutoWaitStart == b_1 && Time.time > AutoWaitStart_Wait) {
+			if (AutoWaitStart == true && Time.time > AutoWaitStart_Wait) {
 				AutoWaitStart = false;
 				Prolrogue_Button();
 			}
@@ -418,9 +417,8 @@ public class Prologue_Scene_Script : MonoBehaviour {
 
 
 	public void OnGUI () {
-		bool pa = true;
 
-		if (Start_FadeIn == pa) {
+		if (Start_FadeIn == true) {
 			alpha_FadeOut -= 0.7f*Time.deltaTime;
 			alpha_FadeOut = Mathf.Clamp01(alpha_FadeOut);
 
@@ -436,10 +434,10 @@ public class Prologue_Scene_Script : MonoBehaviour {
 				Start_FadeIn = false;
 			} // if
 		} // if
-		if (BlackScreen == pa) {
+		if (BlackScreen == true) {
 			GUI.DrawTexture (RectNGUISkin.FullScreenRect , (Texture2D)Resources.Load ("Illust/Illust_11" , typeof(Texture2D)));
 		}
-		if (GoNext == pa) {
+		if (GoNext == true) {
 			StaticData.BGM_SoundOff = true;
 			alpha_FadeOut+=0.7f*Time.deltaTime;
 			alpha_FadeOut = Mathf.Clamp01(alpha_FadeOut);

@@ -536,12 +536,11 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void ScrollImage()
 	{
-		bool flag = true;
 		width_Imagesize = ScrollImageTexture.width;
 		height_Imagesize = ScrollImageTexture.height;
 		H_Size = StaticData.Screen_H / StaticData.Screen_W * (float)width_Imagesize / (float)height_Imagesize;
 		ScrollImageOn = true;
-		if (Game_SceneManager.BlackScreen == flag)
+		if (Game_SceneManager.BlackScreen == true)
 		{
 			DummyStartFadeIn = true;
 		}
@@ -611,14 +610,13 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Script_wait == flag)
+		if (Script_wait == true)
 		{
 			wait(float.Parse(SceneArray[NowSceneData, 1]));
 		}
-		if (Game_SceneManager.MainScriptOn == flag && ((Array)Game_SceneManager.LoopScript).Length > 1 && Game_SceneManager.LoopScript[1] == flag)
+		if (Game_SceneManager.MainScriptOn == true && ((Array)Game_SceneManager.LoopScript).Length > 1 && Game_SceneManager.LoopScript[1] == true)
 		{
-			if (LightChangeOn == flag)
+			if (LightChangeOn == true)
 			{
 				LightChanging();
 				if (LightChageTimeWait == "Wait")
@@ -649,7 +647,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					}
 				}
 			}
-			if (PlayEvent == flag)
+			if (PlayEvent == true)
 			{
 				if (SceneArrayMax <= NowSceneData)
 				{
@@ -767,7 +765,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					case "S_BackMoveCharacter":
 					{
 						PlayEvent = false;
-						if (MoveArrayFirstCount == flag)
+						if (MoveArrayFirstCount == true)
 						{
 							CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
 							if (SceneArray[NowSceneData, 3] == "0")
@@ -1105,10 +1103,9 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
-		if (Game_SceneManager.MainScriptOn == flag && ((Array)Game_SceneManager.LoopScript).Length > 1 && Game_SceneManager.LoopScript[1] == flag)
+		if (Game_SceneManager.MainScriptOn == true && ((Array)Game_SceneManager.LoopScript).Length > 1 && Game_SceneManager.LoopScript[1] == true)
 		{
-			if (ScrollImageOn == flag)
+			if (ScrollImageOn == true)
 			{
 				if (!(H_Positon + H_Size > 1f))
 				{
@@ -1123,16 +1120,16 @@ public class SceneManager_Loop1 : MonoBehaviour
 					PlayEvent = true;
 				}
 			}
-			if (ScrollImageDummyOn == flag)
+			if (ScrollImageDummyOn == true)
 			{
 				Graphics.DrawTexture(RectNGUISkin.FullScreenRect, ScrollImageTexture, new Rect(0f, H_Positon, 1f, H_Size), 0, 0, 0, 0);
 			}
-			if (PageLoading == flag)
+			if (PageLoading == true)
 			{
 				StaticSystemFunction.St_LoadingPage();
 				Game_SceneManager.BlackScreen = false;
 			}
-			if (AudioFadeOut == flag)
+			if (AudioFadeOut == true)
 			{
 				Audio_FadeOut += -0.7f * Time.deltaTime;
 				Audio_FadeOut = Mathf.Clamp01(Audio_FadeOut);
@@ -1146,7 +1143,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					AudioFadeOut = false;
 				}
 			}
-			if (DummyStartFadeIn == flag)
+			if (DummyStartFadeIn == true)
 			{
 				alpha_FadeIn += -0.7f * Time.deltaTime;
 				alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
@@ -1162,7 +1159,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					DummyStartFadeIn = false;
 				}
 			}
-			if (Text_EndClickIcon == flag)
+			if (Text_EndClickIcon == true)
 			{
 				GUI.DrawTexture(StaticTalkBoxRect.TalkBoxRect[5], StaticData.Click_Guide_Ico);
 				if (GUI.Button(RectNGUISkin.FullScreenRect, string.Empty))
@@ -1176,7 +1173,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					PlayEvent = true;
 				}
 			}
-			if (StartFadeIn == flag)
+			if (StartFadeIn == true)
 			{
 				alpha_FadeIn += -0.7f * Time.deltaTime;
 				alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
@@ -1195,7 +1192,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					FadeImage = null;
 				}
 			}
-			if (StartFadeOut == flag)
+			if (StartFadeOut == true)
 			{
 				alpha_FadeOut += 0.7f * Time.deltaTime;
 				alpha_FadeOut = Mathf.Clamp01(alpha_FadeOut);
@@ -1214,7 +1211,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					FadeImage = null;
 				}
 			}
-			if (TalkOn == flag)
+			if (TalkOn == true)
 			{
 				StaticFunction.Draw_TalkBox(SceneArray[NowSceneData, 2], SceneArray[NowSceneData, 3], SceneArray[NowSceneData, 1], TalkFace, "Bottom", true);
 				if (GUI.Button(RectNGUISkin.FullScreenRect, string.Empty))
@@ -1228,7 +1225,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 					PlayEvent = true;
 				}
 			}
-			if (MessageOn == flag)
+			if (MessageOn == true)
 			{
 				float num4 = 0.6f;
 				Color color10 = GUI.color;

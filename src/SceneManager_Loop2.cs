@@ -590,7 +590,6 @@ public class SceneManager_Loop2 : MonoBehaviour
     #region ScrollImage EventEffect ChangeLight LightChanging
     public void ScrollImage()
     {
-        bool ScreenPositionReset = true;
 
         width_Imagesize = ScrollImageTexture.width;
         height_Imagesize = ScrollImageTexture.height;
@@ -599,7 +598,7 @@ public class SceneManager_Loop2 : MonoBehaviour
             * width_Imagesize / height_Imagesize;
         ScrollImageOn = true;
 
-        if (Game_SceneManager.BlackScreen == ScreenPositionReset)
+        if (Game_SceneManager.BlackScreen == true)
         {
             DummyStartFadeIn = true;
         }
@@ -682,22 +681,20 @@ public class SceneManager_Loop2 : MonoBehaviour
     #region Update OnGUI WalkClipSound
     public void Update()
     {
-        bool EventTrue = true;
-        bool EventFalse = false;
 
         #region Flow Wait
-        if (Script_wait == EventTrue)
+        if (Script_wait == true)
         {
             wait(float.Parse(SceneArray[NowSceneData, 1]));
         }
         #endregion
 
-        if (Game_SceneManager.MainScriptOn == EventTrue)
+        if (Game_SceneManager.MainScriptOn == true)
             if (Game_SceneManager.LoopScript.Length > 2)
-                if (Game_SceneManager.LoopScript[2] == EventTrue)
+                if (Game_SceneManager.LoopScript[2] == true)
                 {
                     #region Flow LightChage
-                    if (LightChangeOn == EventTrue)
+                    if (LightChangeOn == true)
                     {
                         LightChanging();
                         if (LightChageTimeWait == "Wait")
@@ -735,19 +732,19 @@ public class SceneManager_Loop2 : MonoBehaviour
 
 
                     #region Flow SceneArray NowSceneData
-                    if (PlayEvent == EventTrue)
+                    if (PlayEvent == true)
                     {
                         if (NowSceneData >= SceneArrayMax)
                             NowSceneData = 0;
 
                         if (SceneArrayMax > NowSceneData && NowSceneData >= 0)
-                            if (MoveWait != EventTrue)
+                            if (MoveWait != true)
                             {
                                 switch (SceneArray[NowSceneData, 0])
                                 {
                                     #region Scene_Loop_Control
                                     case "S_LoopScript_Off":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         Game_SceneManager.LoopScript[int.Parse(SceneArray[NowSceneData, 1])] = false;
 
                                         switch (SceneArray[NowSceneData, 1])
@@ -767,19 +764,19 @@ public class SceneManager_Loop2 : MonoBehaviour
                                                 break;
                                         }
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     case "S_LoopScript_On":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         Game_SceneManager.LoopScript[int.Parse(SceneArray[NowSceneData, 1])] = true;
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     #endregion
 
                                     #region Scene Environment
                                     case "S_ChangeLight":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         //라이트값 받아오기 : 강도 세기 LightStrength
                                         //라이트변화 속도 : LightChageTime
                                         //끝나고 기다림? 아님? 설정 : LightChageTimeWait
@@ -815,7 +812,7 @@ public class SceneManager_Loop2 : MonoBehaviour
 
                                     #region Scene_MoveCursor
                                     case "S_Effect":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         StartCoroutine(EventEffect(int.Parse(SceneArray[NowSceneData, 1])
                                             , int.Parse(SceneArray[NowSceneData, 2])
                                             , int.Parse(SceneArray[NowSceneData, 3])
@@ -825,8 +822,8 @@ public class SceneManager_Loop2 : MonoBehaviour
 
                                     #region Scene ImageView
                                     case "S_ScrollImage":
-                                        PlayEvent = EventFalse;
-                                        ScrollImageDummyOn = EventFalse;
+                                        PlayEvent = false;
+                                        ScrollImageDummyOn = false;
 
                                         ScrollImage_Speed = float.Parse(SceneArray[NowSceneData, 2]);
                                         StaticData.Illust_Path = "Illust/Illust_" + SceneArray[NowSceneData, 1];
@@ -862,34 +859,34 @@ public class SceneManager_Loop2 : MonoBehaviour
                                     #region Scene ObjectCreate
                                     case "S_CreatEvent":
                                     case "S_CreatEventBackground":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         CreatEvent();
                                         break;
                                     case "S_ChangeEvent":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         ChangeEvent();
                                         break;
                                     case "S_DelEvent":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
 
                                         DestroyImmediate(S_Event[int.Parse(SceneArray[NowSceneData, 1])]);
 
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     #endregion
                                     #region Scene Emotion
                                     case "S_Emotion":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         Emotion(SceneArray[NowSceneData, 2]);
                                         break;
                                     #endregion
                                     #region Scene Character Move
                                     case "S_MoveCharacter":
                                     case "S_BackMoveCharacter":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
 
-                                        if (MoveArrayFirstCount == EventTrue)
+                                        if (MoveArrayFirstCount == true)
                                         {
                                             CharacterStateScript = GameManager.StageHeroImgArray[
                                                     int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject.GetComponent("CharacterState")
@@ -925,9 +922,9 @@ public class SceneManager_Loop2 : MonoBehaviour
                                                 CharacterStateScript.SceneOnlyZeroDirection = -1;
 
                                             CharacterStateScript.SceneManagerType = "SceneManager_Loop";
-                                            CharacterStateScript.ObjectCameraCenter = EventFalse;
-                                            CharacterStateScript.SceneObjectLoopStop = EventTrue;
-                                            CharacterStateScript.SceneObject = EventTrue;
+                                            CharacterStateScript.ObjectCameraCenter = false;
+                                            CharacterStateScript.SceneObjectLoopStop = true;
+                                            CharacterStateScript.SceneObject = true;
 
 
                                             if (SceneArray[NowSceneData, 2] == "Right" || SceneArray[NowSceneData, 2] == "Left")
@@ -942,12 +939,12 @@ public class SceneManager_Loop2 : MonoBehaviour
                                             }
 
                                             if (SceneArray[NowSceneData, 0] == "S_BackMoveCharacter")
-                                                CharacterStateScript.Reverse = EventTrue;
+                                                CharacterStateScript.Reverse = true;
                                             else
-                                                CharacterStateScript.Reverse = EventFalse;
+                                                CharacterStateScript.Reverse = false;
 
                                             MoveCharacterCount = 0;
-                                            MoveArrayFirstCount = EventFalse;
+                                            MoveArrayFirstCount = false;
                                         }
 
                                         if (SceneArray[NowSceneData, 5] == "MoveEnd"
@@ -957,29 +954,29 @@ public class SceneManager_Loop2 : MonoBehaviour
                                         {
                                             MoveCharacterCount++;
                                             NowSceneData++;
-                                            PlayEvent = EventTrue;
+                                            PlayEvent = true;
                                         }
                                         break;
                                     #endregion
 
                                     #region Scene BackGround
                                     case "S_BlackScreenOn":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         Game_SceneManager.BlackScreen = true;
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     case "S_BlackScreenOff":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         Game_SceneManager.BlackScreen = false;
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     #endregion
 
                                     #region Scene Chracter Create Delete
                                     case "S_CreatCharacter":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
 
                                         GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])] =
                                                         Instantiate(
@@ -1013,10 +1010,10 @@ public class SceneManager_Loop2 : MonoBehaviour
                                         GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].GetComponent<Renderer>().enabled = true;
 
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     case "S_CharacterWalkLoop":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         CharacterStateScript =
                                             GameManager.StageHeroImgArray[
                                                 int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject.GetComponent("CharacterState")
@@ -1026,29 +1023,29 @@ public class SceneManager_Loop2 : MonoBehaviour
                                         else
                                             CharacterStateScript.Character_Walk = 1;
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
 
                                     case "S_DelCharacter":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         DestroyImmediate(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])]);
 
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     #endregion
 
                                     #region Scene TalkTextView
                                     case "S_Message":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         if (StaticData.GameMouseCursor)
                                             DestroyImmediate(StaticData.GameMouseCursor);
-                                        MessageOn = EventTrue;
+                                        MessageOn = true;
                                         break;
                                     #endregion
                                     #region Scene TalkBox
                                     case "S_Talk":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         //상대방이 누군지 커서
                                         if (SceneArray[NowSceneData, 4] == "false")
                                         {
@@ -1071,7 +1068,7 @@ public class SceneManager_Loop2 : MonoBehaviour
                                                             Quaternion.Euler(0, -180, 0));
                                         }
 
-                                        TalkOn = EventTrue;
+                                        TalkOn = true;
 
                                         if (SceneArray[NowSceneData, 2] != "false")
                                             TalkFace_SearchNum = int.Parse(SceneArray[NowSceneData, 2]);
@@ -1088,8 +1085,8 @@ public class SceneManager_Loop2 : MonoBehaviour
                                     #region Scene Wait
                                     case "S_Wait":
                                         S_Wait_Start = Time.time;
-                                        PlayEvent = EventFalse;
-                                        Script_wait = EventTrue;
+                                        PlayEvent = false;
+                                        Script_wait = true;
                                         break;
                                     #endregion
                                     #region Scene Full Image DLSite
@@ -1131,56 +1128,56 @@ public class SceneManager_Loop2 : MonoBehaviour
                                             Loop_FullImage2.transform.GetChild(0).GetComponent<Image>().enabled = true;
                                         }
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     #endregion
 
 
                                     #region Scene FullImage Delete
                                     case "S_ImageDel":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         StaticData.IllustTexture = null;
-                                        ScrollImageDummyOn = EventFalse;
+                                        ScrollImageDummyOn = false;
                                         H_Positon = 0;
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
                                     #endregion
 
                                     #region Scene FadeIn FadeOut
                                     case "S_FadeIn":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         FadeImage = SceneArray[NowSceneData, 1];
-                                        StartFadeIn = EventTrue;
+                                        StartFadeIn = true;
                                         break;
 
                                     case "S_FadeOut":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
                                         FadeImage = SceneArray[NowSceneData, 1];
-                                        StartFadeOut = EventTrue;
+                                        StartFadeOut = true;
                                         break;
                                     #endregion
 
                                     #region Scene SoundPlay
                                     case "S_ClipSound":
-                                        PlayEvent = EventFalse;
+                                        PlayEvent = false;
 
                                         try { StaticFunction.ClipMenualvolume = float.Parse(SceneArray[NowSceneData, 2]); }
                                         catch (System.Exception)
                                         { StaticFunction.ClipMenualvolume = 100; }
                                         StaticFunction.ButtonClickSound(int.Parse(SceneArray[NowSceneData, 1]));
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
 
                                     #endregion
 
                                     #region Scene Next Page
                                     case "S_LoadingPage":
-                                        PlayEvent = EventFalse;
-                                        PageLoading = EventTrue;
+                                        PlayEvent = false;
+                                        PageLoading = true;
                                         NowSceneData++;
-                                        PlayEvent = EventTrue;
+                                        PlayEvent = true;
                                         break;
 
                                     case "S_GoNextPage":
@@ -1275,14 +1272,13 @@ public class SceneManager_Loop2 : MonoBehaviour
     #region OnGUI
     public void OnGUI()
     {
-        bool EventTrue = true;
-        if (Game_SceneManager.MainScriptOn == EventTrue)
+        if (Game_SceneManager.MainScriptOn == true)
             if (Game_SceneManager.LoopScript.Length > 2)
-                if (Game_SceneManager.LoopScript[2] == EventTrue)
+                if (Game_SceneManager.LoopScript[2] == true)
                 {
                     #region Scene PlayView
 
-                    if (ScrollImageOn == EventTrue)
+                    if (ScrollImageOn == true)
                     {
                         if (H_Positon + H_Size <= 1)
                             H_Positon += 0.015f * Time.deltaTime * ScrollImage_Speed;
@@ -1290,7 +1286,7 @@ public class SceneManager_Loop2 : MonoBehaviour
                         Graphics.DrawTexture(RectNGUISkin.FullScreenRect, ScrollImageTexture, new Rect(0, H_Positon, 1, H_Size), 0, 0, 0, 0);
                         if (H_Positon + H_Size >= 1)
                         {
-                            ScrollImageDummyOn = EventTrue;
+                            ScrollImageDummyOn = true;
                             ScrollImageOn = false;
                             NowSceneData++;
                             PlayEvent = true;
@@ -1298,19 +1294,19 @@ public class SceneManager_Loop2 : MonoBehaviour
 
                     }
 
-                    if (ScrollImageDummyOn == EventTrue)
+                    if (ScrollImageDummyOn == true)
                     {
                         Graphics.DrawTexture(RectNGUISkin.FullScreenRect, ScrollImageTexture, new Rect(0, H_Positon, 1, H_Size), 0, 0, 0, 0);
 
                     }
 
-                    if (PageLoading == EventTrue)
+                    if (PageLoading == true)
                     {
                         StaticSystemFunction.St_LoadingPage();
                         Game_SceneManager.BlackScreen = false;
                     }
 
-                    if (AudioFadeOut == EventTrue)
+                    if (AudioFadeOut == true)
                     {
                         Audio_FadeOut += -0.7f * Time.deltaTime;
                         Audio_FadeOut = Mathf.Clamp01(Audio_FadeOut);
@@ -1325,7 +1321,7 @@ public class SceneManager_Loop2 : MonoBehaviour
                         }
                     }
 
-                    if (DummyStartFadeIn == EventTrue)
+                    if (DummyStartFadeIn == true)
                     {
                         alpha_FadeIn += -0.7f * Time.deltaTime;
                         alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
@@ -1352,13 +1348,13 @@ public class SceneManager_Loop2 : MonoBehaviour
                             Typing_TextOn = false;
                             Text_Play_DummyView = new string[Text_Play_DummyViewCountMax];
                             NowSceneData++;
-                            PlayEvent = EventTrue;
+                            PlayEvent = true;
                         }
 
                     }
 
                     #region 화면 나타나기 사라지기
-                    if (StartFadeIn == EventTrue)
+                    if (StartFadeIn == true)
                     {
                         alpha_FadeIn += -0.7f * Time.deltaTime;
                         alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
@@ -1377,7 +1373,7 @@ public class SceneManager_Loop2 : MonoBehaviour
                         }
                     }
 
-                    if (StartFadeOut == EventTrue)
+                    if (StartFadeOut == true)
                     {
                         alpha_FadeOut += 0.7f * Time.deltaTime;
                         alpha_FadeOut = Mathf.Clamp01(alpha_FadeOut);
@@ -1401,7 +1397,7 @@ public class SceneManager_Loop2 : MonoBehaviour
 
                     #endregion
                     #region Scene TalkBox
-                    if (TalkOn == EventTrue)
+                    if (TalkOn == true)
                     {
                         StaticFunction.Draw_TalkBox(SceneArray[NowSceneData, 2], SceneArray[NowSceneData, 3], SceneArray[NowSceneData, 1],TalkFace, "Bottom", true);
 

@@ -69,9 +69,8 @@ public class SceneTalk_Button : MonoBehaviour
 	
 	public void SceneTalkButton()
 	{
-		bool False_True = true;
 		print(Game_Click_On);
-		if(Game_Click_On == False_True)
+		if(Game_Click_On == true)
 		{
 			Game_Click_Time = Time.time + Game_Click_Delay;
 			Game_Click_On = false;

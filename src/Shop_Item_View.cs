@@ -111,7 +111,6 @@ public class Shop_Item_View : MonoBehaviour {
 
     //////////////////// Button /////////////////////////
     public virtual void BuyShopButton() {
-        bool Find = true;
         StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 		
 		
@@ -297,7 +296,7 @@ public class Shop_Item_View : MonoBehaviour {
 							
 				        if(Character_Equip_Change_OnOff[2] == "0" || Character_Equip_Change_OnOff[3] == "0")
 				        {
-				        	if(Character_Equip_Change_On == Find)
+				        	if(Character_Equip_Change_On == true)
 					        {
 						   		if(UseCharacterCount < Inventory_UI.Static_UseCharacter_Button.Length-2) 
 						       	    Inventory_UI.Static_UseCharacter_Button[UseCharacterCount].SetActive(true);

@@ -47,8 +47,7 @@ public class Skill_Passive_Drag : MonoBehaviour{
 
 	public virtual void Sliding(int ING_ButtonNum)
 	{
-		bool flag_On = true;
-		if (GetComponent<Slider>().enabled == flag_On)
+		if (GetComponent<Slider>().enabled == true)
 		{
 			if (Skill_Bar_Script.Now_PassiveNum == ING_ButtonNum)
 			{
@@ -63,8 +62,7 @@ public class Skill_Passive_Drag : MonoBehaviour{
 
 	public virtual void SliderEnd(int END_ButtonNum)
 	{
-		bool flag_On = true;
-		if (GetComponent<Slider>().enabled == flag_On)
+		if (GetComponent<Slider>().enabled == true)
 		{
 			if (!(GetComponent<Slider>().value <= 0.5f))
 			{

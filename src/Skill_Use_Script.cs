@@ -7,16 +7,15 @@ public partial class GameManager : MonoBehaviour
 {
     public static void Skill_Button(int S_buttonNum)
     {
-        bool b = true;
 
-        if (TurnPhase == "hero" && StaticDataSheet.Insert_Touch_Ok == b)
+        if (TurnPhase == "hero" && StaticDataSheet.Insert_Touch_Ok == true)
         {
-            if (PlayerButtonType != "enemy" && Game_Click_On == b)
+            if (PlayerButtonType != "enemy" && Game_Click_On == true)
             {
                 Game_Click_Time = Time.time + Game_Click_Delay;
                 Game_Click_On = false;
 
-                if (MoveButton_OnOff == b)
+                if (MoveButton_OnOff == true)
                 {
                     GameButtonClear();
                     GUI__MoveCancelButton();
@@ -295,9 +294,8 @@ public partial class GameManager : MonoBehaviour
 
     public static void Static_MomentTurnObjectActive(bool TurnObjectActive_On)
     {
-        bool a = true;
 
-        if (TurnObjectActive_On == a)
+        if (TurnObjectActive_On == true)
         {
             Static_TurnObject.SetActive(true);
             Static_TurnObject.transform.GetChild(4).GetComponent<Text>().text = StageTurnInt.ToString();

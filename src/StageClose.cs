@@ -24,8 +24,7 @@ public class StageClose : MonoBehaviour{
 
 	public virtual void OnGUI()
 	{
-		bool flag_On = true;
-		if (Victory_Page_On == flag_On)
+		if (Victory_Page_On == true)
 		{
 			alpha_Continue += 0.5f * Time.deltaTime;
 			float a = alpha_Continue;
@@ -50,7 +49,7 @@ public class StageClose : MonoBehaviour{
 				Destroy(gameObject);
 			}
 		}
-		if (BlackScreen == flag_On)
+		if (BlackScreen == true)
 		{
 			GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
 		}
@@ -58,8 +57,7 @@ public class StageClose : MonoBehaviour{
 
 	public virtual void GoNextStage()
 	{
-		bool flag_On = true;
-		if (GameManager.StageEndShop == flag_On)
+		if (GameManager.StageEndShop == true)
 		{
 			SceneManager.LoadScene(StaticData.StageShopScene);
 		}

@@ -66,8 +66,7 @@ public class StageFace : MonoBehaviour{
 
 	public virtual void Update()
 	{
-		bool flag_On = true;
-		if (DataCal == flag_On)
+		if (DataCal == true)
 		{
 			ChageTextColor(Exp_Color);
 			print(Exp_Color);
@@ -110,7 +109,7 @@ public class StageFace : MonoBehaviour{
 			Defense_Per.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
 			DataCal = false;
 		}
-		if (HP_Bar_Ani == flag_On)
+		if (HP_Bar_Ani == true)
 		{
 			if (!(NextHP <= HP_Bar_Percent))
 			{
@@ -140,11 +139,11 @@ public class StageFace : MonoBehaviour{
 				HP_Bar_Ani = false;
 			}
 		}
-		if (MP_Bar_Ani == flag_On)
+		if (MP_Bar_Ani == true)
 		{
 			MP_Bar.fillAmount = NextMP;
 		}
-		if (GameManager.NowStateOn == flag_On && Face_ArrayType == State_Script.State_Character_Type && Face_ArrayNum == State_Script.State_Character_Num)
+		if (GameManager.NowStateOn == true && Face_ArrayType == State_Script.State_Character_Type && Face_ArrayNum == State_Script.State_Character_Num)
 		{
 			State_Select_Object.SetActive(true);
 		}
@@ -156,8 +155,7 @@ public class StageFace : MonoBehaviour{
 
 	public virtual void ViewDetailBuff(int Buff_Num)
 	{
-		bool flag_On = true;
-		if (StaticDataSheet.Insert_Touch_Ok == flag_On && GameManager.TurnPhase == "hero")
+		if (StaticDataSheet.Insert_Touch_Ok == true && GameManager.TurnPhase == "hero")
 		{
 			StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 			State_Buff_View.DetailBuff_CharacterType = Face_ArrayType;
@@ -171,8 +169,7 @@ public class StageFace : MonoBehaviour{
 
 	public virtual void Message_Touch_AttackType(string A_LR)
 	{
-		bool flag_On = true;
-		if (StaticDataSheet.Insert_Touch_Ok == flag_On && GameManager.TurnPhase == "hero")
+		if (StaticDataSheet.Insert_Touch_Ok == true && GameManager.TurnPhase == "hero")
 		{
 			StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 			StaticData.Touch_Message_Canvas = Object.Instantiate((GameObject)Resources.Load((RuntimeServices.op_Addition("Prefab/UI/Game/Message_Touch", StaticData.Canvas_Screen_Data)), typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
@@ -207,8 +204,7 @@ public class StageFace : MonoBehaviour{
 
 	public virtual void Message_Touch_Momentum(string M_LR)
 	{
-		bool flag_On = true;
-		if (StaticDataSheet.Insert_Touch_Ok == flag_On && GameManager.TurnPhase == "hero")
+		if (StaticDataSheet.Insert_Touch_Ok == true && GameManager.TurnPhase == "hero")
 		{
 			StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 			if (M_LR == "Left")
@@ -237,8 +233,7 @@ public class StageFace : MonoBehaviour{
 
 	public virtual void Message_Touch_DT(string E_LR)
 	{
-		bool flag_On = true;
-		if (StaticDataSheet.Insert_Touch_Ok == flag_On && GameManager.TurnPhase == "hero")
+		if (StaticDataSheet.Insert_Touch_Ok == true && GameManager.TurnPhase == "hero")
 		{
 			StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 			if (E_LR == "Left")

@@ -115,7 +115,6 @@ public class StageSettingData : MonoBehaviour {
 	bool StageSetting_ReCallCountOn = false;
 			
 	public void StageAllSetting() {
-		bool ON = true;
 		//============= StageSetting Set =================//
 		
 		HeroStageSettingArrayString = null;
@@ -205,31 +204,31 @@ public class StageSettingData : MonoBehaviour {
 			}
 			
 			
-			if(StageSetting_HeroCountOn == ON )
+			if(StageSetting_HeroCountOn == true )
 			{
 				StageSetting_HeroCount++;
 				StageSetting_HeroCountOn = false;
 			}
 			
-			if(StageSetting_EnemyCountOn == ON )
+			if(StageSetting_EnemyCountOn == true )
 			{
 				StageSetting_EnemyCount++;
 				StageSetting_EnemyCountOn = false;
 			}
 			
-			if(StageSetting_FriendCountOn == ON )
+			if(StageSetting_FriendCountOn == true )
 			{
 				StageSetting_FriendCount++;
 				StageSetting_FriendCountOn = false;
 			}
 			
-			if(StageSetting_ItemCountOn  == ON )
+			if(StageSetting_ItemCountOn  == true )
 			{
 				StageSetting_ItemCount++;
 				StageSetting_ItemCountOn = false;
 			}
 			
-			if(StageSetting_ReCallCountOn == ON )
+			if(StageSetting_ReCallCountOn == true )
 			{
 				StageSetting_ReCallCount++;
 				StageSetting_ReCallCountOn = false;

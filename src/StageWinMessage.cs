@@ -31,12 +31,11 @@ public class StageWinMessage : MonoBehaviour {
 	}
 	
 	public void Close_Button() {
-		bool ON = true;
 		StaticFunction.ButtonClickSound (StaticSoundData.Normal_Click);
 		
 		Destroy (this.gameObject);
 		
-		if ( GameManager.StartStageWinPageOn == ON ) {
+		if ( GameManager.StartStageWinPageOn == true ) {
 			GameManager.StartStageWinPageOn = false;
 
 			StaticData.Select_Message_Canvas = Instantiate (Resources.Load ("Prefab/UI/Game/First_Select_Card" + StaticData.Canvas_Screen_Data, typeof(GameObject)),new Vector3 (0, 0, 0),Quaternion.Euler (0, 0, 0)) as GameObject;

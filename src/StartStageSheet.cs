@@ -58,7 +58,6 @@ public class StartStageSheet : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
 		Static_Old_LogoPage = Old_LogoPage;
 		ItemDropPercent = Item_Drop_Percent;
 		print(Application.platform);
@@ -73,7 +72,7 @@ public class StartStageSheet : MonoBehaviour
 		}
 		print(SystemInfo.operatingSystem);
 		StaticData.GameBuildVer_String = GameBuildVer;
-		if (GameFinalBuild_On == flag)
+		if (GameFinalBuild_On == true)
 		{
 			StartTestStage = -1;
 			StartTestVillage = string.Empty;

@@ -406,21 +406,20 @@ public class State_Item_View : MonoBehaviour
 
 	public virtual void Equip_Drop()
 	{
-		bool flag = true;
 		State_Script.State_Equip_Drop_ActiveData(Inven_Name);
-		if (!(State_Script.Equip_Action == flag && State_Script.Equip_OkSlot == flag))
+		if (!(State_Script.Equip_Action == true && State_Script.Equip_OkSlot == true))
 		{
 			if (State_Script.State_Character_Type == "enemy")
 			{
 				Inventory_UI.ErrorMessage(StaticData.MessageBoxStringArray[423]);
 				return;
 			}
-			if (State_Script.Equip_OkSlot != flag)
+			if (State_Script.Equip_OkSlot != true)
 			{
 				Inventory_UI.ErrorMessage(StaticData.MessageBoxStringArray[422]);
 				return;
 			}
-			if (State_Script.Equip_Action != flag)
+			if (State_Script.Equip_Action != true)
 			{
 				Inventory_UI.ErrorMessage(StaticData.MessageBoxStringArray[171]);
 				return;
@@ -430,7 +429,7 @@ public class State_Item_View : MonoBehaviour
 		{
 			string text;
 			string text2;
-			if (Inventory_View.Drag_On == flag && !(Inventory_View.Drag_Type != "Inven"))
+			if (Inventory_View.Drag_On == true && !(Inventory_View.Drag_Type != "Inven"))
 			{
 				if (State_Script.State_Character_Type == "hero")
 				{
@@ -466,7 +465,7 @@ public class State_Item_View : MonoBehaviour
 							{
 								for (EW_i = 0; EW_i < Change_WeaponType_Dummy.Length; EW_i++)
 								{
-									if (!(Equip_Change_Ok != flag || InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 4] != Change_WeaponType_Dummy[EW_i]) && Equip_Change_Ok == flag)
+									if (!(Equip_Change_Ok != true || InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 4] != Change_WeaponType_Dummy[EW_i]) && Equip_Change_Ok == true)
 									{
 										if (InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 19] == "All" || InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 19] == GameManager.StageHeroArray[State_Script.State_Character_Num, 2])
 										{
@@ -481,7 +480,7 @@ public class State_Item_View : MonoBehaviour
 										Equip_Change_Ok = false;
 									}
 								}
-								if (Equip_Change_Ok == flag)
+								if (Equip_Change_Ok == true)
 								{
 									Inventory_UI.ErrorMessage(StaticData.MessageBoxStringArray[416]);
 								}
@@ -504,7 +503,7 @@ public class State_Item_View : MonoBehaviour
 							{
 								for (EW_i = 0; EW_i < Change_WeaponType_Dummy.Length; EW_i++)
 								{
-									if (!(Equip_Change_Ok != flag || InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 4] != Change_WeaponType_Dummy[EW_i]) && Equip_Change_Ok == flag)
+									if (!(Equip_Change_Ok != true || InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 4] != Change_WeaponType_Dummy[EW_i]) && Equip_Change_Ok == true)
 									{
 										if (InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 19] == "All" || InventoryDataSheet.WeaponData[int.Parse(InventoryDataSheet.DragInventory[2]), 19] == GameManager.StageHeroArray[State_Script.State_Character_Num, 2])
 										{
@@ -519,7 +518,7 @@ public class State_Item_View : MonoBehaviour
 										Equip_Change_Ok = false;
 									}
 								}
-								if (Equip_Change_Ok == flag)
+								if (Equip_Change_Ok == true)
 								{
 									Inventory_UI.ErrorMessage(StaticData.MessageBoxStringArray[416]);
 								}

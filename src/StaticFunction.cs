@@ -478,17 +478,16 @@ public class StaticFunction : MonoBehaviour
 
     public static void Play_BGM(bool BGM_Play_On, int Select_BGM)
     {
-        bool On = true;
 
         ChangeBGM = "Sounds/BGM/BGM_" + Select_BGM;
 
-        if (BGM_Play_On == On)
+        if (BGM_Play_On == true)
         {
             if (!StaticData.BGM_SoundOff && ChangeBGM != StaticData.BGM_SoundObject_Path)
             {
                 BGMSound(Select_BGM, null);
             }
-            else if (StaticData.BGM_SoundOff == On && ChangeBGM != StaticData.BGM_SoundObject_Path)
+            else if (StaticData.BGM_SoundOff == true && ChangeBGM != StaticData.BGM_SoundObject_Path)
             {
                 BGMSound(Select_BGM, null);
             }
@@ -539,7 +538,6 @@ public class StaticFunction : MonoBehaviour
 
     public static void ChangeLabel(float ChangeLabel_size, string ChangeLabel_color)
     {
-        bool On = true;
 
         ChangeLabelError = true;
         ChangeLabelSize_Re = (int)Mathf.Round(ChangeLabel_size * StaticData.Change_iPhone6_ReCal_W);
@@ -574,7 +572,7 @@ public class StaticFunction : MonoBehaviour
                 break;
         }
 
-        if (ChangeLabelError == On)
+        if (ChangeLabelError == true)
         {
             print("Labelerror");
             print(ChangeLabel_color);
@@ -795,7 +793,6 @@ public class StaticFunction : MonoBehaviour
                                 string Draw_TalkBoxPosition,
                                     bool Draw_TalkBoxClickIcon)
     {
-        bool On = true;
         if (!(Camera.main.GetComponent<Light>().intensity < 0.4f)) Talk_DayNight = "Day";
         else Talk_DayNight = "Night";
 
@@ -875,7 +872,7 @@ public class StaticFunction : MonoBehaviour
                 else
                     SceneTalk_Button.Static_MidTalk_BG_Object.SetActive(true);
 
-                if (Draw_TalkBoxClickIcon_On == On)
+                if (Draw_TalkBoxClickIcon_On == true)
                     TalkUI_Script.Static_MidClick_Icon.SetActive(true);
                 else
                     TalkUI_Script.Static_MidClick_Icon.SetActive(false);
@@ -937,7 +934,7 @@ public class StaticFunction : MonoBehaviour
                 TalkUI_Script.Static_MidTalkText.enabled = false;
                 TalkUI_Script.Static_MidTalk_Name.enabled = false;
 
-                if (Draw_TalkBoxClickIcon_On == On)
+                if (Draw_TalkBoxClickIcon_On == true)
                     TalkUI_Script.Static_Click_Icon.SetActive(true);
                 else
                     TalkUI_Script.Static_Click_Icon.SetActive(false);
@@ -1016,7 +1013,7 @@ public class StaticFunction : MonoBehaviour
                 break;
         }
 
-        if (Draw_TalkBoxClickIcon_On == On)
+        if (Draw_TalkBoxClickIcon_On == true)
         {
             SceneTalk_Button.Static_Talk_Button_Object.SetActive(true);
 
@@ -1027,7 +1024,7 @@ public class StaticFunction : MonoBehaviour
 
             if (SceneManager.GetActiveScene().name == "Stage")
                 SceneTalk_Button.Static_EventSkipButton.SetActive(false);
-            else if (Game_SceneManager.Scene_Talk_BG_On != "false" && StaticData.SkipEventButton == "ON" && Game_SceneManager.Skip_NextStage_On == On)
+            else if (Game_SceneManager.Scene_Talk_BG_On != "false" && StaticData.SkipEventButton == "ON" && Game_SceneManager.Skip_NextStage_On == true)
                 SceneTalk_Button.Static_EventSkipButton.SetActive(true);
             else
                 SceneTalk_Button.Static_EventSkipButton.SetActive(false);
@@ -1180,7 +1177,6 @@ public class StaticFunction : MonoBehaviour
 
     public static void Compel_EquipChange(int CEC_CharacterArray, int CEC_CharacterEquipTarget, string CEC_CharacterInsertEquipType, string CEC_CharacterInsertEquip)
     {
-        bool On2 = true;
 
         CEC_CharacterEquipBackUp = null;
         CEC_SearchStart = 0;
@@ -1224,7 +1220,7 @@ public class StaticFunction : MonoBehaviour
             InventoryItemUse = true;
             if (CEC_CharacterInsertEquipType == "Weapon")
             {
-                if (WeaponTwoHand_Change == On2)
+                if (WeaponTwoHand_Change == true)
                 {
                     OtherHandSerch = CharacterDataSheet.HeroArrayData[CEC_CharacterArray, OtherHand_Slot].Split("_"[0]);
                     if (OtherHandSerch[0] == CEC_CharacterInsertEquip)
@@ -1284,7 +1280,7 @@ public class StaticFunction : MonoBehaviour
             }
         }
 
-        if (InventoryItemUse == On2 && !InsertEnd)
+        if (InventoryItemUse == true && !InsertEnd)
         {
             for (CEC_i = 0; CEC_i < InventoryDataSheet.AllInventoryMax; CEC_i++)
             {
@@ -1472,7 +1468,6 @@ public class StaticFunction : MonoBehaviour
 
     public static void ItemInsertOk(string F_InsertOriginal, string F_InsertArrayType, int F_InsertCount, int F_InsertGold, int EquipHeroNum, bool ItemMinus, bool ItemCalBuildUP)
     {
-        bool On = true;
 
         F_InsertCount_BackUp = 0;
 
@@ -1487,7 +1482,7 @@ public class StaticFunction : MonoBehaviour
         while (InventoryDataSheet.Inventory[InsertSlotCount, 0] != "null")
             InsertSlotCount++;
 
-        if (F_InsertCount > 0 && ItemMinus == On)
+        if (F_InsertCount > 0 && ItemMinus == true)
         {
             F_Item_IsertOriginal_Dummy = F_InsertOriginal.Split("_"[0]);    //"-1"이 받아지면 무시함->빈슬롯 값무시
             if (int.Parse(F_Item_IsertOriginal_Dummy[0]) >= 0)
@@ -1528,25 +1523,25 @@ public class StaticFunction : MonoBehaviour
                     if (F_InsertArrayType == InventoryDataSheet.Inventory[ItemMinus_i, 1] && F_Item_IsertOriginal_Dummy[0] == InventoryDataSheet.Inventory[ItemMinus_i, 2])
                         if (int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) >= Mathf.Abs(F_InsertCount))
                         {
-                            if (ItemMinus == On) InventoryDataSheet.Inventory[ItemMinus_i, 3] = (int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) + F_InsertCount).ToString();
+                            if (ItemMinus == true) InventoryDataSheet.Inventory[ItemMinus_i, 3] = (int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) + F_InsertCount).ToString();
                             F_InsertCount = 0;
                         }
                         else
                         {
                             F_InsertCount = int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) + F_InsertCount;
-                            if (ItemMinus == On) InventoryDataSheet.Inventory[ItemMinus_i, 3] = "0";
+                            if (ItemMinus == true) InventoryDataSheet.Inventory[ItemMinus_i, 3] = "0";
                         }
                 }
                 else if (F_InsertArrayType == InventoryDataSheet.Inventory[ItemMinus_i, 1] && F_Item_IsertOriginal_Dummy[0] == InventoryDataSheet.Inventory[ItemMinus_i, 2] && F_Item_IsertOriginal_Dummy[1] == InventoryDataSheet.Inventory[ItemMinus_i, 4])
                     if (int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) >= Mathf.Abs(F_InsertCount))
                     {
-                        if (ItemMinus == On) InventoryDataSheet.Inventory[ItemMinus_i, 3] = (int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) + F_InsertCount).ToString();
+                        if (ItemMinus == true) InventoryDataSheet.Inventory[ItemMinus_i, 3] = (int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) + F_InsertCount).ToString();
                         F_InsertCount = 0;
                     }
                     else
                     {
                         F_InsertCount = int.Parse(InventoryDataSheet.Inventory[ItemMinus_i, 3]) + F_InsertCount;
-                        if (ItemMinus == On) InventoryDataSheet.Inventory[ItemMinus_i, 3] = "0";
+                        if (ItemMinus == true) InventoryDataSheet.Inventory[ItemMinus_i, 3] = "0";
                     }
 
             if (StaticData.VillageHeroArray != null && F_InsertCount < 0)
@@ -1576,13 +1571,13 @@ public class StaticFunction : MonoBehaviour
                                 {
                                     if (F_InsertCount < 0 && Character_ItemSeart_Dummy[0] == F_Item_IsertOriginal_Dummy[0])
                                     {
-                                        if (ItemMinus == On) CharacterDataSheet.HeroArrayData[int.Parse(StaticData.VillageHeroArray[ItemMinus_i]), ItemMinus_x] = "-1_null";
+                                        if (ItemMinus == true) CharacterDataSheet.HeroArrayData[int.Parse(StaticData.VillageHeroArray[ItemMinus_i]), ItemMinus_x] = "-1_null";
                                         F_InsertCount++;
                                     }
                                 }
                                 else if (F_InsertCount < 0 && Character_ItemSeart_Dummy[0] == F_Item_IsertOriginal_Dummy[0] && Character_ItemSeart_Dummy[1] == F_Item_IsertOriginal_Dummy[1])
                                 {
-                                    if (ItemMinus == On) CharacterDataSheet.HeroArrayData[int.Parse(StaticData.VillageHeroArray[ItemMinus_i]), ItemMinus_x] = "-1_null";
+                                    if (ItemMinus == true) CharacterDataSheet.HeroArrayData[int.Parse(StaticData.VillageHeroArray[ItemMinus_i]), ItemMinus_x] = "-1_null";
                                     F_InsertCount++;
                                 }
                             }
@@ -1617,14 +1612,14 @@ public class StaticFunction : MonoBehaviour
         else
             ItemInsertErrorMessage_On = false;
 
-        if (ItemMinus == On && StaticData.HeroGold + F_InsertGold >= 0) //아이템을 판필드에 돈이 증가함
+        if (ItemMinus == true && StaticData.HeroGold + F_InsertGold >= 0) //아이템을 판필드에 돈이 증가함
             StaticData.HeroGold += F_InsertGold;
 
         if (!ItemMinus && !ItemInsertErrorMessage_On)
             ItemInsertOk(F_InsertOriginal, F_InsertArrayType, F_InsertCount_BackUp, F_InsertGold, EquipHeroNum, true, ItemCalBuildUP); // 만약 뺀다면, 실제 인벤토리에서도 숫자 차감ㅇㅇ
 
 
-        if (ItemMinus == On || ItemInsertErrorMessage_On)
+        if (ItemMinus == true || ItemInsertErrorMessage_On)
             ItemInsertErrorMessage_Start = true;
 
         for (ItemMinus_i = 0; ItemMinus_i < InventoryDataSheet.AllInventoryMax; ItemMinus_i++)

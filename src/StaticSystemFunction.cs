@@ -77,9 +77,8 @@ public class StaticSystemFunction : MonoBehaviour
 
     public static void GameBaseLoad_On()
     {
-        bool Game_On_Bl = true;
 
-        if (PlayerPrefs.HasKey("LanguageInt") == Game_On_Bl)
+        if (PlayerPrefs.HasKey("LanguageInt") == true)
         {
             StaticDataSheet.BonusGame_On = PlayerPrefs.GetString("BonusGame_On");
             StaticDataSheet.LanguageInt = PlayerPrefs.GetInt("LanguageInt");
@@ -508,12 +507,11 @@ public class StaticSystemFunction : MonoBehaviour
 
     public static void StageFileCheck()
     {
-        bool Game_On_Bl = true;
         StageSaveMaxCount_Float = 0;
 
         for (i_sdata = 0; i_sdata < StageSaveDataMax; i_sdata++)
         {
-            if (PlayerPrefs.HasKey("Stage_TitleString" + i_sdata) == Game_On_Bl)
+            if (PlayerPrefs.HasKey("Stage_TitleString" + i_sdata) == true)
             {
                 Load_YearString = PlayerPrefs.GetString("Stage_YearString" + i_sdata);
                 Load_MonthString = PlayerPrefs.GetString("Stage_MonthString" + i_sdata);
@@ -736,11 +734,10 @@ public class StaticSystemFunction : MonoBehaviour
 
     public static void GameFileCheck()
     {
-        bool Game_On_Bl = true;
 
         for (i_gdata = 0; i_gdata < GameSaveDataMax; i_gdata++)
         {
-            if (PlayerPrefs.HasKey("Game_TitleStringNum_" + i_gdata) == Game_On_Bl)
+            if (PlayerPrefs.HasKey("Game_TitleStringNum_" + i_gdata) == true)
             {
                 print(i_gdata);
 
@@ -1188,11 +1185,10 @@ public class StaticSystemFunction : MonoBehaviour
 
     public static void AlbumArtOpen_Cal()
     {
-        bool Game_On_Bl = true;
 
         AlbumEventArtOpen = new bool[StaticData.Album_image_Array.Length];
 
-        if (PlayerPrefs.HasKey("Stage_TitleString" + "25") == Game_On_Bl)
+        if (PlayerPrefs.HasKey("Stage_TitleString" + "25") == true)
         {
             EndMovieOpen = true;
             AlbumSpecialArtOpen = true;
@@ -1209,7 +1205,7 @@ public class StaticSystemFunction : MonoBehaviour
 
             for (i_gdata = 0; i_gdata < StageSaveDataMax; i_gdata++)
             {
-                if (PlayerPrefs.HasKey("Stage_TitleString" + i_gdata) == Game_On_Bl)
+                if (PlayerPrefs.HasKey("Stage_TitleString" + i_gdata) == true)
                 {
                     for (AlbumArtOpen_i = 0; AlbumArtOpen_i < StaticData.Album_image_OpenArray.Length; AlbumArtOpen_i++)
                     {

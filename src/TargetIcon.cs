@@ -14,9 +14,8 @@ public class TargetIcon : MonoBehaviour
 	// 웬만하면 매프레임 실행
 	public virtual void Update()
 	{
-		bool Active = true;
 		//타겟 캐릭터가 같다면 보여준다
-		if(GameManager.Friend_TargetEnemyIcon == Active 
+		if(GameManager.Friend_TargetEnemyIcon == true 
 			&& GameManager.FriendMenualTarget_Type == ParentScript.Character_Type
 			&& GameManager.FriendMenualTarget_Num == ParentScript.Character_Num.ToString())
 		{

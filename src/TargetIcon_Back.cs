@@ -23,7 +23,6 @@ public class TargetIcon_Back : MonoBehaviour
 	// 웬만하면 매프레임 실행
 	public virtual void Update()
 	{
-		bool Active = true;
 		Loading_Ani_f  += speed * Time.deltaTime;
 		
 		if(Loading_Ani_f >= 4)
@@ -43,7 +42,7 @@ public class TargetIcon_Back : MonoBehaviour
 ;	
 		
 		if(GameManager.FirstClik == "friend_target" 
-			&& GameManager.EnemyTargetIcon == Active
+			&& GameManager.EnemyTargetIcon == true
 			&& ParentScript.TargetIconBack != null)
 		{
 			if(ParentScript.TargetIconBack == "enemy")

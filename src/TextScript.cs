@@ -22,15 +22,13 @@ public class TextScript: MonoBehaviour {
 	}
 	
 	public virtual void  Update (){
-		bool Now_Lang_Change_Check = true;
-		if ( SceneManager.GetActiveScene().name == "00_Title" || StaticSystemFunction.Gamming_Change_Language == Now_Lang_Change_Check) { 
+		if ( SceneManager.GetActiveScene().name == "00_Title" || StaticSystemFunction.Gamming_Change_Language == true) { 
 			TextLoad();
 		}
 	}
 
 	public virtual void  TextLoad (){
-		bool Talk_Text_On_Active = true;
-			if ( Talk_Text_On == Talk_Text_On_Active) {
+			if ( Talk_Text_On == true) {
 				GetComponent<Text>().text = StaticData.TalkStringArray[MessageBoxStringNum];
 			} else GetComponent<Text>().text = StaticData.MessageBoxStringArray[MessageBoxStringNum];
 		

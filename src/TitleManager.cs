@@ -218,7 +218,6 @@ using UnityScript.Lang;
 
 		// Use this for initialization
 		public IEnumerator Start() {
-			bool True_Bool = true;
 
 			AbumPageNum_Text.resizeTextMaxSize = (int)(50 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
 			
@@ -260,7 +259,7 @@ using UnityScript.Lang;
 			yield return StartCoroutine("GameDataSheetLoad");
 
 
-			if (StaticData.Title_ALBUM_SONG == True_Bool)
+			if (StaticData.Title_ALBUM_SONG == true)
 			{
 				Album_StartScene = true;
 				Phase = "Start";
@@ -300,7 +299,7 @@ using UnityScript.Lang;
 					yield return new WaitForSeconds(2);
 				}
 
-			if (StaticSystemFunction.FirstLangSelect == True_Bool)
+			if (StaticSystemFunction.FirstLangSelect == true)
 				{
 					StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 					Title_Page = "FirstLangSelect";
@@ -320,7 +319,7 @@ using UnityScript.Lang;
 			}
 
 
-if (StaticData.TestGame == True_Bool)
+if (StaticData.TestGame == true)
 			{
 			StaticSystemFunction.CreatBuyShop("0");
 			Game_SceneManager.Select_Hero = 0;
@@ -506,7 +505,6 @@ if (StaticData.TestGame == True_Bool)
 
 		// Update is called once per frame
 		public void Update() {
-			bool True_Bool = true;
 
 		if (Make_Album == "true")
 			{
@@ -714,7 +712,7 @@ if (StaticData.TestGame == True_Bool)
 				TitlePageChange = 0;
 			}
 
-		if (StaticSystemFunction.GameNextStage_On == True_Bool)
+		if (StaticSystemFunction.GameNextStage_On == true)
 			{
 				if (Title_Page == "WatchPrologue?")
 				{
@@ -763,7 +761,7 @@ if (StaticData.TestGame == True_Bool)
 
 				FadeCover.GetComponent<Animator>().SetBool("Black_FadeIn", true);
 
-					if(Album_StartScene == True_Bool)
+					if(Album_StartScene == true)
 					{
 						Phase_WaitSec = Time.time;
 					}
@@ -782,7 +780,7 @@ if (StaticData.TestGame == True_Bool)
 					TitleMainText_2.SetActive(true);
 					TitleMainText_Hiden.SetActive(true);
 
-					if(Album_StartScene == True_Bool)
+					if(Album_StartScene == true)
 					{
 						Phase_WaitSec = Time.time;
 					}
@@ -856,9 +854,8 @@ if (StaticData.TestGame == True_Bool)
 
 	public void Draw_TitlePage_Background() {
 
-			bool True_Bool = true;
 
-			if (StaticData.TestGame == True_Bool && StaticData.StartPageImageChange >= 0)
+			if (StaticData.TestGame == true && StaticData.StartPageImageChange >= 0)
 			{
 				StaticData.SceneView = StaticData.StartPageImageChange;
 			}
@@ -885,7 +882,7 @@ if (StaticData.TestGame == True_Bool)
 			{
 				TitleMainBG.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Background_5", typeof(Sprite));
 				TitleMainImage.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Background_8", typeof(Sprite));
-				TitleMainText.GetComponent<Image>().enabled = True_Bool;
+				TitleMainText.GetComponent<Image>().enabled = true;
 
 				TitleMainText.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Text_" + StaticData.Language[StaticDataSheet.LanguageInt] + "_" + StaticData.SceneView, typeof(Sprite));
 
@@ -904,7 +901,7 @@ if (StaticData.TestGame == True_Bool)
 
 				TitleMainBG.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Background_16", typeof(Sprite));
 				TitleMainImage.GetComponent<Image>().sprite = (Sprite)Resources.Load("Illust/Illust_100", typeof(Sprite));
-				TitleMainText_2.GetComponent<Image>().enabled = True_Bool;
+				TitleMainText_2.GetComponent<Image>().enabled = true;
 
 				TitleMainText_2.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Text_" + StaticData.Language[StaticDataSheet.LanguageInt] + "_" + StaticData.SceneView, typeof(Sprite));
 
@@ -922,7 +919,7 @@ if (StaticData.TestGame == True_Bool)
 
 				TitleMainBG.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Background_16", typeof(Sprite));
 				TitleMainImage.GetComponent<Image>().sprite = (Sprite)Resources.Load("Illust/Illust_48", typeof(Sprite));
-				TitleMainText.GetComponent<Image>().enabled = True_Bool;
+				TitleMainText.GetComponent<Image>().enabled = true;
 
 				TitleMainText.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Text_" + StaticData.Language[StaticDataSheet.LanguageInt] + "_" + StaticData.SceneView, typeof(Sprite));
 
@@ -940,7 +937,7 @@ if (StaticData.TestGame == True_Bool)
 			{
 				TitleMainBG.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Background_16", typeof(Sprite));
 				TitleMainImage.GetComponent<Image>().sprite = (Sprite)Resources.Load("Illust/Illust_65", typeof(Sprite));
-				TitleMainText.GetComponent<Image>().enabled = True_Bool;
+				TitleMainText.GetComponent<Image>().enabled = true;
 
 				TitleMainText.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Text_" + StaticData.Language[StaticDataSheet.LanguageInt] + "_" + StaticData.SceneView, typeof(Sprite));
 
@@ -960,14 +957,14 @@ if (StaticData.TestGame == True_Bool)
 
 				TitleMainText.GetComponent<Image>().enabled = false;
 				TitleMainText_2.GetComponent<Image>().enabled = false;
-				TitleMainText_Hiden.GetComponent<Image>().enabled = True_Bool;
+				TitleMainText_Hiden.GetComponent<Image>().enabled = true;
 				TitleMainText_Hiden.GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/Title_System_Background/Title_Hiden_Text", typeof(Sprite));
 
-				TitleButton_New.transform.GetChild(1).GetComponent<Image>().enabled = True_Bool;
-				TitleButton_Option.transform.GetChild(1).GetComponent<Image>().enabled = True_Bool;
-				TitleButton_Album.transform.GetChild(1).GetComponent<Image>().enabled = True_Bool;
-				TitleButton_Load.transform.GetChild(1).GetComponent<Image>().enabled = True_Bool;
-				TitleButton_Exit.transform.GetChild(1).GetComponent<Image>().enabled = True_Bool;
+				TitleButton_New.transform.GetChild(1).GetComponent<Image>().enabled = true;
+				TitleButton_Option.transform.GetChild(1).GetComponent<Image>().enabled = true;
+				TitleButton_Album.transform.GetChild(1).GetComponent<Image>().enabled = true;
+				TitleButton_Load.transform.GetChild(1).GetComponent<Image>().enabled = true;
+				TitleButton_Exit.transform.GetChild(1).GetComponent<Image>().enabled = true;
 			}
 
 	}
@@ -1194,7 +1191,6 @@ if (StaticData.TestGame == True_Bool)
 }
 
 	public void GO_Album() {
-		bool True_Bool = true;
 
 		StaticSystemFunction.AlbumArtOpen_Cal();
 		// seq_1 나가면 끄도록
@@ -1217,7 +1213,7 @@ if (StaticData.TestGame == True_Bool)
 
 		AlbumSelectRect = 0;
 
-		if (StartStageSheet.Static_Old_LogoPage == True_Bool)
+		if (StartStageSheet.Static_Old_LogoPage == true)
 		{
 			AlbumDummyImageMax = StaticData.Album_image_Array.Length;
 			AlbumPage = "Event";
@@ -1364,7 +1360,6 @@ Make_Album = "true";
 		}
 
 		public void Title_BG_Drag_End() {
-			bool True_Bool = true;
 			StaticData.UI_Scroll_On = false;
 
 			ChangeBGM = false;
@@ -1437,7 +1432,7 @@ Make_Album = "true";
 			}
 
 			// 소리 예외처리
-			if(ChangeBGM == True_Bool)
+			if(ChangeBGM == true)
 			{
 				StaticFunction.BGMSound(Title_BGM, null);
 			}

@@ -39,7 +39,6 @@ public class VictoryScript : MonoBehaviour
 
     public virtual void Start()
     {
-        bool IsTrue = true;
         StarClipSound = false;
         StarClipSoundPhase = null;
         Start_VictoryAnimation = false;
@@ -48,8 +47,8 @@ public class VictoryScript : MonoBehaviour
         else HradLeveMark.SetActive(false);
         VictoryScript.View_Victory_Num = 0;
         BlackScreen = true;
-        if (GameManager.Victory_Hero_Dead == IsTrue) StaticData.ClearStar = 1;
-        else if (GameManager.Victory_All_Item_Get == IsTrue && GameManager.Victory_All_Kill_Enemy == IsTrue) StaticData.ClearStar = 3;
+        if (GameManager.Victory_Hero_Dead == true) StaticData.ClearStar = 1;
+        else if (GameManager.Victory_All_Item_Get == true && GameManager.Victory_All_Kill_Enemy == true) StaticData.ClearStar = 3;
         else StaticData.ClearStar = 2;
         alpha_Continue = 1;
         FadeIn = true;
@@ -58,8 +57,7 @@ public class VictoryScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool IsTrue = true;
-        if (Start_VictoryAnimation == IsTrue)
+        if (Start_VictoryAnimation == true)
         {
             string _switchValue3 = Victory_Animation_Phase;
             if (_switchValue3 == "Wait")
@@ -123,7 +121,7 @@ public class VictoryScript : MonoBehaviour
             }
         }
 
-        if (StarClipSound == IsTrue)
+        if (StarClipSound == true)
         {
             string _switchValue6 = StarClipSoundPhase;
             if (_switchValue6 == "Wait")
@@ -173,9 +171,8 @@ public class VictoryScript : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool IsTrue = true;
-        if (BlackScreen == IsTrue) GUI.DrawTexture(RectNGUISkin.FullScreenRect, Resources.Load("Illust/Illust_11", typeof(Texture2D)) as Texture2D);
-        if (FadeIn == IsTrue)
+        if (BlackScreen == true) GUI.DrawTexture(RectNGUISkin.FullScreenRect, Resources.Load("Illust/Illust_11", typeof(Texture2D)) as Texture2D);
+        if (FadeIn == true)
         {
             BlackScreen = false;
             alpha_Continue -= (.5f * Time.deltaTime);
@@ -192,7 +189,7 @@ public class VictoryScript : MonoBehaviour
             }
         }
 
-        if (VictoryScript.Victory_NextStage_On == IsTrue)
+        if (VictoryScript.Victory_NextStage_On == true)
         {
             alpha_Continue += (.5f * Time.deltaTime);
             float _alpha7;
@@ -211,8 +208,7 @@ public class VictoryScript : MonoBehaviour
 
     public virtual void GoNextStage()
     {
-        bool IsTrue = true;
-        if (GameManager.StageEndShop == IsTrue) SceneManager.LoadScene(StaticData.StageShopScene);
+        if (GameManager.StageEndShop == true) SceneManager.LoadScene(StaticData.StageShopScene);
         else if (GameManager.NextStage.Contains("Stage"))
         {
             StaticSystemFunction.GameNextStage_Target = "Stage";
