@@ -71,7 +71,7 @@ public class BuildUpGift_Ani : MonoBehaviour
 				Sprite_Wait = true;
 			}
 			Loading_Ani_f = Loading_Ani;
-			x = ((float)Loading_Ani - Mathf.Floor(Loading_Ani_f / 4) * 4) * 0.25f;
+			x = (Loading_Ani - Mathf.Floor(Loading_Ani_f / 4) * 4) * 0.25f;
 			y = 0.75f - Mathf.Floor(Loading_Ani / 4) * 0.25f;
 			GetComponent<Image>().material.mainTextureOffset = new Vector2(x, y);
 		}

@@ -324,7 +324,7 @@ public class CharacterState : MonoBehaviour {
 			                                   -4.1f);	
 			if(GameEmotionSelect == "GameItemInsert!")		{
 				ItemEmotionInsertOkObject = Instantiate(Resources.Load("Prefab/Effect/CharacterEmotion",typeof(GameObject)), new Vector3((Jump_X_BackUp-0.2f), (Jump_Y_BackUp+0.7f), StaticData.GameEmotionObjectDepth), Quaternion.Euler(0,-180,0)) as GameObject;
-				EmotionScript = ((Component) ItemEmotionInsertOkObject.transform).gameObject.GetComponent("CharacterEmotion") as CharacterEmotion;
+				EmotionScript = ItemEmotionInsertOkObject.transform.gameObject.GetComponent("CharacterEmotion") as CharacterEmotion;
 				EmotionScript.TextureOffset_x = 0;
 				EmotionScript.TextureOffset_y = 0;
 				EmotionScript.TextureTilling_x = 1;
@@ -333,7 +333,7 @@ public class CharacterState : MonoBehaviour {
 				EmotionScript.ClipSoundOn = false;
 				EmotionScript.EmotionTextureAnimationOn = false;
 				StaticData.Emotion_Path="Texture/A0_Emotion_Icon/Emotion_4";
-				((Component) ItemEmotionInsertOkObject.transform).GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.Emotion_Path, typeof(Texture2D));
+				ItemEmotionInsertOkObject.transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.Emotion_Path, typeof(Texture2D));
 			}
 			if(gameObject.transform.position.y >= Jump_Float)
 				JumpStep = 2;

@@ -243,9 +243,9 @@ public class DataLoadManager : MonoBehaviour
 		sheetEnd = null;
 		
 		SheetDataString = Album_image.text;
-		SheetDataString = SheetDataString.Replace("\n", (string)null);
-		SheetDataString = SheetDataString.Replace(" ", (string)null);
-		SheetDataString = SheetDataString.Replace("\t", (string)null);
+		SheetDataString = SheetDataString.Replace("\n", null);
+		SheetDataString = SheetDataString.Replace(" ", null);
+		SheetDataString = SheetDataString.Replace("\t", null);
 		SheetDataDummyArray = SheetDataString.Split("_"[0]);
 		
 		StaticData.Album_image_Array = new int[SheetDataDummyArray.Length - 1];
@@ -256,9 +256,9 @@ public class DataLoadManager : MonoBehaviour
 		
 		
 		SheetDataString = Album_Open.text;
-		SheetDataString = SheetDataString.Replace("\n", (string)null);
-		SheetDataString = SheetDataString.Replace(" ", (string)null);
-		SheetDataString = SheetDataString.Replace("\t", (string)null);
+		SheetDataString = SheetDataString.Replace("\n", null);
+		SheetDataString = SheetDataString.Replace(" ", null);
+		SheetDataString = SheetDataString.Replace("\t", null);
 		SheetDataDummyArray = SheetDataString.Split("_"[0]);
 
 		StaticData.Album_image_OpenArray = new int[SheetDataDummyArray.Length - 1];

@@ -6,7 +6,7 @@ public class FirstAttackMark : MonoBehaviour {
 	private CharacterState ParentScript;
 	public virtual void Start () 
 	{
-		ParentScript = ((Component) gameObject.transform.parent).gameObject.GetComponent("CharacterState") as CharacterState;
+		ParentScript = gameObject.transform.parent.gameObject.GetComponent("CharacterState") as CharacterState;
 	}
 
 	public virtual void Update () 
@@ -15,9 +15,9 @@ public class FirstAttackMark : MonoBehaviour {
 		{
 			GetComponent<Renderer>().enabled = true;
 			if(GameManager.StageEnemyArray[ParentScript.Character_Num, 42] == "99")
-				((Component) transform).GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load("Texture/B6_NewButton/Action_Mark_Attack",typeof(Texture2D));
+				transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load("Texture/B6_NewButton/Action_Mark_Attack",typeof(Texture2D));
 			else
-				((Component) transform).GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load("Texture/B6_NewButton/Action_Mark_Wait",typeof(Texture2D));
+				transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load("Texture/B6_NewButton/Action_Mark_Wait",typeof(Texture2D));
 		}
 		else
 			GetComponent<Renderer>().enabled = false;

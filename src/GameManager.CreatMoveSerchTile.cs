@@ -447,13 +447,13 @@ if (AI_MoveSearchArray_String == "hero")
 					if (MoveObjectArrayString[CMST4x, CMST4y] == "true")
 					{
 						MoveObjectArray[CMST4x, CMST4y] =
-							(GameObject)Instantiate(
+							Instantiate(
 								(GameObject)Resources.Load(
 									"Prefab/E_Tiles/GamObjectTile_" + TileObjectNum,
 									typeof(GameObject)),
 								new Vector3(
-									(float)CMST4x,
-						        	(float)CMST4y,
+									CMST4x,
+						        	CMST4y,
 							      moveTileDepth),
 								Quaternion.Euler(0f, -180f, 0f));
 					}
@@ -518,12 +518,12 @@ if (AI_MoveSearchArray_String == "hero")
 		if (CreatMoveTile == true) {
 			DestroyImmediate(MoveObjectArray [SearchFirstX, SearchFirstY]);
 			MoveObjectArray [SearchFirstX, SearchFirstY] =
-				(GameObject)Instantiate(
+				Instantiate(
 					(GameObject)Resources.Load(
 						"Prefab/E_Tiles/GamObjectTile_7", typeof(GameObject)),
 						new Vector3(
-									(float)SearchFirstX,
-								(float)SearchFirstY,
+									SearchFirstX,
+								SearchFirstY,
 								   moveTileDepth),
 							Quaternion.Euler(0f, -180f, 0f));
 		}

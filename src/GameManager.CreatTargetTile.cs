@@ -5,7 +5,7 @@ public partial class GameManager : MonoBehaviour
 {
 	public static void CreatTargetTile(string TargetTileUseTo, int CreatTargetTileStartXTo, int CreatTargetTileStartYTo, int CreatTargetTileMETo, int CreatTargetTileRangeTo, bool CreatTargetTileOk)
 	{
-		MonoBehaviour.print((object)CreatTargetTileRangeType);
+		MonoBehaviour.print(CreatTargetTileRangeType);
 		RangeTileGuide = false;
 		TargetObjectArrayPlus = new bool[tileMaxX, tileMaxY];
 		TargetObjectArrayBoolean = new bool[tileMaxX, tileMaxY];
@@ -376,7 +376,7 @@ public partial class GameManager : MonoBehaviour
 			ScopeGuideColor = "Red";
 		}
 		ScopeGuideObjectArray[RangeScopeTile_X, RangeScopeTile_Y] = (UnityEngine.Object.Instantiate(Resources.Load("Prefab/E_Tiles/Scope_GuideTile/Scope_GuideTile", typeof(GameObject)), new Vector3(RangeScopeTile_X, RangeScopeTile_Y, ScopeTileDepth - 0.01f), Quaternion.Euler(0f, -180f, 0f)) as GameObject);
-		ScopeGuideTileScript = (ScopeTileGuide)((Component)ScopeGuideObjectArray[RangeScopeTile_X, RangeScopeTile_Y].transform).gameObject.GetComponent("ScopeTileGuide");
+		ScopeGuideTileScript = (ScopeTileGuide)ScopeGuideObjectArray[RangeScopeTile_X, RangeScopeTile_Y].transform.gameObject.GetComponent("ScopeTileGuide");
 		ScopeGuideTileScript.Color = ScopeGuideColor;
 		ScopeGuideTileScript.Draw_Scope_Line_Count = 0;
 		ScopeGuideTileScript.Draw_Scope_Line = new bool[4];

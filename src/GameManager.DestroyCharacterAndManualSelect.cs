@@ -7,7 +7,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         bool @do = true;
         var phase = Destroy_Character_Phase;
         if (phase == ("Wait")) {
-            if (((float)(DCE_Wait)) >= UnityEngine.Time.time) {
+            if (DCE_Wait >= UnityEngine.Time.time) {
             }
             else {
                 Destroy_Character_Phase = Destroy_Character_Phase_Next;
@@ -22,8 +22,8 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         }
         else if (phase == ("DeathDataCal")) {
             for (DestroyCharacterEffect_i = 0; DestroyCharacterEffect_i < MaxHeroCount; DestroyCharacterEffect_i++) {
-                if (((bool)(UnityEngine.Object)StageHeroImgArray[DestroyCharacterEffect_i])) {
-                    if (((string)(StageHeroArray[DestroyCharacterEffect_i,35]))=="1") {
+                if (((bool)StageHeroImgArray[DestroyCharacterEffect_i])) {
+                    if (StageHeroArray[DestroyCharacterEffect_i, 35] == "1") {
                         DeadCharacterArray[DeadCharacterArrayCount,0] = 2;
                         DeadCharacterArray[DeadCharacterArrayCount,1] = DestroyCharacterEffect_i;
                         DeadCharacterArray[DeadCharacterArrayCount,2] = 2;
@@ -35,8 +35,8 @@ public partial class GameManager : UnityEngine.MonoBehaviour
                 }
             }
             for (DestroyCharacterEffect_i = 0; DestroyCharacterEffect_i < MaxFriendCount; DestroyCharacterEffect_i++) {
-                if (((bool)(UnityEngine.Object)StageFriendImgArray[DestroyCharacterEffect_i])) {
-                    if (((string)(StageFriendArray[DestroyCharacterEffect_i,35]))=="1" && StageFriendArray[DestroyCharacterEffect_i,73] == "false") {
+                if (((bool)StageFriendImgArray[DestroyCharacterEffect_i])) {
+                    if (StageFriendArray[DestroyCharacterEffect_i, 35] == "1" && StageFriendArray[DestroyCharacterEffect_i,73] == "false") {
                         DeadCharacterArray[DeadCharacterArrayCount,0] = 4;
                         DeadCharacterArray[DeadCharacterArrayCount,1] = DestroyCharacterEffect_i;
                         DeadCharacterArray[DeadCharacterArrayCount,2] = 2;
@@ -48,8 +48,8 @@ public partial class GameManager : UnityEngine.MonoBehaviour
                 }
             }
             for (DestroyCharacterEffect_i = 0; DestroyCharacterEffect_i < MaxEnemyCount; DestroyCharacterEffect_i++) {
-                if (((bool)(UnityEngine.Object)StageEnemyImgArray[DestroyCharacterEffect_i])) {
-                    if (((string)(StageEnemyArray[DestroyCharacterEffect_i,35]))=="1" && StageEnemyArray[DestroyCharacterEffect_i,73] == "false") {
+                if (((bool)StageEnemyImgArray[DestroyCharacterEffect_i])) {
+                    if (StageEnemyArray[DestroyCharacterEffect_i, 35] == "1" && StageEnemyArray[DestroyCharacterEffect_i,73] == "false") {
                         DeadCharacterArray[DeadCharacterArrayCount,0] = 3;
                         DeadCharacterArray[DeadCharacterArrayCount,1] = DestroyCharacterEffect_i;
                         DeadCharacterArray[DeadCharacterArrayCount,2] = 2;
@@ -103,27 +103,27 @@ public partial class GameManager : UnityEngine.MonoBehaviour
             if (DeadCharacterCalArray[DE_AI_i, 2] == 1) {
                 var characterType = DeadCharacterCalArray[DE_AI_i, 0];
                 if (characterType == (2)) {
-                    CameraCenter(int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                    SelectCursorCenter(int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                    RunAwayMessage_NameNumTarget = ((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],1]));
-                    RunAwayMessageFaceTarget = ((string)(CharacterDataSheet.HeroArrayData[int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],0]))),90])).Split(new char[] {char.Parse("_")});
-                    RunAwayMessageDataGroup = ((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],90])).Split(new char[] {char.Parse("/")});
+                    CameraCenter(int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                    SelectCursorCenter(int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                    RunAwayMessage_NameNumTarget = StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 1];
+                    RunAwayMessageFaceTarget = CharacterDataSheet.HeroArrayData[int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 0]), 90].Split(new char[] {char.Parse("_")});
+                    RunAwayMessageDataGroup = StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 90].Split(new char[] {char.Parse("/")});
                     RunAwayMessage_On = true;
                 }
                 else if (characterType == (3)) {
-                    CameraCenter(int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                    SelectCursorCenter(int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                    RunAwayMessage_NameNumTarget = ((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],1]));
-                    RunAwayMessageFaceTarget = ((string)(EnemyDataSheet.EnemyArrayData[int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],0]))),28])).Split(new char[] {char.Parse("_")});
-                    RunAwayMessageDataGroup = ((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],28])).Split(new char[] {char.Parse("/")});
+                    CameraCenter(int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                    SelectCursorCenter(int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                    RunAwayMessage_NameNumTarget = StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 1];
+                    RunAwayMessageFaceTarget = EnemyDataSheet.EnemyArrayData[int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 0]), 28].Split(new char[] {char.Parse("_")});
+                    RunAwayMessageDataGroup = StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 28].Split(new char[] {char.Parse("/")});
                     RunAwayMessage_On = true;
                 }
                 else if (characterType == (4)) {
-                    CameraCenter(int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                    SelectCursorCenter(int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                    RunAwayMessage_NameNumTarget = ((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],1]));
-                    RunAwayMessageFaceTarget = ((string)(EnemyDataSheet.EnemyArrayData[int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],0]))),28])).Split(new char[] {char.Parse("_")});
-                    RunAwayMessageDataGroup = ((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],28])).Split(new char[] {char.Parse("/")});
+                    CameraCenter(int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                    SelectCursorCenter(int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                    RunAwayMessage_NameNumTarget = StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 1];
+                    RunAwayMessageFaceTarget = EnemyDataSheet.EnemyArrayData[int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 0]), 28].Split(new char[] {char.Parse("_")});
+                    RunAwayMessageDataGroup = StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 28].Split(new char[] {char.Parse("/")});
                     RunAwayMessage_On = true;
                 }
             }
@@ -140,35 +140,35 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         else if (phase == ("Runmessage_View")) {
             var characterType = DeadCharacterCalArray[DE_AI_i, 0];
             if (characterType == (2)) {
-                CameraCenter(int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                SelectCursorCenter(int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
+                CameraCenter(int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                SelectCursorCenter(int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
             }
             else if (characterType == (3)) {
-                CameraCenter(int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                SelectCursorCenter(int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
+                CameraCenter(int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                SelectCursorCenter(int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
             }
             else if (characterType == (4)) {
-                CameraCenter(int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                SelectCursorCenter(int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
+                CameraCenter(int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                SelectCursorCenter(int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
             }
             StaticFunction.ReverseDraw_FaceNum = 0;
-            RunAwayMessageDataGroupDummy = ((string)(RunAwayMessageDataGroup[RAMessageGroup_i])).Split(new char[] {char.Parse("_")});
-            if (((string)(RunAwayMessageDataGroup[0]))!="false" && RunAwayMessageDataGroupDummy.Length > 2) {
+            RunAwayMessageDataGroupDummy = RunAwayMessageDataGroup[RAMessageGroup_i].Split(new char[] {char.Parse("_")});
+            if (RunAwayMessageDataGroup[0] != "false" && RunAwayMessageDataGroupDummy.Length > 2) {
                 StaticFunction.ButtonClickSound(StaticSoundData.TalkButton_ClipSound);
-                RunAwayMessageData = ((string)(RunAwayMessageDataGroup[RAMessageGroup_i])).Split(new char[] {char.Parse("_")});
+                RunAwayMessageData = RunAwayMessageDataGroup[RAMessageGroup_i].Split(new char[] {char.Parse("_")});
                 if (RuntimeServices.EqualityOperator(RunAwayMessageData[0],"Target")) {
                     RunAwayMessage_NameNum = RunAwayMessage_NameNumTarget;
                 }
                 else {
                     RunAwayMessage_NameNum = RunAwayMessageData[0];
                 }
-                if (((string)(RunAwayMessageData[1]))=="Target") {
-                    if (((string)(RunAwayMessageFaceTarget[0]))=="false") {
+                if (RunAwayMessageData[1] == "Target") {
+                    if (RunAwayMessageFaceTarget[0] == "false") {
                         RunAwayMessage_Face = "false";
                         RunAwayMessage_FaceTexture2D = null;
                     }
                     else {
-                        RunAwayMessage_Face = ((string)(RunAwayMessageFaceTarget[1]));
+                        RunAwayMessage_Face = RunAwayMessageFaceTarget[1];
                         RunAwayMessage_FaceTexture2D = ((UnityEngine.Sprite)(UnityEngine.Resources.Load(RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.Coerce("Texture/A0_TalkFace/Talk_Face_", typeof(string)), typeof(object)), typeof(string)) + RunAwayMessage_Face, typeof(UnityEngine.Sprite))));
                         try {
                             StaticFunction.ReverseDraw_FaceNum = int.Parse(RunAwayMessage_Face);
@@ -178,7 +178,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
                     }
                 }
                 else {
-                    RunAwayMessage_Face = ((string)(RunAwayMessageData[1]));
+                    RunAwayMessage_Face = RunAwayMessageData[1];
                     RunAwayMessage_FaceTexture2D = ((UnityEngine.Sprite)(UnityEngine.Resources.Load(RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.Coerce("Texture/A0_TalkFace/Talk_Face_", typeof(string)), typeof(object)), typeof(string)) + RunAwayMessage_Face, typeof(UnityEngine.Sprite))));
                     try {
                         StaticFunction.ReverseDraw_FaceNum = int.Parse(RunAwayMessage_Face);
@@ -186,15 +186,15 @@ public partial class GameManager : UnityEngine.MonoBehaviour
                         StaticFunction.ReverseDraw_FaceNum = 0;
                     }
                 }
-                RunAwayMessage_MessageNum = ((string)(RunAwayMessageData[2]));
+                RunAwayMessage_MessageNum = RunAwayMessageData[2];
                 if (!AI_turn_Play) {
                     DCE_Wait = 0;
-                    StaticFunction.Draw_TalkBox(((string)(RunAwayMessage_Face)), ((string)(RunAwayMessage_NameNum)), ((string)(RunAwayMessage_MessageNum)), RunAwayMessage_FaceTexture2D, "Dead", true);
+                    StaticFunction.Draw_TalkBox(RunAwayMessage_Face, RunAwayMessage_NameNum, RunAwayMessage_MessageNum, RunAwayMessage_FaceTexture2D, "Dead", true);
                     Destroy_Character_Phase = null;
                 }
                 else {
                     DCE_Wait = UnityEngine.Time.time + StaticData.AI_DeadTalk_MessageWait;
-                    StaticFunction.Draw_TalkBox(((string)(RunAwayMessage_Face)), ((string)(RunAwayMessage_NameNum)), ((string)(RunAwayMessage_MessageNum)), RunAwayMessage_FaceTexture2D, "Dead", false);
+                    StaticFunction.Draw_TalkBox(RunAwayMessage_Face, RunAwayMessage_NameNum, RunAwayMessage_MessageNum, RunAwayMessage_FaceTexture2D, "Dead", false);
                     Destroy_Character_Phase_Next = "Play_DeathEffect";
                     Destroy_Character_Phase = "Wait";
                 }
@@ -208,15 +208,15 @@ public partial class GameManager : UnityEngine.MonoBehaviour
             DCE_Wait = 0;
             var characterType = DeadCharacterCalArray[DE_AI_i, 0];
             if (characterType == (2)) {
-                CameraCenter(int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                SelectCursorCenter(int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                if (((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],92]))!="80") {
-                    if (((string)(StaticData.FASTGAME))=="1" || (((string)(StaticData.FASTGAME))=="2" && FirstClik=="AIPart")) {
-                        StaticFunction.PlayEffect(90, int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))), false);
+                CameraCenter(int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                SelectCursorCenter(int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                if (StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 92] != "80") {
+                    if (StaticData.FASTGAME == "1" || (StaticData.FASTGAME == "2" && FirstClik=="AIPart")) {
+                        StaticFunction.PlayEffect(90, int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]), false);
                         DCE_Wait = UnityEngine.Time.time + StaticData.DeadEffectWait;
                     }
                     else {
-                        StaticFunction.PlayEffect(int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],92]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1],37]))), false);
+                        StaticFunction.PlayEffect(int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 92]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageHeroArray[DeadCharacterCalArray[DE_AI_i, 1], 37]), false);
                         DCE_Wait = UnityEngine.Time.time + StaticData.DeadEffectWait;
                     }
                 }
@@ -227,15 +227,15 @@ public partial class GameManager : UnityEngine.MonoBehaviour
                 Momentum_Action(Mometum_Friend_Data, Mometum_Enemy_Data);
             }
             else if (characterType == (3)) {
-                CameraCenter(int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                SelectCursorCenter(int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                if (((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],65]))!="80") {
-                    if (((string)(StaticData.FASTGAME))=="1" || (((string)(StaticData.FASTGAME))=="2" && FirstClik=="AIPart")) {
-                        StaticFunction.PlayEffect(90, int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))), false);
+                CameraCenter(int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                SelectCursorCenter(int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                if (StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 65] != "80") {
+                    if (StaticData.FASTGAME == "1" || (StaticData.FASTGAME == "2" && FirstClik=="AIPart")) {
+                        StaticFunction.PlayEffect(90, int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]), false);
                         DCE_Wait = UnityEngine.Time.time + StaticData.DeadEffectWait;
                     }
                     else {
-                        StaticFunction.PlayEffect(int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],65]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1],37]))), false);
+                        StaticFunction.PlayEffect(int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 65]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageEnemyArray[DeadCharacterCalArray[DE_AI_i, 1], 37]), false);
                         DCE_Wait = UnityEngine.Time.time + StaticData.DeadEffectWait;
                     }
                 }
@@ -246,15 +246,15 @@ public partial class GameManager : UnityEngine.MonoBehaviour
                 Momentum_Action(Mometum_Friend_Data, Mometum_Enemy_Data);
             }
             else if (characterType == (4)) {
-                CameraCenter(int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                SelectCursorCenter(int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))));
-                if (((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],65]))!="80") {
-                    if (((string)(StaticData.FASTGAME))=="1" || (((string)(StaticData.FASTGAME))=="2" && FirstClik=="AIPart")) {
-                        StaticFunction.PlayEffect(90, int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))), false);
+                CameraCenter(int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                SelectCursorCenter(int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]));
+                if (StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 65] != "80") {
+                    if (StaticData.FASTGAME == "1" || (StaticData.FASTGAME == "2" && FirstClik=="AIPart")) {
+                        StaticFunction.PlayEffect(90, int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]), false);
                         DCE_Wait = UnityEngine.Time.time + StaticData.DeadEffectWait;
                     }
                     else {
-                        StaticFunction.PlayEffect(int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],65]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],36]))), int.Parse(((string)(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1],37]))), false);
+                        StaticFunction.PlayEffect(int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 65]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 36]), int.Parse(StageFriendArray[DeadCharacterCalArray[DE_AI_i, 1], 37]), false);
                         DCE_Wait = UnityEngine.Time.time + StaticData.DeadEffectWait;
                     }
                 }
@@ -275,8 +275,8 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         else if (phase == ("DestroyCharacterObject")) {
             DCE_Wait = 0;
             DestroyCharacterCalculation(DeadCharacterCalArray[DE_AI_i, 0], DeadCharacterCalArray[DE_AI_i, 1]);
-            Enemy_Drop_StageItem(((int)(DeadCharacterCalArray[DE_AI_i, 0])).ToString(), DeadCharacterCalArray[DE_AI_i, 1]);
-            if (((string)(StaticData.FASTGAME))=="0") {
+            Enemy_Drop_StageItem(DeadCharacterCalArray[DE_AI_i, 0].ToString(), DeadCharacterCalArray[DE_AI_i, 1]);
+            if (StaticData.FASTGAME == "0") {
                 DCE_Wait = UnityEngine.Time.time + StaticData.DeadEffectWait;
             }
             else {
@@ -309,8 +309,8 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         else if (phase == ("End")) {
             UnityEngine.MonoBehaviour.print("CharacterShot Reset");
             for (DestroyCharacterEffect_i = 0; DestroyCharacterEffect_i < (CharacterShotArray).Length; DestroyCharacterEffect_i++) {
-                if (!System.String.IsNullOrEmpty(((string)(CharacterShotArray[DestroyCharacterEffect_i])))) {
-                    CharacterShotArrayDummy = ((string)(CharacterShotArray[DestroyCharacterEffect_i])).Split(new char[] {char.Parse("_")});
+                if (!System.String.IsNullOrEmpty(CharacterShotArray[DestroyCharacterEffect_i])) {
+                    CharacterShotArrayDummy = CharacterShotArray[DestroyCharacterEffect_i].Split(new char[] {char.Parse("_")});
                     var shotType = CharacterShotArrayDummy[0];
                     if (shotType == ("2")) {
                         CharacterShot(StageHeroImgArray[int.Parse(CharacterShotArrayDummy[1])], false);
@@ -347,7 +347,7 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         StaticFunction.Play_BGM(true, int.Parse(EnemyTurn_BGM));
         TurnMessageObjectType = "enemy";
         TurnPlayerCloseTime = UnityEngine.Time.time + StaticDataSheet.TurnMessageWait;
-        StaticData.Stage_TurnMessage = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.GameObject)(UnityEngine.Resources.Load("Prefab/UI/Game/Message_TurnPlayer" + StaticData.Canvas_Screen_Data, typeof(UnityEngine.GameObject)))),new UnityEngine.Vector3(((float)(0)), ((float)(0)), ((float)(0))),UnityEngine.Quaternion.Euler(((float)(0)), ((float)(0)), ((float)(0))))));
+        StaticData.Stage_TurnMessage = UnityEngine.Object.Instantiate(((UnityEngine.GameObject)(UnityEngine.Resources.Load("Prefab/UI/Game/Message_TurnPlayer" + StaticData.Canvas_Screen_Data, typeof(UnityEngine.GameObject)))), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
         StaticData.Stage_TurnMessage.SetActive(true);
     }
 
@@ -356,22 +356,22 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         Friend_TargetEnemyIcon = false;
         StaticDataSheet.Insert_Touch_Ok = false;
         if (FirstClik != "TalkBox") {
-            FirstClik = ((string)("true"));
+            FirstClik = "true";
         }
         ClickHeroCheckInt = ChracterMenualNum;
-        ClickX = int.Parse(((string)(StageHeroArray[ClickHeroCheckInt,36])));
-        ClickY = int.Parse(((string)(StageHeroArray[ClickHeroCheckInt,37])));
+        ClickX = int.Parse(StageHeroArray[ClickHeroCheckInt, 36]);
+        ClickY = int.Parse(StageHeroArray[ClickHeroCheckInt, 37]);
         HeroCalculation(ClickHeroCheckInt, false, false, null);
         if (NowStateOn == true) {
             State_Script.State_Character_Num = ClickHeroCheckInt;
             State_Script.State_Character_Type = "hero";
-            State_Script.Bakup_Equip_R_Weapon = ((string)(StageHeroArray[State_Script.State_Character_Num,24]));
-            State_Script.Bakup_Equip_L_Weapon = ((string)(StageHeroArray[State_Script.State_Character_Num,25]));
-            State_Script.Bakup_Equip_Headgear = ((string)(StageHeroArray[State_Script.State_Character_Num,26]));
-            State_Script.Bakup_Equip_Armor = ((string)(StageHeroArray[State_Script.State_Character_Num,27]));
-            State_Script.Bakup_Equip_Accessory = ((string)(StageHeroArray[State_Script.State_Character_Num,28]));
-            State_Script.Bakup_Hp = ((string)(StageHeroArray[State_Script.State_Character_Num,7]));
-            State_Script.Bakup_Mp = ((string)(StageHeroArray[State_Script.State_Character_Num,8]));
+            State_Script.Bakup_Equip_R_Weapon = StageHeroArray[State_Script.State_Character_Num, 24];
+            State_Script.Bakup_Equip_L_Weapon = StageHeroArray[State_Script.State_Character_Num, 25];
+            State_Script.Bakup_Equip_Headgear = StageHeroArray[State_Script.State_Character_Num, 26];
+            State_Script.Bakup_Equip_Armor = StageHeroArray[State_Script.State_Character_Num, 27];
+            State_Script.Bakup_Equip_Accessory = StageHeroArray[State_Script.State_Character_Num, 28];
+            State_Script.Bakup_Hp = StageHeroArray[State_Script.State_Character_Num, 7];
+            State_Script.Bakup_Mp = StageHeroArray[State_Script.State_Character_Num, 8];
             State_Script.Data_Start = true;
         }
         if (TurnPhase != "event") {
@@ -400,17 +400,17 @@ public partial class GameManager : UnityEngine.MonoBehaviour
         CameraTouch.Camera_Move = false;
         Friend_TargetEnemyIcon = true;
         StaticDataSheet.Insert_Touch_Ok = false;
-        FirstClik = ((string)("true"));
+        FirstClik = "true";
         ClickTargetCheckInt = ChracterMenualNum;
-        TargetPositionX = int.Parse(((string)(StageFriendArray[ClickTargetCheckInt,36])));
-        TargetPositionY = int.Parse(((string)(StageFriendArray[ClickTargetCheckInt,37])));
+        TargetPositionX = int.Parse(StageFriendArray[ClickTargetCheckInt, 36]);
+        TargetPositionY = int.Parse(StageFriendArray[ClickTargetCheckInt, 37]);
         FriendEnemyCalculation(4, ClickTargetCheckInt, false, false);
         if (NowStateOn == true) {
             State_Script.State_Character_Num = ClickTargetCheckInt;
             State_Script.State_Character_Type = "friend";
-            State_Script.Bakup_Equip_Accessory = ((string)(StageFriendArray[State_Script.State_Character_Num,63]));
-            State_Script.Bakup_Hp = ((string)(StageFriendArray[State_Script.State_Character_Num,7]));
-            State_Script.Bakup_Mp = ((string)(StageFriendArray[State_Script.State_Character_Num,8]));
+            State_Script.Bakup_Equip_Accessory = StageFriendArray[State_Script.State_Character_Num, 63];
+            State_Script.Bakup_Hp = StageFriendArray[State_Script.State_Character_Num, 7];
+            State_Script.Bakup_Mp = StageFriendArray[State_Script.State_Character_Num, 8];
             State_Script.Data_Start = true;
         }
         ClickSelect = "friend";
@@ -421,16 +421,16 @@ public partial class GameManager : UnityEngine.MonoBehaviour
                 CameraCenter(TargetPositionX, TargetPositionY);
             }
         }
-        if (((string)(StageFriendArray[ClickTargetCheckInt,43])) != null && ((string)(StageFriendArray[ClickTargetCheckInt,43]))!="false") {
-            FriendMenualTarget_Num_Dummy = ((string)(StageFriendArray[ClickTargetCheckInt,43])).Split(new char[] {char.Parse("_")});
+        if (StageFriendArray[ClickTargetCheckInt, 43] != null && StageFriendArray[ClickTargetCheckInt, 43] != "false") {
+            FriendMenualTarget_Num_Dummy = StageFriendArray[ClickTargetCheckInt, 43].Split(new char[] {char.Parse("_")});
             var targetType = StageFriendArray[ClickTargetCheckInt,44];
-            if (((string)(targetType))=="2") {
+            if (targetType == "2") {
                 FriendMenualTarget_Type = "hero";
             }
-            else if (((string)(targetType))=="4") {
+            else if (targetType == "4") {
                 FriendMenualTarget_Type = "friend";
             }
-            else if (((string)(targetType))=="3") {
+            else if (targetType == "3") {
                 FriendMenualTarget_Type = "enemy";
             }
             if (FriendMenualTarget_Num_Dummy.Length > 1) {
@@ -439,8 +439,8 @@ public partial class GameManager : UnityEngine.MonoBehaviour
             else {
                 FriendMenualTarget_Num = FriendMenualTarget_Num_Dummy[0];
             }
-            if ((FriendMenualTarget_Type == "hero" ? ((string)(StageHeroArray[int.Parse(FriendMenualTarget_Num),35])) : FriendMenualTarget_Type == "friend" ? ((string)(StageFriendArray[int.Parse(FriendMenualTarget_Num),35])) : ((string)(StageEnemyArray[int.Parse(FriendMenualTarget_Num),35])))=="1") {
-                StageFriendArray[ClickTargetCheckInt,43] = ((string)("false"));
+            if ((FriendMenualTarget_Type == "hero" ? StageHeroArray[int.Parse(FriendMenualTarget_Num), 35] : FriendMenualTarget_Type == "friend" ? StageFriendArray[int.Parse(FriendMenualTarget_Num), 35] : StageEnemyArray[int.Parse(FriendMenualTarget_Num), 35]) =="1") {
+                StageFriendArray[ClickTargetCheckInt,43] = "false";
                 FriendMenualTarget_Num_Dummy = new string[3];
                 FriendMenualTarget_Num = null;
                 FriendMenualTarget_Type = null;

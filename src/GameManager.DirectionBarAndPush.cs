@@ -131,7 +131,7 @@ public partial class GameManager : MonoBehaviour
 			{
 				StaticFunction.BGSClipSound(StaticSoundData.ItemGet_ClipSound);
 				StaticData.Item_View_Get = true;
-				StaticData.Touch_Message_Canvas = (GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/SystemGroup/ItemGet_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
+				StaticData.Touch_Message_Canvas = Instantiate((GameObject)Resources.Load("Prefab/UI/SystemGroup/ItemGet_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 				StaticData.Touch_Message_Canvas.SetActive(true);
 				ItemGetMessage.Get_Item_Type = Item_ArrayType;
 				ItemGetMessage.Get_Item_Data = Item_InsertOriginal;
@@ -232,7 +232,7 @@ public partial class GameManager : MonoBehaviour
 			else
 			{
 				StaticFunction.UI_MessageBox = true;
-				StaticData.Touch_Message_Canvas = (GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/Game/Message_0" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
+				StaticData.Touch_Message_Canvas = Instantiate((GameObject)Resources.Load("Prefab/UI/Game/Message_0" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 				StaticData.Touch_Message_Canvas.SetActive(true);
 				StaticFunction.MessageBoxString = StaticData.MessageBoxStringArray[4];
 				StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);

@@ -37,7 +37,7 @@ public partial class GameManager : MonoBehaviour
 				break;
 		}
 		
-		EmotionObject[EmotionCount] = (GameObject)Instantiate(Resources.Load("Prefab/Effect/CharacterEmotion", typeof(GameObject)), new Vector3((float)EmotionTargetObjectX - 0.2f, (float)EmotionTargetObjectY + 0.7f, StaticData.GameEmotionObjectDepth), Quaternion.Euler(0, -180, 0));
+		EmotionObject[EmotionCount] = (GameObject)Instantiate(Resources.Load("Prefab/Effect/CharacterEmotion", typeof(GameObject)), new Vector3(EmotionTargetObjectX - 0.2f, EmotionTargetObjectY + 0.7f, StaticData.GameEmotionObjectDepth), Quaternion.Euler(0, -180, 0));
 		EmotionScript = (CharacterEmotion)EmotionObject[EmotionCount].transform.gameObject.GetComponent("CharacterEmotion");
 		if(EmotionSound == "true")
 			EmotionScript.ClipSoundOn = true;
@@ -428,7 +428,7 @@ public partial class GameManager : MonoBehaviour
 		StaticFunction.UI_MessageBoxButtonState = null;
 		StaticFunction.UI_MessageBox = true;
 		StaticDataSheet.CameraTouch = false;
-		StaticData.Touch_Message_Canvas = (GameObject) Instantiate(Resources.Load("Prefab/UI/SystemGroup/Error_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3((float) 0, (float) 0, (float) 0), Quaternion.Euler(0, 0, 0));
+		StaticData.Touch_Message_Canvas = (GameObject) Instantiate(Resources.Load("Prefab/UI/SystemGroup/Error_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		StaticData.Touch_Message_Canvas.SetActive(true);
 
 		MessageBox_Error.Message_Object_Num = ErrorMessageObjectNum;

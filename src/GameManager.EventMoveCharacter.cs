@@ -125,8 +125,8 @@ public partial class GameManager : MonoBehaviour
 		{
 		case "Hero":
 			//描写上の移動
-			CameraMove_Towards_X = Mathf.MoveTowards(StageHeroImgArray[EventMoveCharacterCheckInt].transform.position.x,(float)MoveTargetX,StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
-			CameraMove_Towards_Y = Mathf.MoveTowards(StageHeroImgArray[EventMoveCharacterCheckInt].transform.position.y,(float)MoveTargetY,StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
+			CameraMove_Towards_X = Mathf.MoveTowards(StageHeroImgArray[EventMoveCharacterCheckInt].transform.position.x, MoveTargetX, StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
+			CameraMove_Towards_Y = Mathf.MoveTowards(StageHeroImgArray[EventMoveCharacterCheckInt].transform.position.y, MoveTargetY, StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
 
 			//描写上の移動
 			StageHeroImgArray[EventMoveCharacterCheckInt].transform.position = new Vector3(CameraMove_Towards_X, StageHeroImgArray[EventMoveCharacterCheckInt].transform.position.y, StageHeroImgArray[EventMoveCharacterCheckInt].transform.position.z);
@@ -134,8 +134,8 @@ public partial class GameManager : MonoBehaviour
 			break;
 		case "Enemy":
 			//描写上の移動
-			CameraMove_Towards_X = Mathf.MoveTowards(StageEnemyImgArray[EventMoveCharacterCheckInt].transform.position.x,(float)MoveTargetX,StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
-			CameraMove_Towards_Y = Mathf.MoveTowards(StageEnemyImgArray[EventMoveCharacterCheckInt].transform.position.y,(float)MoveTargetY,StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
+			CameraMove_Towards_X = Mathf.MoveTowards(StageEnemyImgArray[EventMoveCharacterCheckInt].transform.position.x, MoveTargetX, StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
+			CameraMove_Towards_Y = Mathf.MoveTowards(StageEnemyImgArray[EventMoveCharacterCheckInt].transform.position.y, MoveTargetY, StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
 
 			//描写上の移動
 			StageEnemyImgArray[EventMoveCharacterCheckInt].transform.position = new Vector3(CameraMove_Towards_X, StageEnemyImgArray[EventMoveCharacterCheckInt].transform.position.y, StageEnemyImgArray[EventMoveCharacterCheckInt].transform.position.z);
@@ -143,8 +143,8 @@ public partial class GameManager : MonoBehaviour
 			break;
 		case "Friend":
 			//描写上の移動
-			CameraMove_Towards_X = Mathf.MoveTowards(StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.x,(float)MoveTargetX,StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
-			CameraMove_Towards_Y = Mathf.MoveTowards(StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.y,(float)MoveTargetY,StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
+			CameraMove_Towards_X = Mathf.MoveTowards(StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.x, MoveTargetX, StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
+			CameraMove_Towards_Y = Mathf.MoveTowards(StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.y, MoveTargetY, StaticDataSheet.Character_Animation_Move_Block_Speed * Time.deltaTime);
 			//描写上の移動
 			StageFriendImgArray[EventMoveCharacterCheckInt].transform.position = new Vector3(CameraMove_Towards_X, StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.y, StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.z);
 			StageFriendImgArray[EventMoveCharacterCheckInt].transform.position = new Vector3(StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.x, CameraMove_Towards_Y, StageFriendImgArray[EventMoveCharacterCheckInt].transform.position.z);

@@ -257,7 +257,7 @@ else {
 Skill_HP_Damage_Cal_Range = (Single.Parse(StageHeroArray[Skill_Use_Int,84])+Single.Parse(SkillDataSheet.SkillData[SkillSelectCheckInt,34]));
 if (Skill_HP_Damage_Cal_Range >= 0) {
 Skill_HP_Damage_Cal_Min = int.Parse(HP_Damage_Cal_ImportString[1])-int.Parse(HP_Damage_Cal_ImportString[1])*Skill_HP_Damage_Cal_Range*0.01f;
-HP_Damage_CalInt = UnityEngine.Random.Range(Skill_HP_Damage_Cal_Min,(float)int.Parse(HP_Damage_Cal_ImportString[1]));
+HP_Damage_CalInt = UnityEngine.Random.Range(Skill_HP_Damage_Cal_Min, int.Parse(HP_Damage_Cal_ImportString[1]));
 }
 else {
 HP_Damage_CalInt = int.Parse(HP_Damage_Cal_ImportString[1]);
@@ -302,7 +302,7 @@ else {
 Skill_HP_Damage_Cal_Range = (Single.Parse(StageEnemyArray[Skill_Use_Int,3])+Single.Parse(SkillDataSheet.SkillData[SkillSelectCheckInt,34]));
 if (Skill_HP_Damage_Cal_Range >= 0) {
 Skill_HP_Damage_Cal_Min = int.Parse(HP_Damage_Cal_ImportString[1])-int.Parse(HP_Damage_Cal_ImportString[1])*Skill_HP_Damage_Cal_Range*0.01f;
-HP_Damage_CalInt = UnityEngine.Random.Range(Skill_HP_Damage_Cal_Min,(float)int.Parse(HP_Damage_Cal_ImportString[1]));
+HP_Damage_CalInt = UnityEngine.Random.Range(Skill_HP_Damage_Cal_Min, int.Parse(HP_Damage_Cal_ImportString[1]));
 }
 else {
 HP_Damage_CalInt = int.Parse(HP_Damage_Cal_ImportString[1]);
@@ -339,7 +339,7 @@ else {
 Skill_HP_Damage_Cal_Range = (Single.Parse(StageFriendArray[Skill_Use_Int,3])+Single.Parse(SkillDataSheet.SkillData[SkillSelectCheckInt,34]));
 if (Skill_HP_Damage_Cal_Range >= 0) {
 Skill_HP_Damage_Cal_Min = int.Parse(HP_Damage_Cal_ImportString[1])-int.Parse(HP_Damage_Cal_ImportString[1])*Skill_HP_Damage_Cal_Range*0.01f;
-HP_Damage_CalInt = UnityEngine.Random.Range(Skill_HP_Damage_Cal_Min,(float)int.Parse(HP_Damage_Cal_ImportString[1]));
+HP_Damage_CalInt = UnityEngine.Random.Range(Skill_HP_Damage_Cal_Min, int.Parse(HP_Damage_Cal_ImportString[1]));
 }
 else {
 HP_Damage_CalInt = int.Parse(HP_Damage_Cal_ImportString[1]);
@@ -773,7 +773,7 @@ DrawLeftFace_SkillIcon = "Texture/B4_UI_Ico/Icon_"+SkillDataSheet.SkillData[Skil
 }
 }
 else if (@if == "enemy") {
-if ((SkillDataSheet.SkillData[SkillSelectCheckInt,0] as String).Contains("Weapon")) {
+if (SkillDataSheet.SkillData[SkillSelectCheckInt,0].Contains("Weapon")) {
 DrawLeftFace_SkillIcon = "Texture/B2_UI_Weapon_Ico/Weapon_Ico_"+InventoryDataSheet.WeaponData[Enemy_NormalAttack[Skill_Use_Int,1],0];
 }
 else {
@@ -781,7 +781,7 @@ DrawLeftFace_SkillIcon = "Texture/B4_UI_Ico/Icon_"+SkillDataSheet.SkillData[Skil
 }
 }
 else if (@if == "friend") {
-if ((SkillDataSheet.SkillData[SkillSelectCheckInt,0] as String).Contains("Weapon")) {
+if (SkillDataSheet.SkillData[SkillSelectCheckInt,0].Contains("Weapon")) {
 DrawLeftFace_SkillIcon = "Texture/B2_UI_Weapon_Ico/Weapon_Ico_"+InventoryDataSheet.WeaponData[Friend_NormalAttack[Skill_Use_Int,1],0];
 }
 else {

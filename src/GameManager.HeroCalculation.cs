@@ -298,7 +298,7 @@ public partial class GameManager : MonoBehaviour
 			GameManager.CharacterStrongWeaktype[0] = InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 17];
 			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 18]) + GameManager.EquipPlus_Blood);
 			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 20]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_HeadgearCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 21]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_HeadgearCriticalBlockInt = (int)(int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 21]) + GameManager.EquipPlus_CriticalBlock);
 			GameManager.GUI_EquipHP = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterHeadgearInt, 23]) + GameManager.GUI_EquipHP;
 		}
 		else
@@ -385,7 +385,7 @@ public partial class GameManager : MonoBehaviour
 			GameManager.CharacterStrongWeaktype[1] = InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 17];
 			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 18]) + GameManager.EquipPlus_Blood);
 			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 20]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_ArmorCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 21]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_ArmorCriticalBlockInt = (int)(int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 21]) + GameManager.EquipPlus_CriticalBlock);
 			GameManager.GUI_EquipHP = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterArmorInt, 23]) + GameManager.GUI_EquipHP;
 		}
 		else
@@ -470,8 +470,8 @@ public partial class GameManager : MonoBehaviour
 			GameManager.CharacterStrongWeaktype[2] = InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 23];
 			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 24]) + GameManager.EquipPlus_Blood);
 			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 18]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_R_HandCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
-			GameManager.GUI_R_HandResist = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 27]) + GameManager.EquipPlus_Resist);
+			GameManager.GUI_R_HandCriticalBlockInt = (int)(int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_R_HandResist = (int)(int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterR_HandInt, 27]) + GameManager.EquipPlus_Resist);
 		}
 		else
 		{
@@ -556,8 +556,8 @@ public partial class GameManager : MonoBehaviour
 			GameManager.CharacterStrongWeaktype[3] = InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 23];
 			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 24]) + GameManager.EquipPlus_Blood);
 			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + float.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 18]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_L_HandCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
-			GameManager.GUI_L_HandResist = (int)((float)int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 27]) + GameManager.EquipPlus_Resist);
+			GameManager.GUI_L_HandCriticalBlockInt = (int)(int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 26]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.GUI_L_HandResist = (int)(int.Parse(InventoryDataSheet.WeaponData[StaticFunction.CharacterL_HandInt, 27]) + GameManager.EquipPlus_Resist);
 		}
 		else
 		{
@@ -641,8 +641,8 @@ public partial class GameManager : MonoBehaviour
 			GameManager.GUI_AccessoryAccInt = Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 13]) + GameManager.EquipPlus_Acc);
 			GameManager.CharacterStrongWeaktype[4] = InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 17];
 			GameManager.GUI_BloodsuckingInt += Mathf.CeilToInt(float.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 18]) + GameManager.EquipPlus_Blood);
-			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + (float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 20]) - GameManager.EquipPlus_Invest;
-			GameManager.GUI_AccessoryCriticalBlockInt = (int)((float)int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 21]) + GameManager.EquipPlus_CriticalBlock);
+			GameManager.StageInAttack_MinRange = GameManager.StageInAttack_MinRange + int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 20]) - GameManager.EquipPlus_Invest;
+			GameManager.GUI_AccessoryCriticalBlockInt = (int)(int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 21]) + GameManager.EquipPlus_CriticalBlock);
 			GameManager.GUI_EquipHP = int.Parse(InventoryDataSheet.ArmorData[StaticFunction.CharacterAccessoryInt, 23]) + GameManager.GUI_EquipHP;
 		}
 		else
@@ -676,7 +676,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		if (StaticFunction.CharacterR_HandInt >= 0 && StaticFunction.CharacterL_HandInt >= 0)
 		{
-			GameManager.GUI_HandAccInt = (int)Mathf.Floor(((float)GameManager.GUI_R_HandAccInt + (float)GameManager.GUI_L_HandAccInt) * 0.5f);
+			GameManager.GUI_HandAccInt = (int)Mathf.Floor((GUI_R_HandAccInt + (float)GameManager.GUI_L_HandAccInt) * 0.5f);
 		}
 		else if (StaticFunction.CharacterR_HandInt >= 0 && StaticFunction.CharacterL_HandInt < 0)
 		{
@@ -701,11 +701,11 @@ public partial class GameManager : MonoBehaviour
 			GameManager.StageInDefense_Equip = Mathf.Ceil(GameManager.StageInDefense_Equip * float.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 34]));
 			GameManager.CP_Condition_x = checked(GameManager.CP_Condition_x + 1);
 		}
-		GameManager.StageInDefense_Equip = GameManager.StageInDefense_Equip + (float)GameManager.GUI_HeadgearDefenseInt + (float)GameManager.GUI_AccessoryDefenseInt + (float)GameManager.GUI_R_HandDefenseInt + (float)GameManager.GUI_L_HandDefenseInt + (float)GameManager.GUI_ArmorDefenseInt;
-		GameManager.StageInAttack_Equip = GameManager.StageInAttack_Equip + (float)GameManager.GUI_R_HandAttackInt + (float)GameManager.GUI_L_HandAttackInt;
-		GameManager.StageInAttack_Equip = GameManager.StageInAttack_Equip + GameManager.StageInAttack_Equip * ((float)GameManager.GUI_HeadgearAttackInt + (float)GameManager.GUI_ArmorAttackInt + (float)GameManager.GUI_AccessoryAttackInt) * 0.01f;
-		GameManager.StageInMaxMP_Equip = Mathf.Round((float)(int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 17]) + int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 17]) * int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 32]) * (int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 6]) - 1) / 1000));
-		GameManager.StageInResist_Equip = Mathf.Round((float)(GameManager.GUI_HeadgearResistInt + GameManager.GUI_ArmorResistInt + GameManager.GUI_AccessoryResistInt + GameManager.GUI_R_HandResist + GameManager.GUI_L_HandResist + (int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 11]) + int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 46]) * (int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 6]) - 1))));
+		GameManager.StageInDefense_Equip = GameManager.StageInDefense_Equip + GUI_HeadgearDefenseInt + GUI_AccessoryDefenseInt + GUI_R_HandDefenseInt + GUI_L_HandDefenseInt + GUI_ArmorDefenseInt;
+		GameManager.StageInAttack_Equip = GameManager.StageInAttack_Equip + GUI_R_HandAttackInt + GUI_L_HandAttackInt;
+		GameManager.StageInAttack_Equip = GameManager.StageInAttack_Equip + GameManager.StageInAttack_Equip * (GUI_HeadgearAttackInt + (float)GameManager.GUI_ArmorAttackInt + GUI_AccessoryAttackInt) * 0.01f;
+		GameManager.StageInMaxMP_Equip = Mathf.Round(int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 17]) + int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 17]) * int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 32]) * (int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 6]) - 1) / 1000);
+		GameManager.StageInResist_Equip = Mathf.Round(GameManager.GUI_HeadgearResistInt + GameManager.GUI_ArmorResistInt + GameManager.GUI_AccessoryResistInt + GameManager.GUI_R_HandResist + GameManager.GUI_L_HandResist + (int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 11]) + int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 46]) * (int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 6]) - 1)));
 		if (StaticFunction.CharacterL_HandInt < 0 && StaticFunction.CharacterR_HandInt < 0)
 		{
 			GameManager.StageInAcc_Equip = int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 13]);
@@ -1531,7 +1531,7 @@ public partial class GameManager : MonoBehaviour
 		{
 			GameManager.StageInAttack_MinRange = 100f;
 		}
-		GameManager.StageInMaxHP = Mathf.Round(GameManager.StageInMaxHP_Equip + GameManager.ConditionMaxHp + (float)GameManager.GUI_EquipHP);
+		GameManager.StageInMaxHP = Mathf.Round(GameManager.StageInMaxHP_Equip + GameManager.ConditionMaxHp + GUI_EquipHP);
 		GameManager.StageInMaxHP = Mathf.Round(GameManager.StageInMaxHP * GameManager.ConditionPercentMaxHp);
 		GameManager.StageInMaxMP = Mathf.Round(GameManager.StageInMaxMP_Equip + GameManager.ConditionMaxMp);
 		GameManager.StageInMaxMP = Mathf.Round(GameManager.StageInMaxMP * GameManager.ConditionPercentMaxMp);
@@ -1549,10 +1549,10 @@ public partial class GameManager : MonoBehaviour
 		}
 		MonoBehaviour.print(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 87]);
 		MonoBehaviour.print(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 7]);
-		GameManager.StageInAttack = (int)Mathf.Round((GameManager.StageInAttack_Equip + GameManager.ConditionAttack) * float.Parse(StaticData.PPA_Float[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 87])]) + (GameManager.StageInMaxHP - (float)int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 7])) * 0.01f * GameManager.HP_PlusAttack);
+		GameManager.StageInAttack = (int)Mathf.Round((GameManager.StageInAttack_Equip + GameManager.ConditionAttack) * float.Parse(StaticData.PPA_Float[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 87])]) + (GameManager.StageInMaxHP - int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 7])) * 0.01f * GameManager.HP_PlusAttack);
 		GameManager.StageInAttack_Min = (int)(GameManager.StageInAttack - GameManager.StageInAttack * GameManager.StageInAttack_MinRange * 0.01f);
 		GameManager.StageInDefense = (int)Mathf.Round(GameManager.StageInDefense_Equip + GameManager.ConditionDefense);
-		GameManager.StageInResist = (int)Mathf.Round((GameManager.StageInResist_Equip + (float)GameManager.ConditionResist) * float.Parse(StaticData.PPR_Float[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 87])]));
+		GameManager.StageInResist = (int)Mathf.Round((GameManager.StageInResist_Equip + ConditionResist) * float.Parse(StaticData.PPR_Float[int.Parse(GameManager.StageHeroArray[HeroCalculationCheckIntTo, 87])]));
 		GameManager.StageInAcc = (int)Mathf.Round(GameManager.StageInAcc_Equip + GameManager.ConditionAcc);
 		GameManager.StageInCritical = (int)Mathf.Round(GameManager.StageInCritical_Equip + GameManager.ConditionCritical);
 		GameManager.StageInCounter = (int)Mathf.Round(GameManager.StageInCounter_Equip + GameManager.ConditionCounter);

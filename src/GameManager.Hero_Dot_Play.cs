@@ -61,7 +61,7 @@ Turn_i = 0;
 for(; Turn_i < MaxHeroCount; Turn_i++) {
 if ( StageHeroArray[Turn_i,35] == "0" )
 {
-StageHeroArray[Turn_i,87] = ( (int)(int.Parse( StageHeroArray[Turn_i,87] ) + 1 + Hero_Plus_Power[Turn_i]) ).ToString();
+StageHeroArray[Turn_i,87] = (int.Parse(StageHeroArray[Turn_i, 87]) + 1 + Hero_Plus_Power[Turn_i]).ToString();
 if ( int.Parse( StageHeroArray[Turn_i,87] ) > int.Parse( StageHeroArray[Turn_i
 ,86] ) )
 {
@@ -103,11 +103,11 @@ Turn_j,22] == Hero_RightWeaponType || ConditionDataSheet.ConditionData[Turn_j,22
 {
 if ( int.Parse( ConditionDataSheet.ConditionData[Turn_j,7] ) != 0 )
 {
-CounditionDot_Hp = Mathf.CeilToInt( (int)int.Parse( ConditionDataSheet.ConditionData[Turn_j,7] ) * 0.01f * (int)int.Parse( StageHeroArray[Turn_i,50] ) ) + CounditionDot_Hp;
+CounditionDot_Hp = Mathf.CeilToInt(int.Parse(ConditionDataSheet.ConditionData[Turn_j, 7]) * 0.01f * int.Parse(StageHeroArray[Turn_i, 50])) + CounditionDot_Hp;
 }
 if ( int.Parse( ConditionDataSheet.ConditionData[Turn_j,8] ) != 0 )
 {
-CounditionDot_Mp = Mathf.CeilToInt( (int)int.Parse( ConditionDataSheet.ConditionData[Turn_j,8] ) * 0.01f * (int)int.Parse( StageHeroArray[Turn_i,51] ) ) + CounditionDot_Mp;
+CounditionDot_Mp = Mathf.CeilToInt(int.Parse(ConditionDataSheet.ConditionData[Turn_j, 8]) * 0.01f * int.Parse(StageHeroArray[Turn_i, 51])) + CounditionDot_Mp;
 }
 }
 }
@@ -160,7 +160,7 @@ if ( CounditionDot_Hp > int.Parse( StageHeroArray[
 Turn_i,50] ) )
 {
 StageHeroArray[Turn_i,7] = StageHeroArray[Turn_i,50];
-CounditionDot_Hp = CounditionDot_Hp - (int)int.Parse( StageHeroArray[Turn_i,50] );
+CounditionDot_Hp = CounditionDot_Hp - int.Parse(StageHeroArray[Turn_i, 50]);
 CounditionDot_Mp = int.Parse( StageHeroArray[Turn_i,8] ) + CounditionDot_Hp;
 if ( CounditionDot_Mp > int.Parse( StageHeroArray[Turn_i,51] )
  )
@@ -259,13 +259,13 @@ if ( Condition_Dot_HP_Int != 0 )
 {
 if ( Condition_Dot_HP_Int > 0 )
 {
-Condition_Dot_HP_Int = Mathf.Abs( (int)Condition_Dot_HP_Int );
+Condition_Dot_HP_Int = Mathf.Abs(Condition_Dot_HP_Int);
 TargetEffectArray[EffectList_i,1] = Boo.Lang.Runtime.RuntimeServices.op_Addition( "+", Condition_Dot_HP_Int.ToString() );
 TargetEffectArray[EffectList_i,0] = "Green";
 }
 else
 {
-Condition_Dot_HP_Int = Mathf.Abs( (int)Condition_Dot_HP_Int );
+Condition_Dot_HP_Int = Mathf.Abs(Condition_Dot_HP_Int);
 TargetEffectArray[EffectList_i,1] = Boo.Lang.Runtime.RuntimeServices.op_Addition( "-", Condition_Dot_HP_Int.ToString() );
 TargetEffectArray[EffectList_i,0] = "Red";
 CharacterShotArray[CharacterShotArray_i] = Boo.Lang.Runtime.RuntimeServices.op_Addition( "2_", Turn_i.ToString() );
@@ -283,13 +283,13 @@ if ( Condition_Dot_MP_Int != 0 )
 {
 if ( Condition_Dot_MP_Int > 0 )
 {
-Condition_Dot_MP_Int = Mathf.Abs( (int)Condition_Dot_MP_Int );
+Condition_Dot_MP_Int = Mathf.Abs(Condition_Dot_MP_Int);
 TargetEffectArray[EffectList_i,1] = Boo.Lang.Runtime.RuntimeServices.op_Addition( "+", Condition_Dot_MP_Int.ToString() );
 TargetEffectArray[EffectList_i,0] = "Blue";
 }
 else
 {
-Condition_Dot_MP_Int = Mathf.Abs( (int)Condition_Dot_MP_Int );
+Condition_Dot_MP_Int = Mathf.Abs(Condition_Dot_MP_Int);
 TargetEffectArray[EffectList_i,1] = Boo.Lang.Runtime.RuntimeServices.op_Addition( "-", Condition_Dot_MP_Int.ToString() );
 TargetEffectArray[EffectList_i,0] = "Purple";
 CharacterShotArray[CharacterShotArray_i] = Boo.Lang.Runtime.RuntimeServices.op_Addition( "2_", Turn_i.ToString() );
@@ -419,7 +419,7 @@ if ( TargetEffectArray[Turn_i,7] == "Number" )
 {
 if ( TargetEffectArray[Turn_i,0] == "Red" || TargetEffectArray[Turn_i,0] == "Purple" )
 {
-if ( !(bool)Hero_Dot_Center )
+if ( !Hero_Dot_Center)
 {
 CameraCenter( float.Parse( TargetEffectArray[Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
 SelectCursorCenter( float.Parse( TargetEffectArray[Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
@@ -438,13 +438,13 @@ if ( !string.IsNullOrEmpty( CharacterShotArray[ScoreEffect_i]) )
 CharacterShotArrayDummy = CharacterShotArray[ScoreEffect_i].Split( "_"[0] );
 switch( CharacterShotArrayDummy[0] ){ 
 case  "2" : 
-CharacterShot( StageHeroImgArray[(int)int.Parse( CharacterShotArrayDummy[1] )], true );
+CharacterShot( StageHeroImgArray[int.Parse(CharacterShotArrayDummy[1])], true );
 break;
 case  "3" : 
-CharacterShot( StageEnemyImgArray[(int)int.Parse( CharacterShotArrayDummy[1] )], true );
+CharacterShot( StageEnemyImgArray[int.Parse(CharacterShotArrayDummy[1])], true );
 break;
 case  "4" : 
-CharacterShot( StageFriendImgArray[(int)int.Parse( CharacterShotArrayDummy[1] )], true );
+CharacterShot( StageFriendImgArray[int.Parse(CharacterShotArrayDummy[1])], true );
 break;
 }
 }
@@ -475,16 +475,16 @@ Turn_i = 0;
 for(; Turn_i < EffectCountMax; Turn_i++) {
 if ( TargetEffectArray[Turn_i,7] == "Number" )
 {
-if ( !(bool)Hero_Dot_Center )
+if ( !Hero_Dot_Center)
 {
 CameraCenter( float.Parse( TargetEffectArray[Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
 SelectCursorCenter( float.Parse( TargetEffectArray[Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
 Hero_Dot_Center = true;
 }
 ScoreEffect( TargetEffectArray[Turn_i,0], TargetEffectArray[Turn_i,1], float.Parse( TargetEffectArray[Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
-HP_MP_Bar_Calculation( "Left", TargetEffectArray[Turn_i,5], (int)int.Parse( TargetEffectArray[Turn_i,6] ) );
+HP_MP_Bar_Calculation( "Left", TargetEffectArray[Turn_i,5], int.Parse(TargetEffectArray[Turn_i, 6]));
 HeroReturn_Effect_Wait = Time.time + StaticData.NumEffectWait;
-if ( StageHeroArray[(int)int.Parse( TargetEffectArray[Turn_i,6] ),35] == "1" )
+if ( StageHeroArray[int.Parse(TargetEffectArray[Turn_i, 6]), 35] == "1" )
 {
 DeadEffectOn = true;
 }
@@ -513,15 +513,15 @@ Turn_i = 0;
 for(; Turn_i < EffectCountMax; Turn_i++) {
 if ( TargetEffectArray[Turn_i,7] == "-Condition" )
 {
-if ( !(bool)Hero_Dot_Center )
+if ( !Hero_Dot_Center)
 {
 CameraCenter( float.Parse( TargetEffectArray[Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
 SelectCursorCenter( float.Parse( TargetEffectArray[Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
 Hero_Dot_Center = true;
 }
-if ( (bool)StageHeroImgArray[(int)int.Parse( TargetEffectArray[Turn_i,6] )] )
+if ( (bool)StageHeroImgArray[int.Parse(TargetEffectArray[Turn_i, 6])] )
 {
-ConditionEffect( (int)int.Parse( TargetEffectArray[Turn_i,1] ), float.Parse( TargetEffectArray[
+ConditionEffect(int.Parse(TargetEffectArray[Turn_i, 1]), float.Parse( TargetEffectArray[
 Turn_i,2] ), float.Parse( TargetEffectArray[Turn_i,3] ) );
 HeroReturn_Effect_Wait = Time.time + StaticData.DeadEffectWait;
 }
@@ -572,15 +572,15 @@ if ( !string.IsNullOrEmpty( CharacterShotArray[Turn_i]) )
 CharacterShotArrayDummy = CharacterShotArray[Turn_i].Split( "_"[0] );
 switch( CharacterShotArrayDummy[0] ){ 
 case  "2" : 
-CharacterShot( StageHeroImgArray[(int)int.Parse( CharacterShotArrayDummy[1] )], false );
+CharacterShot( StageHeroImgArray[int.Parse(CharacterShotArrayDummy[1])], false );
 print ( Boo.Lang.Runtime.RuntimeServices.op_Addition( "CharacterShot 2 : ", CharacterShotArrayDummy[1] ) );
 break;
 case  "3" : 
-CharacterShot( StageEnemyImgArray[(int)int.Parse( CharacterShotArrayDummy[1] )], false );
+CharacterShot( StageEnemyImgArray[int.Parse(CharacterShotArrayDummy[1])], false );
 print ( Boo.Lang.Runtime.RuntimeServices.op_Addition( "CharacterShot 3 : ", CharacterShotArrayDummy[1] ) );
 break;
 case  "4" : 
-CharacterShot( StageFriendImgArray[(int)int.Parse( CharacterShotArrayDummy[1] )], false );
+CharacterShot( StageFriendImgArray[int.Parse(CharacterShotArrayDummy[1])], false );
 print ( Boo.Lang.Runtime.RuntimeServices.op_Addition( "CharacterShot 4 : ", CharacterShotArrayDummy[1] ) );
 break;
 }

@@ -371,7 +371,7 @@ public partial class GameManager : MonoBehaviour {
 				Bomb_Wait = Time.time + 1;
 				
 				
-				Condition_ANI_Effect(InventoryDataSheet.ItemData[SkillSelectCheckInt,0],(float)TargetPositionX,(float)TargetPositionY);
+				Condition_ANI_Effect(InventoryDataSheet.ItemData[SkillSelectCheckInt,0], TargetPositionX, TargetPositionY);
 				
 				if (InventoryDataSheet.ItemData[SkillSelectCheckInt,18] != "false"){
 					StaticFunction.ButtonClickSound(int.Parse(InventoryDataSheet.ItemData[SkillSelectCheckInt,18]));

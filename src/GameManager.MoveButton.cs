@@ -22,7 +22,7 @@ public partial class GameManager : MonoBehaviour
 				CharacterState_WACalScript.NowCharacterWACal = true;
 				if (StageHeroArray[CharacterWACal_ArrayNum, 39] == "false" && StageHeroArray[CharacterWACal_ArrayNum, 40] == "false")
 				{
-					if (StageHeroArray[CharacterWACal_ArrayNum, 81] != "false" && HP_Cal > (float)int.Parse(StageHeroArray[CharacterWACal_ArrayNum, 7]))
+					if (StageHeroArray[CharacterWACal_ArrayNum, 81] != "false" && HP_Cal > int.Parse(StageHeroArray[CharacterWACal_ArrayNum, 7]))
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageHeroArray[CharacterWACal_ArrayNum, 81] + BlackCharacter;
 					}
@@ -30,13 +30,13 @@ public partial class GameManager : MonoBehaviour
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageHeroArray[CharacterWACal_ArrayNum, 5] + BlackCharacter;
 					}
-					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 1f);
 					StaticData.GameCharacterTexture_Path = null;
 				}
 				else if (StageHeroArray[CharacterWACal_ArrayNum, 63] == "false" && StageHeroArray[CharacterWACal_ArrayNum, 64] == "false")
 				{
-					if (StageHeroArray[CharacterWACal_ArrayNum, 81] != "false" && HP_Cal > (float)int.Parse(StageHeroArray[CharacterWACal_ArrayNum, 7]))
+					if (StageHeroArray[CharacterWACal_ArrayNum, 81] != "false" && HP_Cal > int.Parse(StageHeroArray[CharacterWACal_ArrayNum, 7]))
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageHeroArray[CharacterWACal_ArrayNum, 81] + BlackCharacter;
 					}
@@ -44,13 +44,13 @@ public partial class GameManager : MonoBehaviour
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageHeroArray[CharacterWACal_ArrayNum, 5] + BlackCharacter;
 					}
-					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 0f);
 					StaticData.GameCharacterTexture_Path = null;
 				}
 				else
 				{
-					if (StageHeroArray[CharacterWACal_ArrayNum, 81] != "false" && HP_Cal > (float)int.Parse(StageHeroArray[CharacterWACal_ArrayNum, 7]))
+					if (StageHeroArray[CharacterWACal_ArrayNum, 81] != "false" && HP_Cal > int.Parse(StageHeroArray[CharacterWACal_ArrayNum, 7]))
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageHeroArray[CharacterWACal_ArrayNum, 81] + BlackCharacter;
 					}
@@ -58,7 +58,7 @@ public partial class GameManager : MonoBehaviour
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageHeroArray[CharacterWACal_ArrayNum, 5] + BlackCharacter;
 					}
-					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 					StageHeroImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 0f);
 					StaticData.GameCharacterTexture_Path = null;
 				}
@@ -79,7 +79,7 @@ public partial class GameManager : MonoBehaviour
 				CharacterState_WACalScript.NowCharacterWACal = true;
 				if (StageFriendArray[CharacterWACal_ArrayNum, 39] == "false" && StageFriendArray[CharacterWACal_ArrayNum, 40] == "false")
 				{
-					if (StageFriendArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > (float)int.Parse(StageFriendArray[CharacterWACal_ArrayNum, 7]))
+					if (StageFriendArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > int.Parse(StageFriendArray[CharacterWACal_ArrayNum, 7]))
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageFriendArray[CharacterWACal_ArrayNum, 68] + BlackCharacter;
 					}
@@ -87,13 +87,13 @@ public partial class GameManager : MonoBehaviour
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageFriendArray[CharacterWACal_ArrayNum, 5] + BlackCharacter;
 					}
-					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 1f);
 					StaticData.GameCharacterTexture_Path = null;
 				}
 				else if (StageFriendArray[CharacterWACal_ArrayNum, 45] == "false" && StageFriendArray[CharacterWACal_ArrayNum, 46] == "false")
 				{
-					if (StageFriendArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > (float)int.Parse(StageFriendArray[CharacterWACal_ArrayNum, 7]))
+					if (StageFriendArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > int.Parse(StageFriendArray[CharacterWACal_ArrayNum, 7]))
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageFriendArray[CharacterWACal_ArrayNum, 68] + BlackCharacter;
 					}
@@ -101,13 +101,13 @@ public partial class GameManager : MonoBehaviour
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageFriendArray[CharacterWACal_ArrayNum, 5] + BlackCharacter;
 					}
-					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 0f);
 					StaticData.GameCharacterTexture_Path = null;
 				}
 				else
 				{
-					if (StageFriendArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > (float)int.Parse(StageFriendArray[CharacterWACal_ArrayNum, 7]))
+					if (StageFriendArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > int.Parse(StageFriendArray[CharacterWACal_ArrayNum, 7]))
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageFriendArray[CharacterWACal_ArrayNum, 68] + BlackCharacter;
 					}
@@ -115,7 +115,7 @@ public partial class GameManager : MonoBehaviour
 					{
 						StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageFriendArray[CharacterWACal_ArrayNum, 5] + BlackCharacter;
 					}
-					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 					StageFriendImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 0f);
 					StaticData.GameCharacterTexture_Path = null;
 				}
@@ -130,7 +130,7 @@ public partial class GameManager : MonoBehaviour
 			CharacterState_WACalScript.NowCharacterWACal = true;
 			if (StageEnemyArray[CharacterWACal_ArrayNum, 39] == "false" && StageEnemyArray[CharacterWACal_ArrayNum, 40] == "false")
 			{
-				if (StageEnemyArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > (float)int.Parse(StageEnemyArray[CharacterWACal_ArrayNum, 7]))
+				if (StageEnemyArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > int.Parse(StageEnemyArray[CharacterWACal_ArrayNum, 7]))
 				{
 					StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageEnemyArray[CharacterWACal_ArrayNum, 68];
 				}
@@ -138,13 +138,13 @@ public partial class GameManager : MonoBehaviour
 				{
 					StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageEnemyArray[CharacterWACal_ArrayNum, 5];
 				}
-				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 1f);
 				StaticData.GameCharacterTexture_Path = null;
 			}
 			else if (StageEnemyArray[CharacterWACal_ArrayNum, 45] == "false" && StageEnemyArray[CharacterWACal_ArrayNum, 46] == "false")
 			{
-				if (StageEnemyArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > (float)int.Parse(StageEnemyArray[CharacterWACal_ArrayNum, 7]))
+				if (StageEnemyArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > int.Parse(StageEnemyArray[CharacterWACal_ArrayNum, 7]))
 				{
 					StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageEnemyArray[CharacterWACal_ArrayNum, 68];
 				}
@@ -152,13 +152,13 @@ public partial class GameManager : MonoBehaviour
 				{
 					StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageEnemyArray[CharacterWACal_ArrayNum, 5];
 				}
-				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 0f);
 				StaticData.GameCharacterTexture_Path = null;
 			}
 			else
 			{
-				if (StageEnemyArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > (float)int.Parse(StageEnemyArray[CharacterWACal_ArrayNum, 7]))
+				if (StageEnemyArray[CharacterWACal_ArrayNum, 68] != "false" && HP_Cal > int.Parse(StageEnemyArray[CharacterWACal_ArrayNum, 7]))
 				{
 					StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageEnemyArray[CharacterWACal_ArrayNum, 68];
 				}
@@ -166,7 +166,7 @@ public partial class GameManager : MonoBehaviour
 				{
 					StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + StageEnemyArray[CharacterWACal_ArrayNum, 5];
 				}
-				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 				StageEnemyImgArray[CharacterWACal_ArrayNum].transform.GetComponent<Renderer>().material.SetFloat("_EffectAmount", 0f);
 				StaticData.GameCharacterTexture_Path = null;
 			}

@@ -8,7 +8,7 @@ public partial class GameManager : MonoBehaviour {
 		StageTitleText = StageTitleText.Replace("\n", string.Empty);
 		
 		StageDefeatText = null;
-		SVText_i = ((int)(0));
+		SVText_i = 0;
 		while ( SVText_i < MaxHeroCount )
 		{
 			if ( StageDefeatQual[0] == "All_Boss_Death" && StageHeroArray[SVText_i,68] == "true" ) 				if ( StageDefeatText == null ) StageDefeatText = " " + StaticData.MessageBoxStringArray[200] + " " + StaticData.NameStringArray[int.Parse(StageHeroArray[SVText_i,1])] + StaticData.MessageBoxStringArray[55] + "\n"; else StageDefeatText += " " + StaticData.MessageBoxStringArray[200] + " " + StaticData.MessageBoxStringArray[189] + " " + StaticData.NameStringArray[int.Parse(StageHeroArray[SVText_i,1])] + StaticData.MessageBoxStringArray[55] + "\n";
@@ -19,7 +19,7 @@ public partial class GameManager : MonoBehaviour {
 		}
 		
 		StageVictoryText = null;
-		SVText_i = ((int)(0));
+		SVText_i = 0;
 		while ( SVText_i < MaxEnemyCount )
 		{
 			if ( StageVictoryQual[0] == "Kill_Boss" && StageEnemyArray[SVText_i,62] == "true" ) 
@@ -103,7 +103,7 @@ public partial class GameManager : MonoBehaviour {
 					{ 
 						StageTileSetArray[tileSet] =  2 ;
 						StageHeroArray[TalkTargetNum,35] = "0"; StageHeroArray[TalkTargetNum,7] = "1"; 
-						StageHeroImgArray[TalkTargetNum] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3(int.Parse(StageHeroArray[TalkTargetNum,36]),int.Parse(StageHeroArray[TalkTargetNum,37]),StaticData.characterDepth) , Quaternion.Euler(0, -180, 0));
+						StageHeroImgArray[TalkTargetNum] = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3(int.Parse(StageHeroArray[TalkTargetNum, 36]), int.Parse(StageHeroArray[TalkTargetNum, 37]), StaticData.characterDepth), Quaternion.Euler(0, -180, 0));
 						CharacterStateTalkScript = (CharacterState)StageHeroImgArray[TalkTargetNum].transform.gameObject.GetComponent("CharacterState");
 						CharacterStateTalkScript.in_direction = int.Parse(StageHeroArray[TalkTargetNum,38]);
 						CharacterStateTalkScript.Character_Type = "hero";
@@ -126,7 +126,7 @@ public partial class GameManager : MonoBehaviour {
 					{ 
 						StageTileSetArray[tileSet] =  4 ;
 						StageFriendArray[TalkTargetNum,35] = "0"; StageFriendArray[TalkTargetNum,7] = "1"; 
-						StageFriendImgArray[TalkTargetNum] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3(int.Parse(StageFriendArray[TalkTargetNum,36]),int.Parse(StageFriendArray[TalkTargetNum,37]),StaticData.characterDepth) , Quaternion.Euler(0, -180, 0));
+						StageFriendImgArray[TalkTargetNum] = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3(int.Parse(StageFriendArray[TalkTargetNum, 36]), int.Parse(StageFriendArray[TalkTargetNum, 37]), StaticData.characterDepth), Quaternion.Euler(0, -180, 0));
 						CharacterStateTalkScript = (CharacterState)StageFriendImgArray[TalkTargetNum].transform.gameObject.GetComponent("CharacterState");
 						CharacterStateTalkScript.in_direction = int.Parse(StageFriendArray[TalkTargetNum,38]);
 						CharacterStateTalkScript.Character_Type = "friend";
@@ -149,7 +149,7 @@ public partial class GameManager : MonoBehaviour {
 					{ 
 						StageTileSetArray[tileSet] =  3 ;
 						StageEnemyArray[TalkTargetNum,35] = "0"; StageEnemyArray[TalkTargetNum,7] = "1"; 
-						StageEnemyImgArray[TalkTargetNum] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3(int.Parse(StageEnemyArray[TalkTargetNum,36]),int.Parse(StageEnemyArray[TalkTargetNum,37]),StaticData.characterDepth) , Quaternion.Euler(0, -180, 0));
+						StageEnemyImgArray[TalkTargetNum] = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3(int.Parse(StageEnemyArray[TalkTargetNum, 36]), int.Parse(StageEnemyArray[TalkTargetNum, 37]), StaticData.characterDepth), Quaternion.Euler(0, -180, 0));
 						CharacterStateTalkScript = (CharacterState)StageEnemyImgArray[TalkTargetNum].transform.gameObject.GetComponent("CharacterState");
 						CharacterStateTalkScript.in_direction = int.Parse(StageEnemyArray[TalkTargetNum,38]);
 						CharacterStateTalkScript.Character_Type = "enemy";
@@ -294,7 +294,7 @@ public partial class GameManager : MonoBehaviour {
 		Input.multiTouchEnabled = true;
 		StaticDataSheet.Insert_Touch_Ok = false;
 		
-		Static_Inventory_Object = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/UI/Inventory_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0,0,0) , Quaternion.Euler(0, 0, 0));
+		Static_Inventory_Object = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/UI/Inventory_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 
 		Static_TurnObject = TurnObject;
 	}

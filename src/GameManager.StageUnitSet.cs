@@ -65,7 +65,7 @@ public partial class GameManager : MonoBehaviour {
 			StageHeroArray[StageHeroArrayNum, 90] = RunAwayData;
 		}
 
-		StageHeroImgArray [StageHeroArrayNum] = (GameObject)Instantiate ((GameObject)Resources.Load ("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3 (newHeroPositionX, newHeroPositionY, StaticData.characterDepth), Quaternion.Euler (0, -180, 0));
+		StageHeroImgArray [StageHeroArrayNum] = Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), new Vector3(newHeroPositionX, newHeroPositionY, StaticData.characterDepth), Quaternion.Euler(0, -180, 0));
 
 		if (newChrDirection == "Up") {
 			StageHeroArray [StageHeroArrayNum, 38] = "0";
@@ -145,7 +145,7 @@ PassiveStageHeroConditionDummy = null;
 	}
 
 	public void Hero_LoadImageSet() {
-		StageHeroImgArray [HeroSet_i] = (GameObject)Instantiate ((GameObject)Resources.Load ("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), 
+		StageHeroImgArray [HeroSet_i] = Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)),
 		new Vector3 (int.Parse (StageHeroArray [HeroSet_i, 36]), int.Parse (StageHeroArray [HeroSet_i, 37]), StaticData.characterDepth), Quaternion.Euler (0, -180, 0));
 
 		StageTileCharArray [int.Parse (StageHeroArray [HeroSet_i, 36]), int.Parse (StageHeroArray [HeroSet_i, 37])] = HeroSet_i.ToString ();
@@ -190,7 +190,7 @@ PassiveStageHeroConditionDummy = null;
 				}
 
 			if (StageItemArray [StageItem_i, 6] == "true") {
-			StageItemImgArray [StageItem_i] = (GameObject)Instantiate ((GameObject)Resources.Load ("Prefab/E_Tiles/GamObjectTile_9", typeof(GameObject)), 
+			StageItemImgArray [StageItem_i] = Instantiate((GameObject)Resources.Load("Prefab/E_Tiles/GamObjectTile_9", typeof(GameObject)),
 			                         new Vector3 (int.Parse (StageItemArray [StageItem_i, 3]), int.Parse (StageItemArray [StageItem_i, 4]), StaticData.ItemDepth), Quaternion.Euler (0, -180, 0));
 
 			//타일셋에 아이템을 불러오기
@@ -233,7 +233,7 @@ PassiveStageHeroConditionDummy = null;
 					StageItemArray [StageSettingData.StageSetting_ItemCount + Enemy_Drop_Equip_Now, 5] = "0";
 					StageItemArray [StageSettingData.StageSetting_ItemCount + Enemy_Drop_Equip_Now, 6] = "true";
 
-					StageItemImgArray [StageSettingData.StageSetting_ItemCount + Enemy_Drop_Equip_Now] = (GameObject)Instantiate ((GameObject)Resources.Load ("Prefab/E_Tiles/GamObjectTile_9", typeof(GameObject)), 
+					StageItemImgArray [StageSettingData.StageSetting_ItemCount + Enemy_Drop_Equip_Now] = Instantiate((GameObject)Resources.Load("Prefab/E_Tiles/GamObjectTile_9", typeof(GameObject)),
 					          new Vector3 (int.Parse (StageEnemyArray [EDS_ArrayNum, 36]), int.Parse (StageEnemyArray [EDS_ArrayNum, 37]), StaticData.ItemDepth), Quaternion.Euler (0, -180, 0));
 					
 					//타일셋에 아이템을 불러오기
@@ -336,7 +336,7 @@ PassiveStageHeroConditionDummy = null;
 	}
 
 	public void Friend_LoadImageSet() {
-				StageFriendImgArray [FriendSet_i] = (GameObject)Instantiate ((GameObject)Resources.Load ("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)), 
+				StageFriendImgArray [FriendSet_i] = Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)),
 					new Vector3 (int.Parse (StageFriendArray [FriendSet_i, 36]), int.Parse (StageFriendArray [FriendSet_i, 37]), StaticData.characterDepth), Quaternion.Euler (0, -180, 0));
 				StageTileCharArray [int.Parse (StageFriendArray [FriendSet_i, 36]), int.Parse (StageFriendArray [FriendSet_i, 37])] = FriendSet_i.ToString ();
 				
@@ -393,7 +393,7 @@ PassiveStageHeroConditionDummy = null;
 		if (Friend_Target_ViewChange != "false") StageFriendArray [StageFriendArrayNum, 42] = Friend_Target_ViewChange;
 
 
-		StageFriendImgArray [StageFriendArrayNum] = (GameObject)Instantiate ((GameObject)Resources.Load ("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)),
+		StageFriendImgArray [StageFriendArrayNum] = Instantiate((GameObject)Resources.Load("Prefab/A_Character/0_HeroPrefab", typeof(GameObject)),
 				      new Vector3 (newFriendPositionX, newFriendPositionY, StaticData.characterDepth), Quaternion.Euler (0, -180, 0));
 
 

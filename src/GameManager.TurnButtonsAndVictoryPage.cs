@@ -83,7 +83,7 @@ public partial class GameManager : MonoBehaviour
 			else {
 				StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 				Message_Equip.Equip_MessageType = "Ally_ChangeButton_Click";
-				StaticData.Select_Message_Canvas = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
+				StaticData.Select_Message_Canvas = Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 				StaticData.Select_Message_Canvas.SetActive(true);
 				Message_Equip.Button_Count = 2;
 			}
@@ -135,14 +135,14 @@ public partial class GameManager : MonoBehaviour
 			if (PlayerButtonType == "friend") {
 				StageFriendArray[PlayerButtonInt, 39] = "false";
 				StageFriendArray[PlayerButtonInt, 40] = "false";
-				NormalDefense_Effect_x = int.Parse(StageFriendArray[(int)(PlayerButtonInt), 36]);
-				NormalDefense_Effect_y = int.Parse(StageFriendArray[(int)(PlayerButtonInt), 37]);
+				NormalDefense_Effect_x = int.Parse(StageFriendArray[PlayerButtonInt, 36]);
+				NormalDefense_Effect_y = int.Parse(StageFriendArray[PlayerButtonInt, 37]);
 			}
 			else {
 				StageHeroArray[PlayerButtonInt, 39] = "false";
 				StageHeroArray[PlayerButtonInt, 40] = "false";
-				NormalDefense_Effect_x = int.Parse(StageHeroArray[(int)(PlayerButtonInt), 36]);
-				NormalDefense_Effect_y = int.Parse(StageHeroArray[(int)(PlayerButtonInt), 37]);
+				NormalDefense_Effect_x = int.Parse(StageHeroArray[PlayerButtonInt, 36]);
+				NormalDefense_Effect_y = int.Parse(StageHeroArray[PlayerButtonInt, 37]);
 			}
 				NormalDefensButton_Phase = "Animation";
 		}
@@ -169,7 +169,7 @@ public partial class GameManager : MonoBehaviour
 		StaticDataSheet.Insert_Touch_Ok = false;
 		StaticDataSheet.CameraTouch = false;
 		StaticDataSheet.Animation_Effect_ing = true;
-		StaticData.Message_AI_Turn = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Normal_Defense_Message" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
+		StaticData.Message_AI_Turn = Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Normal_Defense_Message" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		StaticData.Message_AI_Turn.SetActive(true);
 		StaticFunction.ButtonClickSound(StaticSoundData.Defense_End);
 	}
@@ -179,7 +179,7 @@ public partial class GameManager : MonoBehaviour
 		StaticDataSheet.Insert_Touch_Ok = false;
 		StaticDataSheet.CameraTouch = false;
 		StaticDataSheet.Animation_Effect_ing = true;
-		StaticData.Message_AI_Turn = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Message_AITurn" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
+		StaticData.Message_AI_Turn = Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Message_AITurn" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		StaticData.Message_AI_Turn.SetActive(true);
 		StaticFunction.ButtonClickSound(StaticSoundData.Turn_End);
 	}
@@ -237,7 +237,7 @@ public partial class GameManager : MonoBehaviour
 	{
 		var pc = true;
 		if (GameBlackScreen == pc) {
-			GUI.DrawTexture((Rect)(RectNGUISkin.FullScreenRect), (Texture) ((Texture2D) (Resources.Load("Illust/Illust_11", typeof(Texture2D)))));
+			GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)(Resources.Load("Illust/Illust_11", typeof(Texture2D))));
 		}
 		if (StartGameFadeOut == pc) {
 			alpha_FadeOut+= 0.7f * Time.deltaTime;
@@ -248,8 +248,8 @@ public partial class GameManager : MonoBehaviour
 		var r = (float)a;
 		b = GUI.color;
 		b.a = r;
-		GUI.color = (Color) b;
-		GUI.DrawTexture((Rect)(RectNGUISkin.FullScreenRect), (Texture) ((Texture2D) (Resources.Load("Illust/Illust_11", typeof(Texture2D)))));
+		GUI.color = b;
+		GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)(Resources.Load("Illust/Illust_11", typeof(Texture2D))));
 			if (alpha_FadeOut >= 1) {
 				GameBlackScreen = true;
 				alpha_FadeOut = 0;
@@ -276,10 +276,10 @@ public partial class GameManager : MonoBehaviour
 		var r2 = (float)a2;
 				b2 = GUI.color;
 				b2.a = r2;
-				GUI.color = (Color) b2;
+				GUI.color = b2;
 			}
 			
-			GUI.DrawTexture((Rect)(RectNGUISkin.FullScreenRect), (Texture) ((Texture2D)(FlashTexture)));
+			GUI.DrawTexture(RectNGUISkin.FullScreenRect, FlashTexture);
 			if (Flash_alpha >= 1) {
 				Flash_Revers = -1;
 			}
@@ -313,7 +313,7 @@ public partial class GameManager : MonoBehaviour
 		StaticFunction.PlayBGS(-1);
 		if (StaticDataSheet.Difficult_Num == 2) {
 			StaticData.Hard_Clear[StaticData.TitleStringNum] = 1;
-			PlayerPrefs.SetInt((String)("Hard_Clear_" + StaticData.TitleStringNum.ToString()), (Int32)(StaticData.Hard_Clear[StaticData.TitleStringNum]));
+			PlayerPrefs.SetInt("Hard_Clear_" + StaticData.TitleStringNum.ToString(), StaticData.Hard_Clear[StaticData.TitleStringNum]);
 		}
 		if (StageSettingData.StageBonusItemData != null) {
 			Victory_All_Item_Get = true;
@@ -356,12 +356,12 @@ public partial class GameManager : MonoBehaviour
 					Item_InsertCount = int.Parse(BonusInsertItemArray[3]);
 					Item_InsertGold = 0;
 				}
-				StaticFunction.ItemInsertOk(Item_InsertOriginal,Item_ArrayType,(Int32)(Item_InsertCount),(Int32)(Item_InsertGold),-1,(bool)(false),(bool)(false));
+				StaticFunction.ItemInsertOk(Item_InsertOriginal,Item_ArrayType, Item_InsertCount, Item_InsertGold, -1, false, false);
 				BonusItem_i++;
 			}
 		}
 		StaticFunction.BGSClipSound(StaticSoundData.VictoryClipSound);
-		StaticData.System_Canvas = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/VictoryButton" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
+		StaticData.System_Canvas = Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/VictoryButton" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		StaticData.System_Canvas.SetActive(true);
 	}
 	
@@ -372,7 +372,7 @@ public partial class GameManager : MonoBehaviour
 		StaticDataSheet.Insert_Touch_Ok = false;
 		StaticDataSheet.CameraTouch = false;
 		if (RunAwayMessage_On == a) {
-			if ((RAMessageGroup_i + 1) < ((Array)RunAwayMessageDataGroup).Length) {
+			if ((RAMessageGroup_i + 1) < RunAwayMessageDataGroup.Length) {
 				RAMessageGroup_i++;
 				StaticFunction.Scene_Talk_ObjectClose();
 				Destroy_Character_Phase = "Runmessage_View";
@@ -384,7 +384,7 @@ public partial class GameManager : MonoBehaviour
 				
 				}
 		}
-		else if (((EventContInt + 1) < StageSettingData.TurnEventArrayMax) && (StageSettingData.StageTurnEventArray[(int)(EventContInt+ 1), 0] == StageSettingData.StageTurnEventArray[(int)(EventContInt), 0]) && (StageSettingData.StageTurnEventArray[(int)(EventContInt+ 1), 1] == "S_Talk")) {
+		else if (((EventContInt + 1) < StageSettingData.TurnEventArrayMax) && (StageSettingData.StageTurnEventArray[EventContInt + 1, 0] == StageSettingData.StageTurnEventArray[EventContInt, 0]) && (StageSettingData.StageTurnEventArray[EventContInt + 1, 1] == "S_Talk")) {
 				StaticFunction.Scene_Talk_ObjectClose();
 				EventContInt++;
 				TurnPhase = "event";
@@ -415,7 +415,7 @@ public partial class GameManager : MonoBehaviour
 		}
 		WinPageMaxTurnString = ""+(WinPageMaxTurnString)+ " : "+(StageTurnMaxOnlyString)+""+" ("+( StaticData.MessageBoxStringArray[44])+""+" : "+(StageTurnInt.ToString())+")";
 		StageTitleText_String = ""+(WinPageVictoryString)+"\n"+(WinPageDefeatString)+"\n"+(WinPageMaxTurnString)+"";
-		StaticData.Touch_Message_Canvas = ((GameObject) (Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Message_WinPage" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0))));
+		StaticData.Touch_Message_Canvas = Instantiate((GameObject)(Resources.Load(("Prefab/UI/Game/Message_WinPage" + StaticData.Canvas_Screen_Data), typeof(GameObject))), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		StaticData.Touch_Message_Canvas.SetActive(true);
 	}
 }

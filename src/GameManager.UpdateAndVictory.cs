@@ -64,7 +64,7 @@ public partial class GameManager : MonoBehaviour
 				if(StaticSystemFunction.SaveGameData_On[StaticData.SaveDataInt]==true)
 				{
 					StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
-					StaticData.Select_Message_Canvas=(GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/SystemGroup/Overwrite_Message_Canvas"+StaticData.Canvas_Screen_Data, typeof(GameObject)),new Vector3(0,0,0 ), Quaternion.Euler (0,0,0) );
+					StaticData.Select_Message_Canvas= Instantiate((GameObject)Resources.Load("Prefab/UI/SystemGroup/Overwrite_Message_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 					StaticData.Select_Message_Canvas.SetActive(true);
 					Load_UI.Loadgo=null;
 					StaticSystemFunction.StaticFunction_UI_MessageBox=true;
@@ -78,7 +78,7 @@ public partial class GameManager : MonoBehaviour
 			}
 			case "SaveData":
 			{
-				StaticData.Save_Data_Animation=(GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/SystemGroup/SaveAnimationCanvas"+StaticData.Canvas_Screen_Data, typeof(GameObject)),new Vector3(0,0,0 ), Quaternion.Euler (0,0,0) );
+				StaticData.Save_Data_Animation= Instantiate((GameObject)Resources.Load("Prefab/UI/SystemGroup/SaveAnimationCanvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 				StaticData.Save_Data_Animation.SetActive(true);
 				StaticSystemFunction.StaticFunction_UI_MessageBox=true;
 				Load_UI.Loadgo="Data_Cal";
@@ -136,7 +136,7 @@ public partial class GameManager : MonoBehaviour
 			}
 		}
 		if(Event_waitOn==true)Event_wait();
-		if(TurnPhase=="event" && TurnMessageObjectType==(string)null)
+		if(TurnPhase=="event" && TurnMessageObjectType== null)
 		{
 			if(EventContInt<StageSettingData.TurnEventArrayMax)
 			{
@@ -154,14 +154,14 @@ public partial class GameManager : MonoBehaviour
 						{
 							if(StageTurnInt==1)
 							{
-								TurnPhase=(string)null;
+								TurnPhase= null;
 								StartStageWinPageOn=true;
 								StartStageWinPage();
 								StaticFunction.ButtonClickSound(StaticSoundData.Win_Page);
 							}
 							else
 							{
-								TurnPhase=(string)null;
+								TurnPhase= null;
 								TurnMessagePlayer();
 							}
 						}
@@ -187,7 +187,7 @@ public partial class GameManager : MonoBehaviour
 							}
 							else
 							{
-								TurnPhase=(string)null;
+								TurnPhase= null;
 								StaticDataSheet.Insert_Touch_Ok=false;
 								StaticDataSheet.CameraTouch=false;
 								VictoryPage_Object();
@@ -200,14 +200,14 @@ public partial class GameManager : MonoBehaviour
 			{
 				if(StageTurnInt==1)
 				{
-					TurnPhase=(string)null;
+					TurnPhase= null;
 					StartStageWinPageOn=true;
 					StartStageWinPage();
 					StaticFunction.ButtonClickSound(StaticSoundData.Win_Page);
 				}
 				else
 				{
-					TurnPhase=(string)null;
+					TurnPhase= null;
 					TurnMessagePlayer();
 				}
 			}
@@ -215,7 +215,7 @@ public partial class GameManager : MonoBehaviour
 			{
 				if(StageVictoryQual[0]!="Move_Hero_Exit_Tile" || StageVictoryQual[0]=="Move_Hero_Exit_Tile" && StaticData.CharacterMoveAnimation_End==true)
 				{
-					TurnPhase=(string)null;
+					TurnPhase= null;
 					StaticDataSheet.Insert_Touch_Ok=false;
 					StaticDataSheet.CameraTouch=false;
 					VictoryPage_Object();
@@ -228,7 +228,7 @@ public partial class GameManager : MonoBehaviour
 			{
 				if(Game_Click_On==true && Input.GetButtonDown("Fire1"))
 				{
-					IsPointerOverUIObject( new Vector2 (Input.mousePosition.x, Input.mousePosition.y),(Vector3)Input.mousePosition);
+					IsPointerOverUIObject( new Vector2 (Input.mousePosition.x, Input.mousePosition.y), Input.mousePosition);
 				}
 			}
 			else
@@ -480,7 +480,7 @@ public partial class GameManager : MonoBehaviour
 		StaticData.BGSSoundOff=true;
 		StaticData.BGSSoundObject_Path=null;
 		StaticSystemFunction.StaticFunction_UI_MessageBox=true;
-		StaticData.System_Canvas=(GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/Game/GameOver"+StaticData.Canvas_Screen_Data, typeof(GameObject)),new Vector3(0,0,0 ), Quaternion.Euler (0,0,0) );
+		StaticData.System_Canvas= Instantiate((GameObject)Resources.Load("Prefab/UI/Game/GameOver" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 		StaticData.System_Canvas.SetActive(true);
 	}
 
@@ -524,7 +524,7 @@ public partial class GameManager : MonoBehaviour
 				{
 					Instantiate((GameObject)Resources.Load("Prefab/E_Tiles/GamObjectTile_10", typeof(GameObject)),new Vector3(Start_CreatStageTiles_x,Start_CreatStageTiles_y,StaticData.ItemDepth ), Quaternion.Euler (0,-180,exitRotation) );
 				}
-				StageTileVectorArray[Start_CreatStageTiles_x, Start_CreatStageTiles_y]=(GameObject)Instantiate((GameObject)Resources.Load("Prefab/E_Tiles/GamObjectTile_8", typeof(GameObject)),new Vector3(Start_CreatStageTiles_x,Start_CreatStageTiles_y,-1 ), Quaternion.Euler (0,-180,0) );
+				StageTileVectorArray[Start_CreatStageTiles_x, Start_CreatStageTiles_y]= Instantiate((GameObject)Resources.Load("Prefab/E_Tiles/GamObjectTile_8", typeof(GameObject)), new Vector3(Start_CreatStageTiles_x, Start_CreatStageTiles_y, -1), Quaternion.Euler(0, -180, 0));
 			}
 		}
 		StaticDataSheet.Camera_X_Max=tileMaxX-1;

@@ -62,11 +62,11 @@ public partial class Game_SceneManager:MonoBehaviour
 			// 페이드인
 			if (Action_Image_AlphaAction == "FadeIn")
 			{
-				((Graphic)Scene_FullIllust_Object[Action_Image_Num].GetComponent<Image>()).color = new Color(1, 1, 1, FullImage_Action_alpha_Fade);
+				Scene_FullIllust_Object[Action_Image_Num].GetComponent<Image>().color = new Color(1, 1, 1, FullImage_Action_alpha_Fade);
 			}
 			else if (Action_Image_AlphaAction == "FadeOut")
 			{
-				((Graphic)Scene_FullIllust_Object[Action_Image_Num].GetComponent<Image>()).color = new Color(1, 1, 1, 1 - FullImage_Action_alpha_Fade);
+				Scene_FullIllust_Object[Action_Image_Num].GetComponent<Image>().color = new Color(1, 1, 1, 1 - FullImage_Action_alpha_Fade);
 			}
 			if (!(FullImage_Action_alpha_Fade < 1) && Action_Image_End == "End")
 			{
@@ -464,19 +464,19 @@ public partial class Game_SceneManager:MonoBehaviour
 							switch (_switch_5)
 							{
 								case "0" /* constant expression */:
-									if (((UnityEngine.Object)SceneManager_Loop.Loop_FullImage))
+									if (SceneManager_Loop.Loop_FullImage)
 									{
 										Destroy(SceneManager_Loop.Loop_FullImage);
                                     }
 									break;
 								case "1" /* constant expression */:
-									if (((UnityEngine.Object)SceneManager_Loop1.Loop_FullImage1))
+									if (SceneManager_Loop1.Loop_FullImage1)
 									{
 										Destroy(SceneManager_Loop1.Loop_FullImage1);
                                     }
 									break;
 								case "2" /* constant expression */:
-									if (((UnityEngine.Object)SceneManager_Loop2.Loop_FullImage2))
+									if (SceneManager_Loop2.Loop_FullImage2)
 									{
 										Destroy(SceneManager_Loop2.Loop_FullImage2);
                                     }
@@ -586,18 +586,18 @@ public partial class Game_SceneManager:MonoBehaviour
 							CameraMoveOn = qs;
 							break;
 						case "S_MoveCursor" /* constant expression */:
-							if (((UnityEngine.Object)StaticData.GameMouseCursor))
+							if (StaticData.GameMouseCursor)
 							{
-								StaticData.GameMouseCursor.transform.position = new Vector3((float)Int32.Parse(SceneArray[NowSceneData, 1]), (float)Int32.Parse(SceneArray[NowSceneData, 2]), StaticData.GameMouseCursorDepth);
+								StaticData.GameMouseCursor.transform.position = new Vector3(Int32.Parse(SceneArray[NowSceneData, 1]), Int32.Parse(SceneArray[NowSceneData, 2]), StaticData.GameMouseCursorDepth);
 							}
 							else
 							{
-								StaticData.GameMouseCursor = (GameObject)Instantiate(Resources.Load("Prefab/Effect/Character_Select_Cursor", typeof(GameObject)), new Vector3((float)Int32.Parse(SceneArray[NowSceneData, 1]), (float)Int32.Parse(SceneArray[NowSceneData, 2]), StaticData.GameMouseCursorDepth), Quaternion.Euler(0, -180, 0));
+								StaticData.GameMouseCursor = (GameObject)Instantiate(Resources.Load("Prefab/Effect/Character_Select_Cursor", typeof(GameObject)), new Vector3(Int32.Parse(SceneArray[NowSceneData, 1]), Int32.Parse(SceneArray[NowSceneData, 2]), StaticData.GameMouseCursorDepth), Quaternion.Euler(0, -180, 0));
 							}
 							NowSceneData++;
 							break;
 						case "S_DelCursor" /* constant expression */:
-							if (((UnityEngine.Object)StaticData.GameMouseCursor))
+							if (StaticData.GameMouseCursor)
 							{
 								DestroyImmediate(StaticData.GameMouseCursor);
 							}
@@ -760,7 +760,7 @@ public partial class Game_SceneManager:MonoBehaviour
 							{
 								StaticData.GameCharacterTexture_Path = RuntimeServices.op_Addition("Texture/A2_GameCharacterTexture/Game_Char_", SceneArray[NowSceneData, 6]);
 							}
-							((GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 1])].transform).GetComponent<Renderer>()).material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+							((GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 1])].transform).GetComponent<Renderer>()).material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 							StaticData.GameCharacterTexture_Path = null;
 							CharacterStateScript = (CharacterState)((GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 1])].transform).gameObject.GetComponent("CharacterState"));
 							if (SceneArray[NowSceneData, 2] == "Down")
@@ -868,7 +868,7 @@ public partial class Game_SceneManager:MonoBehaviour
 							break;
 						case "S_DelCharacter" /* constant expression */:
 							PlayEvent = false;
-							if (((UnityEngine.Object)GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 1])]))
+							if (GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 1])])
 							{
 								DestroyImmediate(GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 1])]);
 							}
@@ -877,7 +877,7 @@ public partial class Game_SceneManager:MonoBehaviour
 							break;
 						case "S_GameMessage" /* constant expression */:
 							PlayEvent = false;
-							if (((UnityEngine.Object)StaticData.GameMouseCursor))
+							if (StaticData.GameMouseCursor)
 							{
 								DestroyImmediate(StaticData.GameMouseCursor);
 							}
@@ -924,7 +924,7 @@ public partial class Game_SceneManager:MonoBehaviour
 							break;
 						case "S_Message" /* constant expression */:
 							PlayEvent = false;
-							if (((UnityEngine.Object)StaticData.GameMouseCursor))
+							if (StaticData.GameMouseCursor)
 							{
 								DestroyImmediate(StaticData.GameMouseCursor);
 							}
@@ -989,7 +989,7 @@ public partial class Game_SceneManager:MonoBehaviour
 								S_TalkCursorDummyArray = SceneArray[NowSceneData, 4].Split(new Char[] { '_' });
 								if (S_TalkCursorDummyArray.Length > 1)
 								{
-									if (((UnityEngine.Object)StaticData.GameMouseCursor))
+									if (StaticData.GameMouseCursor)
 									{
 										StaticData.GameMouseCursor.transform.position = new Vector3(Single.Parse(S_TalkCursorDummyArray[0]), Single.Parse(S_TalkCursorDummyArray[1]), StaticData.GameMouseCursorDepth);
 									}
@@ -1000,14 +1000,14 @@ public partial class Game_SceneManager:MonoBehaviour
 								}
 								else if (S_TalkCursorDummyArray.Length <= 1 && SceneArray[NowSceneData, 4] == "false")
 								{
-									if (((UnityEngine.Object)StaticData.GameMouseCursor))
+									if (StaticData.GameMouseCursor)
 									{
 										DestroyImmediate(StaticData.GameMouseCursor);
 									}
 								}
 								else
 								{
-									if (((UnityEngine.Object)StaticData.GameMouseCursor))
+									if (StaticData.GameMouseCursor)
 									{
 										StaticData.GameMouseCursor.transform.position = new Vector3(GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 4])].transform.position.x, GameManager.StageHeroImgArray[Int32.Parse(SceneArray[NowSceneData, 4])].transform.position.y, StaticData.GameMouseCursorDepth);
 									}
@@ -1147,14 +1147,14 @@ public partial class Game_SceneManager:MonoBehaviour
 							SceneImageCount = 0;
 							if (Int32.Parse(SceneArray[NowSceneData, 1]) < Scene_FullIllust_Object.Length)
 							{
-								if ((UnityEngine.Object)@Scene_FullIllust_Object[Int32.Parse(SceneArray[NowSceneData, 1])])
+								if (@Scene_FullIllust_Object[Int32.Parse(SceneArray[NowSceneData, 1])])
 								{
 									@Scene_FullIllust_Object[Int32.Parse(SceneArray[NowSceneData, 1])].SetActive(false);
 								}
 							}
 							if (Int32.Parse(SceneArray[NowSceneData, 1]) < Scene_FullIllustBG_Object.Length)
 							{
-								if ((UnityEngine.Object)@Scene_FullIllustBG_Object[Int32.Parse(SceneArray[NowSceneData, 1])])
+								if (@Scene_FullIllustBG_Object[Int32.Parse(SceneArray[NowSceneData, 1])])
 								{
 									@Scene_FullIllustBG_Object[Int32.Parse(SceneArray[NowSceneData, 1])].SetActive(false);
 								}
@@ -1181,11 +1181,11 @@ public partial class Game_SceneManager:MonoBehaviour
 							PlayEvent = false;
 							if (SceneArray[NowSceneData, 1] == "Stop")
 							{
-								if (((UnityEngine.Object)StaticData.BGM_SoundObject_Sub))
+								if (StaticData.BGM_SoundObject_Sub)
 								{
 									DestroyImmediate(StaticData.BGM_SoundObject_Sub);
 								}
-								if (((UnityEngine.Object)StaticData.BGM_SoundObject))
+								if (StaticData.BGM_SoundObject)
 								{
 									DestroyImmediate(StaticData.BGM_SoundObject);
 								}
@@ -1209,11 +1209,11 @@ public partial class Game_SceneManager:MonoBehaviour
 							PlayEvent = false;
 							if (SceneArray[NowSceneData, 1] == "Stop")
 							{
-								if (((UnityEngine.Object)StaticData.BGSSoundObject_Sub))
+								if (StaticData.BGSSoundObject_Sub)
 								{
 									DestroyImmediate(StaticData.BGSSoundObject_Sub);
 								}
-								if (((UnityEngine.Object)StaticData.BGSSoundObject))
+								if (StaticData.BGSSoundObject)
 								{
 									DestroyImmediate(StaticData.BGSSoundObject);
 								}
@@ -1301,7 +1301,7 @@ public partial class Game_SceneManager:MonoBehaviour
 							StaticData.BGM_SoundObject_Path = null;
 							StaticData.BGM_SoundOff = qs;
 							StaticData.BGSSoundOff = qs;
-							if (((UnityEngine.Object)S_CameraObject))
+							if (S_CameraObject)
 							{
 								DestroyImmediate(S_CameraObject);
 							}

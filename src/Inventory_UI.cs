@@ -57,10 +57,10 @@ public class Inventory_UI : MonoBehaviour
 				Static_Scene_Button_mini_UI = Scene_Button_mini_UI;
 				Static_Scene_Button_mini_UI.SetActive(false);
 				Static_UseCharacterGroup = UseCharacterGroup;
-				Static_UseCharacter_Button = new GameObject[(int)(((System.Array)UseCharacter_Button)).Length];
+				Static_UseCharacter_Button = new GameObject[UseCharacter_Button.Length];
 				set_i = 0;
 				while(set_i < UseCharacter_Button.Length) {
-					Static_UseCharacter_Button[(int)set_i] = UseCharacter_Button[(int)set_i];
+					Static_UseCharacter_Button[set_i] = UseCharacter_Button[set_i];
 					Static_UseCharacter_Button[set_i].SetActive(false);
 					set_i++;
 				}
@@ -68,16 +68,16 @@ public class Inventory_UI : MonoBehaviour
 				InvenHelp.SetActive(false);
 				Static_Cursor_Group = Cursor_Group;
 				Static_Cursor_Group.SetActive(true);
-				Inven_Cursor("null", (float)- 1, (float)- 1);
+				Inven_Cursor("null", -1, -1);
 				Static_State_Inven = State_Inven;
 				Static_State_Inven.SetActive(false);
 		}
 
 		public static void Inven_Cursor(string CursorType, float PositionX, float PositionY)
 		{
-			if(!(PositionX >= (float)0)) {
+			if(!(PositionX >= 0)) {
 				{
-					string cursorType = (string)(CursorType);
+					string cursorType = CursorType;
 					if(cursorType == "null") {
 						Static_Cursor_Group.transform.GetChild(0).GetComponent<Image>().enabled = false;
 						Static_Cursor_Group.transform.GetChild(1).GetComponent<Image>().enabled = false;
@@ -110,7 +110,7 @@ public class Inventory_UI : MonoBehaviour
 			}
 			else {
 				{
-					string cursorType = (string)(CursorType);
+					string cursorType = CursorType;
 					if(cursorType == "State_Inven") {
 						Static_Cursor_Group.transform.GetChild(4).GetComponent<Image>().enabled = true;
 						UnityEngine.Vector3 cursorPosition = Static_Cursor_Group.transform.GetChild(4).transform.position;
@@ -198,7 +198,7 @@ public class Inventory_UI : MonoBehaviour
 
 		public UnityEngine.UI.Text InvenPage_Num;
 
-		float DoubleClickFloat = (float)0;
+		float DoubleClickFloat = 0;
 
 		float InvenPageStart_X;
 
@@ -207,12 +207,12 @@ public class Inventory_UI : MonoBehaviour
 		[System.NonSerialized]
 		public static bool Inventory_On = false;
 
-		float InvenHelpCloseTimeCal = (float)0;
+		float InvenHelpCloseTimeCal = 0;
 
 		[System.NonSerialized]
 		public static int Inven_Click_List_Num;
 
-		int Inven_i = (int)0;
+		int Inven_i = 0;
 
 		public GameObject InvenHelp;
 
@@ -272,25 +272,25 @@ public class Inventory_UI : MonoBehaviour
 		public static GameObject Static_State_UI;
 
 		[System.NonSerialized]
-		public static int Search_i = (int)0;
+		public static int Search_i = 0;
 
 		[System.NonSerialized]
 		public static bool AliveCount = false;
 
 		[System.NonSerialized]
-		public static int NextCharacterSelect = (int)0;
+		public static int NextCharacterSelect = 0;
 
 		[System.NonSerialized]
 		public static bool EnemyTurnCheck = false;
 
 		[System.NonSerialized]
-		public static int SNH_i = (int)0;
+		public static int SNH_i = 0;
 
 		[System.NonSerialized]
-		public static int Build_i = (int)0;
+		public static int Build_i = 0;
 
 		[System.NonSerialized]
-		public static int EquipUseCharacter_List = (int)0;
+		public static int EquipUseCharacter_List = 0;
 
 		public virtual void Update()
 		{
@@ -317,7 +317,7 @@ public class Inventory_UI : MonoBehaviour
 
 		bool EndShop_Continue_On = false;
 
-		float alpha_Continue = (float)0;
+		float alpha_Continue = 0;
 
 		public GameObject DragDummyIcon;
 
@@ -350,18 +350,18 @@ public class Inventory_UI : MonoBehaviour
 		public virtual void OnGUI()
 		{
 				if(EndShop_Continue_On == true) {
-					alpha_Continue += (float)((float)0.5 * Time.deltaTime);
-					alpha_Continue = Mathf.Clamp01((float)alpha_Continue);
+					alpha_Continue += (float)0.5 * Time.deltaTime;
+					alpha_Continue = Mathf.Clamp01(alpha_Continue);
 					UnityEngine.Color fadeColor = GUI.color;
 					fadeColor.a = alpha_Continue;
 					GUI.color = fadeColor;
-					GUI.DrawTexture(RectNGUISkin.FullScreenRect, (UnityEngine.Texture)((UnityEngine.Texture2D)Resources.Load("Illust/Illust_11", typeof(UnityEngine.Texture2D))));
-					if(!(alpha_Continue < (float)1)) {
+					GUI.DrawTexture(RectNGUISkin.FullScreenRect, (UnityEngine.Texture2D)Resources.Load("Illust/Illust_11", typeof(UnityEngine.Texture2D)));
+					if(!(alpha_Continue < 1)) {
 						BlackSceen = true;
 						EndShop_Continue_On = false;
 						if(StaticData.ShopNextScene.Contains("Stage")) {
 							StaticSystemFunction.GameNextStage_Target = "Stage";
-							StaticSystemFunction.GameNextStage_Target_Num = (string)(StaticData.ShopNextScene.Replace("Stage", (string)null));
+							StaticSystemFunction.GameNextStage_Target_Num = StaticData.ShopNextScene.Replace("Stage", null);
 							UnityEngine.Object.Destroy(StaticData.Button_Block);
 							UnityEngine.SceneManagement.SceneManager.LoadScene("00_LoadingScene");
 						}
@@ -375,7 +375,7 @@ public class Inventory_UI : MonoBehaviour
 					UnityEngine.Color blackColor = GUI.color;
 					blackColor.a = 1;
 					GUI.color = blackColor;
-					GUI.DrawTexture(RectNGUISkin.FullScreenRect, (UnityEngine.Texture)((UnityEngine.Texture2D)Resources.Load("Illust/Illust_11", typeof(UnityEngine.Texture2D))));
+					GUI.DrawTexture(RectNGUISkin.FullScreenRect, (UnityEngine.Texture2D)Resources.Load("Illust/Illust_11", typeof(UnityEngine.Texture2D)));
 				}
 		}
 
@@ -383,13 +383,13 @@ public class Inventory_UI : MonoBehaviour
 		{
 				if(InvenPage_DoubleClick == false) {
 					InvenPage_DoubleClick = true;
-					DoubleClickFloat = (float)(Time.time + StaticData.DoubleClickCheckTime);
+					DoubleClickFloat = Time.time + StaticData.DoubleClickCheckTime;
 				}
 				else {
 					StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 					StaticFunction.FullInventoryCalculation();
 					InvenPage_DoubleClick = false;
-					Inven_Cursor("Inventory", (float)- 1, (float)- 1);
+					Inven_Cursor("Inventory", -1, -1);
 				}
 		}
 
@@ -409,10 +409,10 @@ public class Inventory_UI : MonoBehaviour
 				}
 				else {
 					if(!Up_Menual_Begin) {
-						InvenPageStart_X = Input.GetTouch((int)0).position.x;
+						InvenPageStart_X = Input.GetTouch(0).position.x;
 					}
 					else {
-						InvenPageStart_X = Input.GetTouch((int)0).position.y;
+						InvenPageStart_X = Input.GetTouch(0).position.y;
 					}
 				}
 		}
@@ -430,10 +430,10 @@ public class Inventory_UI : MonoBehaviour
 				}
 				else {
 					if(!Up_Menual_End) {
-						InvenPageEnd_X = Input.GetTouch((int)0).position.x;
+						InvenPageEnd_X = Input.GetTouch(0).position.x;
 					}
 					else {
-						InvenPageEnd_X = Input.GetTouch((int)0).position.y;
+						InvenPageEnd_X = Input.GetTouch(0).position.y;
 					}
 				}
 				if(!(0 <= InvenPageEnd_X - InvenPageStart_X)) {
@@ -456,33 +456,33 @@ public class Inventory_UI : MonoBehaviour
 					if(Inven_NextIn_Item == true || !Inven_In_Slot) {
 						StaticFunction.ButtonClickSound(StaticSoundData.BookOpen_Click);
 						StaticFunction.InvetoryPageNum++;
-						Inven_Click_List_Num = (int)(- 1);
-						Inven_Cursor("Inventory", (float)- 1, (float)- 1);
+						Inven_Click_List_Num = -1;
+						Inven_Cursor("Inventory", -1, -1);
 					}
 					else {
 						StaticFunction.ButtonClickSound(StaticSoundData.Error_Click);
-						InvenHelpCloseTimeCal = (float)(Time.time + InvenHelpCloseTime);
+						InvenHelpCloseTimeCal = Time.time + InvenHelpCloseTime;
 						InvenHelp.SetActive(true);
 						InvenHelp.transform.GetChild(0).GetComponent<UnityEngine.UI.Text>().enabled = false;
 						InvenHelp.transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().enabled = true;
-						Inven_Cursor("Inventory", (float)- 1, (float)- 1);
+						Inven_Cursor("Inventory", -1, -1);
 					}
 				}
 				else {
 					if(!(0 >= InvenPageEnd_X - InvenPageStart_X)) {
-						if(StaticFunction.InvetoryPageNum > (int)0) {
+						if(StaticFunction.InvetoryPageNum > 0) {
 							StaticFunction.ButtonClickSound(StaticSoundData.BookOpen_Click);
 							StaticFunction.InvetoryPageNum--;
-							Inven_Click_List_Num = (int)(- 1);
-							Inven_Cursor("Inventory", (float)- 1, (float)- 1);
+							Inven_Click_List_Num = -1;
+							Inven_Cursor("Inventory", -1, -1);
 						}
 						else {
 							StaticFunction.ButtonClickSound(StaticSoundData.Error_Click);
-							InvenHelpCloseTimeCal = (float)(Time.time + InvenHelpCloseTime + (float)0.5);
+							InvenHelpCloseTimeCal = Time.time + InvenHelpCloseTime + (float)0.5;
 							InvenHelp.SetActive(true);
 							InvenHelp.transform.GetChild(0).GetComponent<UnityEngine.UI.Text>().enabled = true;
 							InvenHelp.transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().enabled = false;
-							Inven_Cursor("Inventory", (float)- 1, (float)- 1);
+							Inven_Cursor("Inventory", -1, -1);
 						}
 					}
 				}
@@ -497,44 +497,44 @@ public class Inventory_UI : MonoBehaviour
 		public virtual void Shop_Open_Button()
 		{
 				StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
-				Static_Shop_Open_Button((bool)true);
+				Static_Shop_Open_Button(true);
 		}
 
 		public static void Item_View_On()
 		{
 				Now_ItemView_On = true;
-				StaticData.Item_View_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Game/Item_View_UI" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+				StaticData.Item_View_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Game/Item_View_UI" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				StaticData.Item_View_Canvas.SetActive(true);
 		}
 
 		public static void Item_View_2_On()
 		{
-				if(StaticFunction.ViewHelpMessage[6] == "false" && StaticData.UseHelpMessage == (int)0) {
+				if(StaticFunction.ViewHelpMessage[6] == "false" && StaticData.UseHelpMessage == 0) {
 					StaticFunction.ButtonClickSound(StaticSoundData.BookOpen_Click);
-					StaticFunction.Draw_HelpMessage_On((int)6, (bool)true);
+					StaticFunction.Draw_HelpMessage_On(6, true);
 				}
-				StaticData.Item_View_Canvas2 = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Game/Item_View_UI_2" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+				StaticData.Item_View_Canvas2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Game/Item_View_UI_2" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				StaticData.Item_View_Canvas2.SetActive(true);
 		}
 
 		public static void Static_Shop_Open_Button(bool BuildUpButton)
 		{
 			Shop_BuildUp_CList = "Shop";
-			Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
+			Inven_Cursor("BuildUp", -1, -1);
 			Static_UseCharacterGroup.SetActive(false);
 			Static_State_Inven.SetActive(false);
-			Inven_Cursor("Shop", (float)- 1, (float)- 1);
-			Inven_Cursor("State", (float)- 1, (float)- 1);
-			Shop_UI_Script.Select_Slot_Num = (int)(- 1);
+			Inven_Cursor("Shop", -1, -1);
+			Inven_Cursor("State", -1, -1);
+			Shop_UI_Script.Select_Slot_Num = -1;
 			Shop_UI_Script.Item_Cost = "0";
 			Shop_UI_Script.Item_Cost_Color = "Gold";
 			Static_State_UI.SetActive(false);
 			Static_Build_Up_UI.SetActive(false);
-			if(Build_Up_Slot.BuildUp_Target == "Inven" && Build_Up_Slot.BuildUp_Item_Slot[0] != "null" && Build_Up_Slot.BuildUp_Item_Slot[0] != (string)null) {
-				StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], (int)1, (int)0, (int)- 1, (bool)false, (bool)true);
-				Build_i = (int)0;
+			if(Build_Up_Slot.BuildUp_Target == "Inven" && Build_Up_Slot.BuildUp_Item_Slot[0] != "null" && Build_Up_Slot.BuildUp_Item_Slot[0] != null) {
+				StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], 1, 0, -1, false, true);
+				Build_i = 0;
 				while(Build_i < InventoryDataSheet.AllInventoryCountMax) {
-					Build_Up_Slot.BuildUp_Item_Slot[Build_i] = (string)("null");
+					Build_Up_Slot.BuildUp_Item_Slot[Build_i] = "null";
 					Build_i++;
 				}
 			}
@@ -544,7 +544,7 @@ public class Inventory_UI : MonoBehaviour
 					UnityEngine.Object.Destroy(StaticData.SkillBar_Break_Canvas);
 				}
 				Static_Shop_UI.GetComponent<UnityEngine.UI.Image>().enabled = false;
-				StaticData.SkillBar_Break_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/SkillBar_Break_Canvas", typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+				StaticData.SkillBar_Break_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/SkillBar_Break_Canvas", typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				StaticData.SkillBar_Break_Canvas.SetActive(true);
 				GameManager.FirstClik = "Shop";
 				GameManager.NowStateOn = false;
@@ -555,9 +555,9 @@ public class Inventory_UI : MonoBehaviour
 			}
 			Shop_UI_Script.Static_BuyButton.interactable = false;
 			Shop_UI_Script.SellItemDrop = false;
-			Shop_UI_Script.Shop_PageNum = (int)0;
+			Shop_UI_Script.Shop_PageNum = 0;
 			Shop_UI_Script.Static_PagePrevButton.interactable = false;
-			if((Shop_UI_Script.Shop_PageNum + 1) * Shop_UI_Script.Shop_Slot_Length < Shop_UI_Script.BuyShopArrayMax && Shop_UI_Script.BuyShopArray[(Shop_UI_Script.Shop_PageNum + 1) * Shop_UI_Script.Shop_Slot_Length, (int)0] != (string)null) {
+			if((Shop_UI_Script.Shop_PageNum + 1) * Shop_UI_Script.Shop_Slot_Length < Shop_UI_Script.BuyShopArrayMax && Shop_UI_Script.BuyShopArray[(Shop_UI_Script.Shop_PageNum + 1) * Shop_UI_Script.Shop_Slot_Length, 0] != null) {
 				Shop_UI_Script.Static_PageNextButton.interactable = true;
 			}
 			else {
@@ -580,7 +580,7 @@ public class Inventory_UI : MonoBehaviour
 		{
 			Static_UseCharacterGroup.SetActive(false);
 			Shop_BuildUp_CList = null;
-			Inven_Cursor("Shop", (float)- 1, (float)- 1);
+			Inven_Cursor("Shop", -1, -1);
 			Static_Shop_UI.SetActive(false);
 			if(Now_Detail_View_Source == "Shop") {
 				Now_Detail_View_Source = null;
@@ -589,14 +589,14 @@ public class Inventory_UI : MonoBehaviour
 			Item_View_2.CloseButton();
 			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage") {
 				GameManager.SkillButton_On = false;
-				GameManager.SkillSelectNum = (int)- 1;
+				GameManager.SkillSelectNum = -1;
 				UnityEngine.Object.Destroy(StaticData.SkillBar_Break_Canvas);
-				Inven_Cursor("State", (float)- 1, (float)- 1);
+				Inven_Cursor("State", -1, -1);
 				Static_State_UI.SetActive(false);
-				GameManager.SystemButton_interactable((bool)true);
+				GameManager.SystemButton_interactable(true);
 				GameManager.FirstClik = "true";
 				GameManager.NowStateOn = false;
-				GameManager.CreatPlayerButton(GameManager.PlayerButtonType, (int)GameManager.PlayerButtonInt, GameManager.FirstClik);
+				GameManager.CreatPlayerButton(GameManager.PlayerButtonType, GameManager.PlayerButtonInt, GameManager.FirstClik);
 			}
 			else {
 				if(StaticData.S_Touch_Cover) {
@@ -614,14 +614,14 @@ public class Inventory_UI : MonoBehaviour
 		public virtual void Inven_Open_Button()
 		{
 				StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
-				Inven_Click_List_Num = (int)(- 1);
-				Inven_Cursor("Inventory", (float)- 1, (float)- 1);
-				Inven_Cursor("State_Inven", (float)- 1, (float)- 1);
+				Inven_Click_List_Num = -1;
+				Inven_Cursor("Inventory", -1, -1);
+				Inven_Cursor("State_Inven", -1, -1);
 				if(!Inventory_On) {
 					Static_Inventory_UI.SetActive(true);
 					Inventory_On = true;
 					Item_View_2.CloseButton();
-					StaticFunction.InvetoryPageNum = (int)0;
+					StaticFunction.InvetoryPageNum = 0;
 					Static_State_Inven.SetActive(false);
 				}
 				else {
@@ -631,7 +631,7 @@ public class Inventory_UI : MonoBehaviour
 						Now_Detail_View_Source = null;
 						Item_View.CloseButton();
 					}
-					StaticFunction.InvetoryPageNum = (int)0;
+					StaticFunction.InvetoryPageNum = 0;
 				}
 				print("Open");
 		}
@@ -641,9 +641,9 @@ public class Inventory_UI : MonoBehaviour
 			if(!GameManager.NowStateOn) {
 				StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 				State_Script.State_Character_Num = int.Parse(StaticData.VillageHeroArray[Game_SceneManager.Select_Hero]);
-				GameManager.HeroCalculation((int)State_Script.State_Character_Num, (bool)true, (bool)true, null);
+				GameManager.HeroCalculation(State_Script.State_Character_Num, true, true, null);
 				State_Script.State_Character_Type = "hero";
-				State_Script.ConditionIconPageNum = (int)0;
+				State_Script.ConditionIconPageNum = 0;
 				State_Script.Data_Start = true;
 				if(Now_ItemView_On == true) {
 					Item_View.Cal_Start = true;
@@ -653,12 +653,12 @@ public class Inventory_UI : MonoBehaviour
 				GameManager.NowStateOn = true;
 				if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != "Stage") {
 					StaticDataSheet.CameraTouch = false;
-					Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
-					Inven_Cursor("Inventory", (float)- 1, (float)- 1);
+					Inven_Cursor("BuildUp", -1, -1);
+					Inven_Cursor("Inventory", -1, -1);
 				}
 				else {
-					Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
-					GameManager.SystemButton_interactable((bool)false);
+					Inven_Cursor("BuildUp", -1, -1);
+					GameManager.SystemButton_interactable(false);
 				}
 			}
 			else {
@@ -670,57 +670,57 @@ public class Inventory_UI : MonoBehaviour
 
 		public virtual void State_Close_Button()
 		{
-			State_Script.ConditionIconPageNum = (int)0;
+			State_Script.ConditionIconPageNum = 0;
 			State_Button_Type = "State_Close_Button";
-			Inven_Cursor("State", (float)- 1, (float)- 1);
+			Inven_Cursor("State", -1, -1);
 			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage") {
-				string characterType = (string)(State_Script.State_Character_Type);
+				string characterType = State_Script.State_Character_Type;
 				if(characterType == "hero") {
-					if(State_Script.Bakup_Equip_Headgear == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)26] && State_Script.Bakup_Equip_Armor == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)27] && State_Script.Bakup_Equip_Accessory == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)28]) {
-						if(GameManager.Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)24] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)25]) || State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)25] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)24]) {
-							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)24] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)24]);
-							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)25] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)25]);
-							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)26] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)26]);
-							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)27] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)27]);
-							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)28] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)28]);
+					if(State_Script.Bakup_Equip_Headgear == GameManager.StageHeroArray[State_Script.State_Character_Num, 26] && State_Script.Bakup_Equip_Armor == GameManager.StageHeroArray[State_Script.State_Character_Num, 27] && State_Script.Bakup_Equip_Accessory == GameManager.StageHeroArray[State_Script.State_Character_Num, 28]) {
+						if(GameManager.Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 24] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 25]) || State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 25] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 24]) {
+							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 24] = GameManager.StageHeroArray[State_Script.State_Character_Num, 24];
+							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 25] = GameManager.StageHeroArray[State_Script.State_Character_Num, 25];
+							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 26] = GameManager.StageHeroArray[State_Script.State_Character_Num, 26];
+							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 27] = GameManager.StageHeroArray[State_Script.State_Character_Num, 27];
+							CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 28] = GameManager.StageHeroArray[State_Script.State_Character_Num, 28];
 							StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 							GameManager.NowStateOn = false;
 							Static_State_UI.SetActive(false);
 							if(!GameManager.SkillButton_On) {
-								GameManager.SystemButton_interactable((bool)true);
+								GameManager.SystemButton_interactable(true);
 							}
 							if(Now_Detail_View_Source == "State") {
 								Now_Detail_View_Source = null;
 								Item_View.CloseButton();
 							}
 							if(GameManager.TurnPhase == "hero") {
-								GameManager.GUI_Draw_LeftFace("hero", State_Script.State_Character_Num, (bool)false);
+								GameManager.GUI_Draw_LeftFace("hero", State_Script.State_Character_Num, false);
 							}
 						}
 						else {
 							StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 							Message_Equip.Equip_MessageType = "State_Close_Button";
-							StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+							StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 							StaticData.Select_Message_Canvas.SetActive(true);
-							Message_Equip.Button_Count = (int)3;
+							Message_Equip.Button_Count = 3;
 						}
 					}
 					else {
 						StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 						Message_Equip.Equip_MessageType = "State_Close_Button";
-						StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+						StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 						StaticData.Select_Message_Canvas.SetActive(true);
-						Message_Equip.Button_Count = (int)3;
+						Message_Equip.Button_Count = 3;
 					}
 				}
 				else {
 					if(characterType == "friend") {
-						if(State_Script.Bakup_Equip_Accessory == GameManager.StageFriendArray[State_Script.State_Character_Num, (int)63]) {
+						if(State_Script.Bakup_Equip_Accessory == GameManager.StageFriendArray[State_Script.State_Character_Num, 63]) {
 							StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 							GameManager.NowStateOn = false;
 							Static_State_UI.SetActive(false);
 							if(!GameManager.SkillButton_On) {
-								GameManager.SystemButton_interactable((bool)true);
+								GameManager.SystemButton_interactable(true);
 							}
 							if(Now_Detail_View_Source == "State") {
 								Now_Detail_View_Source = null;
@@ -730,9 +730,9 @@ public class Inventory_UI : MonoBehaviour
 						else {
 							StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 							Message_Equip.Equip_MessageType = "State_Close_Button";
-							StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+							StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 							StaticData.Select_Message_Canvas.SetActive(true);
-							Message_Equip.Button_Count = (int)3;
+							Message_Equip.Button_Count = 3;
 						}
 					}
 					else {
@@ -741,7 +741,7 @@ public class Inventory_UI : MonoBehaviour
 							GameManager.NowStateOn = false;
 							Static_State_UI.SetActive(false);
 							if(!GameManager.SkillButton_On) {
-								GameManager.SystemButton_interactable((bool)true);
+								GameManager.SystemButton_interactable(true);
 							}
 							if(Now_Detail_View_Source == "State") {
 								Now_Detail_View_Source = null;
@@ -767,15 +767,15 @@ public class Inventory_UI : MonoBehaviour
 		{
 			State_Button_Type = "State_ChangeButton_Click";
 			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage") {
-				if(State_Script.State_Character_Type == "enemy" || (State_Script.State_Character_Type == "friend" && State_Script.Bakup_Equip_Accessory == GameManager.StageFriendArray[State_Script.State_Character_Num, (int)63]) || State_Script.State_Character_Type == "hero" && State_Script.Bakup_Equip_Headgear == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)26] && State_Script.Bakup_Equip_Armor == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)27] && State_Script.Bakup_Equip_Accessory == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)28] && (GameManager.Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)24] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)25]) || State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)25] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, (int)24])) {
+				if(State_Script.State_Character_Type == "enemy" || (State_Script.State_Character_Type == "friend" && State_Script.Bakup_Equip_Accessory == GameManager.StageFriendArray[State_Script.State_Character_Num, 63]) || State_Script.State_Character_Type == "hero" && State_Script.Bakup_Equip_Headgear == GameManager.StageHeroArray[State_Script.State_Character_Num, 26] && State_Script.Bakup_Equip_Armor == GameManager.StageHeroArray[State_Script.State_Character_Num, 27] && State_Script.Bakup_Equip_Accessory == GameManager.StageHeroArray[State_Script.State_Character_Num, 28] && (GameManager.Hero_NotAction_Part[State_Script.State_Character_Num] == "Weapon" || (State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 24] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 25]) || State_Script.Bakup_Equip_L_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 25] && State_Script.Bakup_Equip_R_Weapon == GameManager.StageHeroArray[State_Script.State_Character_Num, 24])) {
 					StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
-					string characterType = (string)(State_Script.State_Character_Type);
+					string characterType = State_Script.State_Character_Type;
 					if(characterType == "hero") {
-						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)24] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)24]);
-						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)25] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)25]);
-						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)26] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)26]);
-						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)27] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)27]);
-						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)0]), (int)28] = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)28]);
+						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 24] = GameManager.StageHeroArray[State_Script.State_Character_Num, 24];
+						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 25] = GameManager.StageHeroArray[State_Script.State_Character_Num, 25];
+						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 26] = GameManager.StageHeroArray[State_Script.State_Character_Num, 26];
+						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 27] = GameManager.StageHeroArray[State_Script.State_Character_Num, 27];
+						CharacterDataSheet.HeroArrayData[int.Parse(GameManager.StageHeroArray[State_Script.State_Character_Num, 0]), 28] = GameManager.StageHeroArray[State_Script.State_Character_Num, 28];
 						StateNextHeroSearch();
 					}
 					else {
@@ -792,9 +792,9 @@ public class Inventory_UI : MonoBehaviour
 				else {
 					StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 					Message_Equip.Equip_MessageType = "State_ChangeButton_Click";
-					StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+					StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Game/Equip_Change_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 					StaticData.Select_Message_Canvas.SetActive(true);
-					Message_Equip.Button_Count = (int)3;
+					Message_Equip.Button_Count = 3;
 				}
 			}
 			else {
@@ -806,12 +806,12 @@ public class Inventory_UI : MonoBehaviour
 		public static void StateNextEnemySearch()
 		{
 				AliveCount = false;
-				if(State_Script.State_Character_Num + (int)1 < GameManager.MaxEnemyCount) {
-					Search_i = (int)(State_Script.State_Character_Num + (int)1);
+				if(State_Script.State_Character_Num + 1 < GameManager.MaxEnemyCount) {
+					Search_i = State_Script.State_Character_Num + 1;
 					while(Search_i < GameManager.MaxEnemyCount) {
 						if(!AliveCount) {
-							if(GameManager.StageEnemyArray[Search_i, (int)35] == "0") {
-								NextCharacterSelect = (int)Search_i;
+							if(GameManager.StageEnemyArray[Search_i, 35] == "0") {
+								NextCharacterSelect = Search_i;
 								AliveCount = true;
 							}
 						}
@@ -819,11 +819,11 @@ public class Inventory_UI : MonoBehaviour
 					}
 				}
 				if(!AliveCount) {
-					Search_i = (int)0;
+					Search_i = 0;
 					while(Search_i <= State_Script.State_Character_Num) {
 						if(!AliveCount) {
-							if(GameManager.StageEnemyArray[Search_i, (int)35] == "0") {
-								NextCharacterSelect = (int)Search_i;
+							if(GameManager.StageEnemyArray[Search_i, 35] == "0") {
+								NextCharacterSelect = Search_i;
 								AliveCount = true;
 							}
 						}
@@ -831,27 +831,27 @@ public class Inventory_UI : MonoBehaviour
 					}
 				}
 				if(State_Script.State_Character_Num != NextCharacterSelect) {
-					Inven_Cursor("State", (float)- 1, (float)- 1);
+					Inven_Cursor("State", -1, -1);
 					if(Now_Detail_View_Source == "State") {
 						Now_Detail_View_Source = null;
 						Item_View.CloseButton();
 					}
-					State_Script.State_Character_Num = (int)NextCharacterSelect;
-					State_Script.ConditionIconPageNum = (int)0;
+					State_Script.State_Character_Num = NextCharacterSelect;
+					State_Script.ConditionIconPageNum = 0;
 					State_Script.Data_Start = true;
-					GameManager.EnemyMenualSelect_InGame((int)State_Script.State_Character_Num, (bool)true);
+					GameManager.EnemyMenualSelect_InGame(State_Script.State_Character_Num, true);
 				}
 		}
 
 		public static void StateNextFriendSearch()
 		{
 			AliveCount = false;
-			if(State_Script.State_Character_Num + (int)1 < GameManager.MaxFriendCount) {
-				Search_i = (int)(State_Script.State_Character_Num + (int)1);
+			if(State_Script.State_Character_Num + 1 < GameManager.MaxFriendCount) {
+				Search_i = State_Script.State_Character_Num + 1;
 				while(Search_i < GameManager.MaxFriendCount) {
 					if(!AliveCount) {
-						if(GameManager.StageFriendArray[Search_i, (int)35] == "0") {
-							NextCharacterSelect = (int)Search_i;
+						if(GameManager.StageFriendArray[Search_i, 35] == "0") {
+							NextCharacterSelect = Search_i;
 							AliveCount = true;
 						}
 					}
@@ -859,11 +859,11 @@ public class Inventory_UI : MonoBehaviour
 				}
 			}
 			if(!AliveCount) {
-				Search_i = (int)0;
+				Search_i = 0;
 				while(Search_i <= State_Script.State_Character_Num) {
 					if(!AliveCount) {
-						if(GameManager.StageFriendArray[Search_i, (int)35] == "0") {
-							NextCharacterSelect = (int)Search_i;
+						if(GameManager.StageFriendArray[Search_i, 35] == "0") {
+							NextCharacterSelect = Search_i;
 							AliveCount = true;
 						}
 					}
@@ -871,17 +871,17 @@ public class Inventory_UI : MonoBehaviour
 				}
 			}
 			if(State_Script.State_Character_Num != NextCharacterSelect) {
-				Inven_Cursor("State", (float)- 1, (float)- 1);
+				Inven_Cursor("State", -1, -1);
 				if(Now_Detail_View_Source == "State") {
 					Now_Detail_View_Source = null;
 					Item_View.CloseButton();
 				}
-				State_Script.State_Character_Num = (int)NextCharacterSelect;
-				GameManager.FriendMenualSelect_InGame((int)State_Script.State_Character_Num, (bool)true);
-				State_Script.Bakup_Equip_Accessory = (string)(GameManager.StageFriendArray[State_Script.State_Character_Num, (int)63]);
-				State_Script.Bakup_Hp = (string)(GameManager.StageFriendArray[State_Script.State_Character_Num, (int)7]);
-				State_Script.Bakup_Mp = (string)(GameManager.StageFriendArray[State_Script.State_Character_Num, (int)8]);
-				State_Script.ConditionIconPageNum = (int)0;
+				State_Script.State_Character_Num = NextCharacterSelect;
+				GameManager.FriendMenualSelect_InGame(State_Script.State_Character_Num, true);
+				State_Script.Bakup_Equip_Accessory = GameManager.StageFriendArray[State_Script.State_Character_Num, 63];
+				State_Script.Bakup_Hp = GameManager.StageFriendArray[State_Script.State_Character_Num, 7];
+				State_Script.Bakup_Mp = GameManager.StageFriendArray[State_Script.State_Character_Num, 8];
+				State_Script.ConditionIconPageNum = 0;
 				State_Script.Data_Start = true;
 				if(Now_ItemView_On == true) {
 					Item_View.Cal_Start = true;
@@ -894,12 +894,12 @@ public class Inventory_UI : MonoBehaviour
 			EnemyTurnCheck = false;
 			AliveCount = false;
 			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage") {
-				if(State_Script.State_Character_Num + (int)1 < GameManager.MaxHeroCount) {
-					Search_i = (int)(State_Script.State_Character_Num + (int)1);
+				if(State_Script.State_Character_Num + 1 < GameManager.MaxHeroCount) {
+					Search_i = State_Script.State_Character_Num + 1;
 					while(Search_i < GameManager.MaxHeroCount) {
 						if(!AliveCount) {
-							if(GameManager.StageHeroArray[Search_i, (int)35] == "0") {
-								NextCharacterSelect = (int)Search_i;
+							if(GameManager.StageHeroArray[Search_i, 35] == "0") {
+								NextCharacterSelect = Search_i;
 								AliveCount = true;
 							}
 						}
@@ -907,11 +907,11 @@ public class Inventory_UI : MonoBehaviour
 					}
 				}
 				if(!AliveCount) {
-					Search_i = (int)0;
+					Search_i = 0;
 					while(Search_i <= State_Script.State_Character_Num) {
 						if(!AliveCount) {
-							if(GameManager.StageHeroArray[Search_i, (int)35] == "0") {
-								NextCharacterSelect = (int)Search_i;
+							if(GameManager.StageHeroArray[Search_i, 35] == "0") {
+								NextCharacterSelect = Search_i;
 								AliveCount = true;
 							}
 						}
@@ -919,21 +919,21 @@ public class Inventory_UI : MonoBehaviour
 					}
 				}
 				if(State_Script.State_Character_Num != NextCharacterSelect) {
-					Inven_Cursor("State", (float)- 1, (float)- 1);
+					Inven_Cursor("State", -1, -1);
 					if(Now_Detail_View_Source == "State") {
 						Now_Detail_View_Source = null;
 						Item_View.CloseButton();
 					}
-					State_Script.State_Character_Num = (int)NextCharacterSelect;
-					GameManager.HeroMenualSelect_InGame((int)State_Script.State_Character_Num, (bool)true);
-					State_Script.Bakup_Equip_R_Weapon = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)24]);
-					State_Script.Bakup_Equip_L_Weapon = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)25]);
-					State_Script.Bakup_Equip_Headgear = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)26]);
-					State_Script.Bakup_Equip_Armor = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)27]);
-					State_Script.Bakup_Equip_Accessory = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)28]);
-					State_Script.Bakup_Hp = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)7]);
-					State_Script.Bakup_Mp = (string)(GameManager.StageHeroArray[State_Script.State_Character_Num, (int)8]);
-					State_Script.ConditionIconPageNum = (int)0;
+					State_Script.State_Character_Num = NextCharacterSelect;
+					GameManager.HeroMenualSelect_InGame(State_Script.State_Character_Num, true);
+					State_Script.Bakup_Equip_R_Weapon = GameManager.StageHeroArray[State_Script.State_Character_Num, 24];
+					State_Script.Bakup_Equip_L_Weapon = GameManager.StageHeroArray[State_Script.State_Character_Num, 25];
+					State_Script.Bakup_Equip_Headgear = GameManager.StageHeroArray[State_Script.State_Character_Num, 26];
+					State_Script.Bakup_Equip_Armor = GameManager.StageHeroArray[State_Script.State_Character_Num, 27];
+					State_Script.Bakup_Equip_Accessory = GameManager.StageHeroArray[State_Script.State_Character_Num, 28];
+					State_Script.Bakup_Hp = GameManager.StageHeroArray[State_Script.State_Character_Num, 7];
+					State_Script.Bakup_Mp = GameManager.StageHeroArray[State_Script.State_Character_Num, 8];
+					State_Script.ConditionIconPageNum = 0;
 					State_Script.Data_Start = true;
 					if(Now_ItemView_On == true) {
 						Item_View.Cal_Start = true;
@@ -941,12 +941,12 @@ public class Inventory_UI : MonoBehaviour
 				}
 			}
 			else {
-				if(Game_SceneManager.Select_Hero + (int)1 < StaticData.VillageHeroArray.Length) {
-					Search_i = (int)(Game_SceneManager.Select_Hero + (int)1);
+				if(Game_SceneManager.Select_Hero + 1 < StaticData.VillageHeroArray.Length) {
+					Search_i = Game_SceneManager.Select_Hero + 1;
 					while(Search_i < StaticData.VillageHeroArray.Length) {
 						if(!AliveCount) {
-							if(GameManager.StageHeroArray[int.Parse(StaticData.VillageHeroArray[Search_i]), (int)35] == "0") {
-								NextCharacterSelect = (int)Search_i;
+							if(GameManager.StageHeroArray[int.Parse(StaticData.VillageHeroArray[Search_i]), 35] == "0") {
+								NextCharacterSelect = Search_i;
 								AliveCount = true;
 							}
 						}
@@ -954,31 +954,31 @@ public class Inventory_UI : MonoBehaviour
 					}
 				}
 				if(!AliveCount) {
-					Search_i = (int)0;
+					Search_i = 0;
 					while(Search_i <= Game_SceneManager.Select_Hero) {
 						if(!AliveCount) {
-							if(GameManager.StageHeroArray[int.Parse(StaticData.VillageHeroArray[Search_i]), (int)35] == "0") {
-								NextCharacterSelect = (int)Search_i;
+							if(GameManager.StageHeroArray[int.Parse(StaticData.VillageHeroArray[Search_i]), 35] == "0") {
+								NextCharacterSelect = Search_i;
 								AliveCount = true;
 							}
 						}
 						Search_i++;
 					}
 				}
-				Inven_Cursor("State", (float)- 1, (float)- 1);
-				Game_SceneManager.Select_Hero = (int)NextCharacterSelect;
+				Inven_Cursor("State", -1, -1);
+				Game_SceneManager.Select_Hero = NextCharacterSelect;
 				State_Script.State_Character_Num = int.Parse(StaticData.VillageHeroArray[NextCharacterSelect]);
-				GameManager.HeroCalculation((int)State_Script.State_Character_Num, (bool)true, (bool)true, null);
-				State_Script.ConditionIconPageNum = (int)0;
+				GameManager.HeroCalculation(State_Script.State_Character_Num, true, true, null);
+				State_Script.ConditionIconPageNum = 0;
 				State_Script.Data_Start = true;
 				if(Now_ItemView_On == true) {
 					Item_View.Cal_Start = true;
 				}
 			}
 			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Stage") {
-				SNH_i = (int)0;
+				SNH_i = 0;
 				while(SNH_i < GameManager.MaxHeroCount) {
-					if((GameManager.StageHeroArray[SNH_i, (int)39] == "true" || GameManager.StageHeroArray[SNH_i, (int)39] == "return") && GameManager.StageHeroArray[SNH_i, (int)63] == "true" || GameManager.StageHeroArray[SNH_i, (int)40] == "true" && GameManager.StageHeroArray[SNH_i, (int)64] == "true") {
+					if((GameManager.StageHeroArray[SNH_i, 39] == "true" || GameManager.StageHeroArray[SNH_i, 39] == "return") && GameManager.StageHeroArray[SNH_i, 63] == "true" || GameManager.StageHeroArray[SNH_i, 40] == "true" && GameManager.StageHeroArray[SNH_i, 64] == "true") {
 						EnemyTurnCheck = true;
 					}
 					SNH_i++;
@@ -1002,7 +1002,7 @@ public class Inventory_UI : MonoBehaviour
 
 		public virtual void Build_Up_Open_Button()
 		{
-				Static_Build_Up_Open_Button((bool)true);
+				Static_Build_Up_Open_Button(true);
 		}
 
 		public static void Static_Build_Up_Open_Button(bool ShopButton)
@@ -1010,29 +1010,29 @@ public class Inventory_UI : MonoBehaviour
 				StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 				Static_UseCharacterGroup.SetActive(false);
 				Shop_BuildUp_CList = "Build_Up";
-				Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
-				Inven_Cursor("Shop", (float)- 1, (float)- 1);
+				Inven_Cursor("BuildUp", -1, -1);
+				Inven_Cursor("Shop", -1, -1);
 				Build_Up_UI_Script.Contents_Ani_String = "Left";
-				Build_Up_UI_Script.Open_Timmer = (int)1;
-				Build_i = (int)0;
+				Build_Up_UI_Script.Open_Timmer = 1;
+				Build_i = 0;
 				while(Build_i < InventoryDataSheet.AllInventoryCountMax) {
-					Build_Up_Slot.BuildUp_Item_Slot[Build_i] = (string)("null");
+					Build_Up_Slot.BuildUp_Item_Slot[Build_i] = "null";
 					Build_i++;
 				}
-				EquipUseCharacter_List = (int)0;
+				EquipUseCharacter_List = 0;
 				Static_UseCharacterGroup.SetActive(true);
-				Static_UseCharacter_Button[(int)5].SetActive(true);
-				Static_UseCharacter_Button[(int)5].GetComponent<UnityEngine.UI.Button>().interactable = false;
-				Static_UseCharacter_Button[(int)6].SetActive(true);
-				if(StaticData.VillageHeroArray.Length > Static_UseCharacter_Button.Length - (int)2) {
-					Static_UseCharacter_Button[(int)6].GetComponent<UnityEngine.UI.Button>().interactable = true;
+				Static_UseCharacter_Button[5].SetActive(true);
+				Static_UseCharacter_Button[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+				Static_UseCharacter_Button[6].SetActive(true);
+				if(StaticData.VillageHeroArray.Length > Static_UseCharacter_Button.Length - 2) {
+					Static_UseCharacter_Button[6].GetComponent<UnityEngine.UI.Button>().interactable = true;
 				}
 				else {
-					Static_UseCharacter_Button[(int)6].GetComponent<UnityEngine.UI.Button>().interactable = false;
+					Static_UseCharacter_Button[6].GetComponent<UnityEngine.UI.Button>().interactable = false;
 				}
-				Build_i = (int)0;
+				Build_i = 0;
 				while(Build_i < Static_UseCharacter_Button.Length - 2) {
-					if(Build_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) < StaticData.VillageHeroArray.Length) {
+					if(Build_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) < StaticData.VillageHeroArray.Length) {
 						Static_UseCharacter_Button[Build_i].SetActive(true);
 					}
 					Build_i++;
@@ -1049,7 +1049,7 @@ public class Inventory_UI : MonoBehaviour
 
 		public virtual void Build_Up_Close_Button()
 		{
-			Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
+			Inven_Cursor("BuildUp", -1, -1);
 			StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 			Static_State_Inven.SetActive(false);
 			Static_UseCharacterGroup.SetActive(false);
@@ -1062,13 +1062,13 @@ public class Inventory_UI : MonoBehaviour
 				Now_Detail_View_Source = null;
 				Item_View.CloseButton();
 			}
-			if(Build_Up_Slot.BuildUp_Item_Slot[0] != "null" && Build_Up_Slot.BuildUp_Item_Slot[0] != (string)null) {
+			if(Build_Up_Slot.BuildUp_Item_Slot[0] != "null" && Build_Up_Slot.BuildUp_Item_Slot[0] != null) {
 				if(Build_Up_Slot.BuildUp_Target == "Inven") {
-					StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], (int)1, (int)0, (int)- 1, (bool)false, (bool)true);
+					StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], 1, 0, -1, false, true);
 				}
-				Build_i = (int)0;
+				Build_i = 0;
 				while(Build_i < InventoryDataSheet.AllInventoryCountMax) {
-					Build_Up_Slot.BuildUp_Item_Slot[Build_i] = (string)("null");
+					Build_Up_Slot.BuildUp_Item_Slot[Build_i] = "null";
 					Build_i++;
 				}
 			}
@@ -1090,17 +1090,17 @@ public class Inventory_UI : MonoBehaviour
 		{
 			if(Build_Up_Slot.BuildUp_Target == "Inven") {
 				print("go Inven");
-				StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], (int)1, (int)0, (int)- 1, (bool)false, (bool)true);
+				StaticFunction.ItemInsertOk(Build_Up_Slot.BuildUp_Item_Slot[2] + "_" + Build_Up_Slot.BuildUp_Item_Slot[4], Build_Up_Slot.BuildUp_Item_Slot[1], 1, 0, -1, false, true);
 			}
-			Build_i = (int)0;
+			Build_i = 0;
 			while(Build_i < InventoryDataSheet.AllInventoryCountMax) {
-				Build_Up_Slot.BuildUp_Item_Slot[Build_i] = (string)("null");
+				Build_Up_Slot.BuildUp_Item_Slot[Build_i] = "null";
 				Build_i++;
 			}
 			Static_State_Inven.SetActive(false);
 			Static_UseCharacterGroup.SetActive(false);
-			Inven_Cursor("State_Inven", (float)- 1, (float)- 1);
-			Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
+			Inven_Cursor("State_Inven", -1, -1);
+			Inven_Cursor("BuildUp", -1, -1);
 			Static_Build_Up_UI.SetActive(false);
 			Static_BuildUp_IngCover.SetActive(false);
 			if(StaticData.S_Touch_Cover) {
@@ -1119,48 +1119,48 @@ public class Inventory_UI : MonoBehaviour
 		public static void ErrorMessage(string ErrorMessageString)
 		{
 				StaticFunction.ButtonClickSound(StaticSoundData.Error_Click);
-				StaticFunction.UI_MessageBox = (bool)true;
-				StaticData.Touch_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Game/Message_0" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+				StaticFunction.UI_MessageBox = true;
+				StaticData.Touch_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Game/Message_0" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				StaticData.Touch_Message_Canvas.SetActive(true);
 				StaticFunction.MessageBoxString = ErrorMessageString;
 		}
 
 		public static void Drop_Empty()
 		{
-			if(InventoryDataSheet.DragInventory[(int)0] != (string)null &&
-				InventoryDataSheet.DragInventory[(int)0] != "null" &&
+			if(InventoryDataSheet.DragInventory[0] != null &&
+				InventoryDataSheet.DragInventory[0] != "null" &&
 				Inventory_View.Drag_On == true &&
 				!GameManager.Empty_ItemBomb_On) {
-					StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/SystemGroup/Empty_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
+					StaticData.Select_Message_Canvas = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/SystemGroup/Empty_Message" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 					StaticData.Select_Message_Canvas.SetActive(true);
 					StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 					Static_Empty_Icon.sprite = (Sprite)Resources.Load("Texture/B6_NewButton/Empty_Icon_Open", typeof(Sprite));
-					Empty_Message_UI.Erase_Target = (string)(Inventory_View.Drag_Type);
-					string eraseTarget = (string)(Empty_Message_UI.Erase_Target);
+					Empty_Message_UI.Erase_Target = Inventory_View.Drag_Type;
+					string eraseTarget = Empty_Message_UI.Erase_Target;
 					if(eraseTarget == "Inven") {
-						Empty_Message_UI.Item_Type = (string)(InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[(int)0]), (int)1]);
-						Empty_Message_UI.Item_Num = (string)(InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[(int)0]), (int)2]);
-						Empty_Message_UI.Item_BuildUp = (string)(InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[(int)0]), (int)4]);
-						Empty_Message_UI.Item_MaxCount = (int)(int.Parse(InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[(int)0]), (int)3]));
+						Empty_Message_UI.Item_Type = InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[0]), 1];
+						Empty_Message_UI.Item_Num = InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[0]), 2];
+						Empty_Message_UI.Item_BuildUp = InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[0]), 4];
+						Empty_Message_UI.Item_MaxCount = int.Parse(InventoryDataSheet.Inventory[int.Parse(InventoryDataSheet.DragInventory[0]), 3]);
 					}
 					else {
 						if(eraseTarget == "BuildUp") {
-							Empty_Message_UI.Item_Type = (string)(Build_Up_Slot.BuildUp_Item_Slot[1]);
-							Empty_Message_UI.Item_Num = (string)(Build_Up_Slot.BuildUp_Item_Slot[2]);
-							Empty_Message_UI.Item_BuildUp = (string)(Build_Up_Slot.BuildUp_Item_Slot[4]);
-							Empty_Message_UI.Item_MaxCount = (int)1;
+							Empty_Message_UI.Item_Type = Build_Up_Slot.BuildUp_Item_Slot[1];
+							Empty_Message_UI.Item_Num = Build_Up_Slot.BuildUp_Item_Slot[2];
+							Empty_Message_UI.Item_BuildUp = Build_Up_Slot.BuildUp_Item_Slot[4];
+							Empty_Message_UI.Item_MaxCount = 1;
 						}
 						else {
 							if(eraseTarget == "State") {
 								Empty_Message_UI.Item_Type = Drag_Equip[1];
 								Empty_Message_UI.Item_Num = Drag_Equip[2];
 								Empty_Message_UI.Item_BuildUp = Drag_Equip[3];
-								Empty_Message_UI.Item_MaxCount = (int)1;
+								Empty_Message_UI.Item_MaxCount = 1;
 							}
 						}
 					}
-					Empty_Message_UI.Item_CalCount = (int)Empty_Message_UI.Item_MaxCount;
-					if(Empty_Message_UI.Item_MaxCount > (int)1) {
+					Empty_Message_UI.Item_CalCount = Empty_Message_UI.Item_MaxCount;
+					if(Empty_Message_UI.Item_MaxCount > 1) {
 						Empty_Message_UI.Static_Item_Count_Plus.GetComponent<UnityEngine.UI.Button>().interactable = false;
 						Empty_Message_UI.Static_Item_Count_Minus.GetComponent<UnityEngine.UI.Button>().interactable = true;
 					}
@@ -1168,9 +1168,9 @@ public class Inventory_UI : MonoBehaviour
 						Empty_Message_UI.Static_Item_Count_Minus.GetComponent<UnityEngine.UI.Button>().interactable = false;
 						Empty_Message_UI.Static_Item_Count_Plus.GetComponent<UnityEngine.UI.Button>().interactable = false;
 					}
-					string itemType = (string)(Empty_Message_UI.Item_Type);
+					string itemType = Empty_Message_UI.Item_Type;
 					if(itemType == "ItemData") {
-						if(InventoryDataSheet.ItemData[int.Parse(Empty_Message_UI.Item_Num), (int)2] == "false") {
+						if(InventoryDataSheet.ItemData[int.Parse(Empty_Message_UI.Item_Num), 2] == "false") {
 							Empty_Message_UI.Static_Empty_Yes_Button.GetComponent<UnityEngine.UI.Button>().interactable = false;
 						}
 						else {
@@ -1179,7 +1179,7 @@ public class Inventory_UI : MonoBehaviour
 					}
 					else {
 						if(itemType == "ArmorData") {
-							if(InventoryDataSheet.ArmorData[int.Parse(Empty_Message_UI.Item_Num), (int)2] == "false") {
+							if(InventoryDataSheet.ArmorData[int.Parse(Empty_Message_UI.Item_Num), 2] == "false") {
 								Empty_Message_UI.Static_Empty_Yes_Button.GetComponent<UnityEngine.UI.Button>().interactable = false;
 							}
 							else {
@@ -1188,7 +1188,7 @@ public class Inventory_UI : MonoBehaviour
 						}
 						else {
 							if(itemType == "WeaponData") {
-								if(InventoryDataSheet.WeaponData[int.Parse(Empty_Message_UI.Item_Num), (int)2] == "false") {
+								if(InventoryDataSheet.WeaponData[int.Parse(Empty_Message_UI.Item_Num), 2] == "false") {
 									Empty_Message_UI.Static_Empty_Yes_Button.GetComponent<UnityEngine.UI.Button>().interactable = false;
 								}
 								else {
@@ -1203,50 +1203,50 @@ public class Inventory_UI : MonoBehaviour
 		public virtual void Continue_Button()
 		{
 				StaticFunction.ButtonClickSound(StaticSoundData.SystemButton_ClipSound);
-				StaticData.Button_Block = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefab/UI/Button_Block", typeof(GameObject)), new UnityEngine.Vector3((float)0, (float)0, (float)0), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
-				alpha_Continue = (float)0;
+				StaticData.Button_Block = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/UI/Button_Block", typeof(GameObject)), new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
+				alpha_Continue = 0;
 				EndShop_Continue_On = true;
 		}
 
 		public virtual void Equip_HeroButton_Next_Button()
 		{
 				StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
-				EHN_i = (int)0;
+				EHN_i = 0;
 				while(EHN_i < Static_UseCharacter_Button.Length) {
 					Static_UseCharacter_Button[EHN_i].SetActive(false);
 					EHN_i++;
 				}
 				EquipUseCharacter_List++;
-				Static_UseCharacter_Button[(int)5].SetActive(true);
-				Static_UseCharacter_Button[(int)5].GetComponent<UnityEngine.UI.Button>().interactable = true;
-				Static_UseCharacter_Button[(int)6].SetActive(true);
+				Static_UseCharacter_Button[5].SetActive(true);
+				Static_UseCharacter_Button[5].GetComponent<UnityEngine.UI.Button>().interactable = true;
+				Static_UseCharacter_Button[6].SetActive(true);
 				if(Shop_BuildUp_CList == "Shop") {
-					Inven_Cursor("Shop", (float)- 1, (float)- 1);
-					if(EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) + (Static_UseCharacter_Button.Length - (int)2) < StaticData.VillageHeroArray.Length && Shop_UI_Script.EquipUseCharacter[EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) + (Static_UseCharacter_Button.Length - (int)2), (int)0] != (string)null) {
-						Static_UseCharacter_Button[(int)6].GetComponent<UnityEngine.UI.Button>().interactable = true;
+					Inven_Cursor("Shop", -1, -1);
+					if(EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) + (Static_UseCharacter_Button.Length - 2) < StaticData.VillageHeroArray.Length && Shop_UI_Script.EquipUseCharacter[EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) + (Static_UseCharacter_Button.Length - 2), 0] != null) {
+						Static_UseCharacter_Button[6].GetComponent<UnityEngine.UI.Button>().interactable = true;
 					}
 					else {
-						Static_UseCharacter_Button[(int)6].GetComponent<UnityEngine.UI.Button>().interactable = false;
+						Static_UseCharacter_Button[6].GetComponent<UnityEngine.UI.Button>().interactable = false;
 					}
-					EHN_i = (int)0;
+					EHN_i = 0;
 					while(EHN_i < Static_UseCharacter_Button.Length - 2) {
-						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) < StaticData.VillageHeroArray.Length && Shop_UI_Script.EquipUseCharacter[EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2), (int)0] != (string)null) {
+						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) < StaticData.VillageHeroArray.Length && Shop_UI_Script.EquipUseCharacter[EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2), 0] != null) {
 							Static_UseCharacter_Button[EHN_i].SetActive(true);
 						}
 						EHN_i++;
 					}
 				}
 				else {
-					Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
-					if(EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) + (Static_UseCharacter_Button.Length - (int)2) < StaticData.VillageHeroArray.Length) {
-						Static_UseCharacter_Button[(int)6].GetComponent<UnityEngine.UI.Button>().interactable = true;
+					Inven_Cursor("BuildUp", -1, -1);
+					if(EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) + (Static_UseCharacter_Button.Length - 2) < StaticData.VillageHeroArray.Length) {
+						Static_UseCharacter_Button[6].GetComponent<UnityEngine.UI.Button>().interactable = true;
 					}
 					else {
-						Static_UseCharacter_Button[(int)6].GetComponent<UnityEngine.UI.Button>().interactable = false;
+						Static_UseCharacter_Button[6].GetComponent<UnityEngine.UI.Button>().interactable = false;
 					}
-					EHN_i = (int)0;
+					EHN_i = 0;
 					while(EHN_i < Static_UseCharacter_Button.Length - 2) {
-						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) < StaticData.VillageHeroArray.Length) {
+						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) < StaticData.VillageHeroArray.Length) {
 							Static_UseCharacter_Button[EHN_i].SetActive(true);
 						}
 						EHN_i++;
@@ -1257,36 +1257,36 @@ public class Inventory_UI : MonoBehaviour
 		public virtual void Equip_HeroButton_Prev_Button()
 		{
 				StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
-				EHN_i = (int)0;
+				EHN_i = 0;
 				while(EHN_i < Static_UseCharacter_Button.Length) {
 					Static_UseCharacter_Button[EHN_i].SetActive(false);
 					EHN_i++;
 				}
 				EquipUseCharacter_List--;
-				Static_UseCharacter_Button[(int)5].SetActive(true);
-				if(EquipUseCharacter_List == (int)0) {
-					Static_UseCharacter_Button[(int)5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+				Static_UseCharacter_Button[5].SetActive(true);
+				if(EquipUseCharacter_List == 0) {
+					Static_UseCharacter_Button[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
 				}
 				else {
-					Static_UseCharacter_Button[(int)5].GetComponent<UnityEngine.UI.Button>().interactable = true;
+					Static_UseCharacter_Button[5].GetComponent<UnityEngine.UI.Button>().interactable = true;
 				}
-				Static_UseCharacter_Button[(int)6].SetActive(true);
-				Static_UseCharacter_Button[(int)6].GetComponent<UnityEngine.UI.Button>().interactable = true;
+				Static_UseCharacter_Button[6].SetActive(true);
+				Static_UseCharacter_Button[6].GetComponent<UnityEngine.UI.Button>().interactable = true;
 				if(Shop_BuildUp_CList == "Shop") {
-					Inven_Cursor("Shop", (float)- 1, (float)- 1);
-					EHN_i = (int)0;
+					Inven_Cursor("Shop", -1, -1);
+					EHN_i = 0;
 					while(EHN_i < Static_UseCharacter_Button.Length - 2) {
-						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) < StaticData.VillageHeroArray.Length && Shop_UI_Script.EquipUseCharacter[EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2), (int)0] != (string)null) {
+						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) < StaticData.VillageHeroArray.Length && Shop_UI_Script.EquipUseCharacter[EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2), 0] != null) {
 							Static_UseCharacter_Button[EHN_i].SetActive(true);
 						}
 						EHN_i++;
 					}
 				}
 				else {
-					Inven_Cursor("BuildUp", (float)- 1, (float)- 1);
-					EHN_i = (int)0;
+					Inven_Cursor("BuildUp", -1, -1);
+					EHN_i = 0;
 					while(EHN_i < Static_UseCharacter_Button.Length - 2) {
-						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - (int)2) < StaticData.VillageHeroArray.Length) {
+						if(EHN_i + EquipUseCharacter_List * (Static_UseCharacter_Button.Length - 2) < StaticData.VillageHeroArray.Length) {
 							Static_UseCharacter_Button[EHN_i].SetActive(true);
 						}
 						EHN_i++;

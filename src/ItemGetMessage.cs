@@ -96,11 +96,11 @@ public class ItemGetMessage : MonoBehaviour
                 {
                     ItemDataArray = Get_Item_Data.Split('_');
                     ChageTextColor("White");
-                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     Item_Name_Text.text = StaticData.ArmorStringArray[int.Parse(InventoryDataSheet.ArmorData[int.Parse(ItemDataArray[0]), 1])].Replace("\n", " ");
-                    Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load((string)RuntimeServices.op_Addition("Texture/B3_UI_Armor_Ico/Armor_Ico_", InventoryDataSheet.ArmorData[int.Parse(ItemDataArray[0]), 0]), typeof(Sprite));
-                    Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load((string)RuntimeServices.op_Addition("Texture/B5_State_Inventory/Item_Level_", InventoryDataSheet.ArmorData[int.Parse(ItemDataArray[0]), 10]), typeof(Sprite));
-                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color((float)1, (float)1, (float)1, (float)1);
+                    Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load(RuntimeServices.op_Addition("Texture/B3_UI_Armor_Ico/Armor_Ico_", InventoryDataSheet.ArmorData[int.Parse(ItemDataArray[0]), 0]), typeof(Sprite));
+                    Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load(RuntimeServices.op_Addition("Texture/B5_State_Inventory/Item_Level_", InventoryDataSheet.ArmorData[int.Parse(ItemDataArray[0]), 10]), typeof(Sprite));
+                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(1, 1, 1, 1);
                     if (ItemDataArray[1] == "null")
                     {
                         Item_Group.transform.GetChild(3).GetComponent<Image>().enabled = false;
@@ -112,11 +112,11 @@ public class ItemGetMessage : MonoBehaviour
 
                     if (StaticData.Language[StaticDataSheet.LanguageInt] == "Kor")
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[161]);
+                        Item_Message_Text.text = RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[161]);
                     }
                     else
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[161], " "), Get_Item_Count), "EA");
+                        Item_Message_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[161], " "), Get_Item_Count), "EA");
                     }
 
                     DoubleHand.SetActive(false);
@@ -125,11 +125,11 @@ public class ItemGetMessage : MonoBehaviour
                 {
                     ItemDataArray = Get_Item_Data.Split('_');
                     ChageTextColor("White");
-                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     Item_Name_Text.text = StaticData.WeaponStringArray[int.Parse(InventoryDataSheet.WeaponData[int.Parse(ItemDataArray[0]), 1])].Replace("\n", " ");
-                    Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load((string)RuntimeServices.op_Addition("Texture/B2_UI_Weapon_Ico/Weapon_Ico_", InventoryDataSheet.WeaponData[int.Parse(ItemDataArray[0]), 0]), typeof(Sprite));
-                    Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load((string)RuntimeServices.op_Addition("Texture/B5_State_Inventory/Item_Level_", InventoryDataSheet.WeaponData[int.Parse(ItemDataArray[0]), 12]), typeof(Sprite));
-                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color((float)1, (float)1, (float)1, (float)1);
+                    Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load(RuntimeServices.op_Addition("Texture/B2_UI_Weapon_Ico/Weapon_Ico_", InventoryDataSheet.WeaponData[int.Parse(ItemDataArray[0]), 0]), typeof(Sprite));
+                    Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load(RuntimeServices.op_Addition("Texture/B5_State_Inventory/Item_Level_", InventoryDataSheet.WeaponData[int.Parse(ItemDataArray[0]), 12]), typeof(Sprite));
+                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(1, 1, 1, 1);
                     if (ItemDataArray[1] == "null")
                     {
                         Item_Group.transform.GetChild(3).GetComponent<Image>().enabled = false;
@@ -141,11 +141,11 @@ public class ItemGetMessage : MonoBehaviour
 
                     if (StaticData.Language[StaticDataSheet.LanguageInt] == "Kor")
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[161]);
+                        Item_Message_Text.text = RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[161]);
                     }
                     else
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[161], " "), Get_Item_Count), "EA");
+                        Item_Message_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[161], " "), Get_Item_Count), "EA");
                     }
 
                     if (InventoryDataSheet.WeaponData[int.Parse(ItemDataArray[0]), 6] == "true")
@@ -161,19 +161,19 @@ public class ItemGetMessage : MonoBehaviour
                 {
                     ItemDataArray = Get_Item_Data.Split('_');
                     ChageTextColor("White");
-                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     Item_Name_Text.text = StaticData.ItemStringArray[int.Parse(InventoryDataSheet.ItemData[int.Parse(ItemDataArray[0]), 1])].Replace("\n", " ");
-                    Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load((string)RuntimeServices.op_Addition("Texture/B4_UI_Ico/Icon_", InventoryDataSheet.ItemData[int.Parse(ItemDataArray[0]), 0]), typeof(Sprite));
+                    Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load(RuntimeServices.op_Addition("Texture/B4_UI_Ico/Icon_", InventoryDataSheet.ItemData[int.Parse(ItemDataArray[0]), 0]), typeof(Sprite));
                     Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = null;
-                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color((float)0, (float)0, (float)0, (float)1);
+                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(0, 0, 0, 1);
                     Item_Group.transform.GetChild(3).GetComponent<Image>().enabled = false;
                     if (StaticData.Language[StaticDataSheet.LanguageInt] == "Kor")
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[161]);
+                        Item_Message_Text.text = RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[161]);
                     }
                     else
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[161], " "), Get_Item_Count), "EA");
+                        Item_Message_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[161], " "), Get_Item_Count), "EA");
                     }
 
                     DoubleHand.SetActive(false);
@@ -181,19 +181,19 @@ public class ItemGetMessage : MonoBehaviour
                 else if (itemType == "Gold")
                 {
                     ChageTextColor("Gold");
-                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     Item_Name_Text.text = StaticData.MessageBoxStringArray[162];
                     Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B6_NewButton/Skill/Gold_Mark", typeof(Sprite));
                     Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = null;
-                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color((float)0, (float)0, (float)0, (float)1);
+                    Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(0, 0, 0, 1);
                     Item_Group.transform.GetChild(3).GetComponent<Image>().enabled = false;
                     if (StaticData.Language[StaticDataSheet.LanguageInt] == "Kor")
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[162]), StaticData.MessageBoxStringArray[163]);
+                        Item_Message_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[162]), StaticData.MessageBoxStringArray[163]);
                     }
                     else
                     {
-                        Item_Message_Text.text = (string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition((string)RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[163], " "), Get_Item_Count), " "), StaticData.MessageBoxStringArray[162]);
+                        Item_Message_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[163], " "), Get_Item_Count), " "), StaticData.MessageBoxStringArray[162]);
                     }
 
                     DoubleHand.SetActive(false);
@@ -208,12 +208,12 @@ public class ItemGetMessage : MonoBehaviour
             if (Get_Item_Type == null)
             {
                 Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = null;
-                Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color((float)0, (float)0, (float)0, (float)1);
+                Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(0, 0, 0, 1);
             }
             else
             {
                 Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load(Get_Item_Type, typeof(Sprite));
-                Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color((float)1, (float)1, (float)1, (float)1);
+                Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(1, 1, 1, 1);
             }
 
             if (Get_Item_Scene_DoubleHand == true)

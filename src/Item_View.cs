@@ -147,7 +147,7 @@ public class Item_View : MonoBehaviour
       if (StaticData.Canvas_Screen_Data == "_All")
         this.CoverSpriteSelect = "_Wide";
       else
-        this.CoverSpriteSelect = (string) null;
+        this.CoverSpriteSelect = null;
       this.Name_Text.resizeTextMaxSize = (int) (25 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
       this.Contents_Text.resizeTextMaxSize = (int) (25 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
       this.Item_Contents_Text.resizeTextMaxSize = (int) (25 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
@@ -202,7 +202,7 @@ public class Item_View : MonoBehaviour
             this.EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 4]);
             this.EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 5]) * 0.01f + 1f;
             this.EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 6]);
-            this.EquipPlus_Resist = (float) int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 7]);
+            this.EquipPlus_Resist = int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 7]);
             this.EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 8]);
             this.EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 9]);
             this.EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.EX_StrenghCheckDummy), 10]);
@@ -225,9 +225,9 @@ public class Item_View : MonoBehaviour
                 this.ItemQuickMark.enabled = false;
                 Item_View.QuickItem = false;
               }
-              Item_View.Detail_Type = (string) null;
+              Item_View.Detail_Type = null;
               Item_View.Detail_Cover = "Item";
-              this.Main_Level.sprite = (Sprite) null;
+              this.Main_Level.sprite = null;
               this.Main_Level.color = new Color(0.0f, 0.0f, 0.0f, 1f);
               Item_View.Detail_Name = StaticData.ItemStringArray[int.Parse(InventoryDataSheet.ItemData[int.Parse(Item_View.View_Item_Num), 1])].Replace("\n", " ");
               this.Name_Text.text = Item_View.Detail_Name;
@@ -326,8 +326,8 @@ public class Item_View : MonoBehaviour
               break;
             case "WeaponData":
               this.ItemQuickMark.enabled = false;
-              Item_View.Detail_Buff[0, 3] = (string) null;
-              Item_View.Detail_Buff[1, 3] = (string) null;
+              Item_View.Detail_Buff[0, 3] = null;
+              Item_View.Detail_Buff[1, 3] = null;
               this.State_Data(Item_View.View_Item_Type, InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 4]);
               this.SW_Condition = "0_0_0_0_0_0";
               this.Buff_StrongWeak[0] = "0_0_0_0_0_0";
@@ -421,7 +421,7 @@ public class Item_View : MonoBehaviour
               this.Main_Icon.enabled = true;
               this.Main_Icon_Item.enabled = false;
               this.Buff_Icon[1].SetActive(true);
-              Item_View.Detail_Buff[1, 0] = "Texture/F1_UI_WeaponType/Weapon_Ico_" + (object) (int.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 5]) + 8);
+              Item_View.Detail_Buff[1, 0] = "Texture/F1_UI_WeaponType/Weapon_Ico_" + (int.Parse(InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 5]) + 8);
               this.Buff_Icon[1].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Buff[1, 0], typeof (Sprite));
               Item_View.Detail_Buff[1, 1] = StaticData.MessageBoxStringArray[115];
               switch (InventoryDataSheet.WeaponData[int.Parse(Item_View.View_Item_Num), 5])
@@ -706,8 +706,8 @@ public class Item_View : MonoBehaviour
               break;
             case "ArmorData":
               this.ItemQuickMark.enabled = false;
-              Item_View.Detail_Buff[0, 3] = (string) null;
-              Item_View.Detail_Buff[1, 3] = (string) null;
+              Item_View.Detail_Buff[0, 3] = null;
+              Item_View.Detail_Buff[1, 3] = null;
               this.State_Data(Item_View.View_Item_Type, InventoryDataSheet.ArmorData[int.Parse(Item_View.View_Item_Num), 4]);
               this.Armor_SubIcon[2].SetActive(false);
               this.Armor_Text[2].SetActive(false);
@@ -731,7 +731,7 @@ public class Item_View : MonoBehaviour
                 this.Buff_Dummy = this.Buff_Dummy.Replace("B", string.Empty);
                 this.Buff_Icon[4].SetActive(true);
                 print((object) this.Buff_Dummy);
-                print((object) Item_View.View_Item_Build_Up);
+                print(View_Item_Build_Up);
                 if ("P" + this.Buff_Dummy == Item_View.View_Item_Build_Up)
                 {
                   Item_View.Detail_Buff[4, 0] = "Texture/B4_UI_Ico/Icon_" + ConditionDataSheet.EquipConditionData[int.Parse(this.Buff_Dummy), 0];
@@ -799,7 +799,7 @@ public class Item_View : MonoBehaviour
                 this.Buff_Icon[0].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Buff[0, 0], typeof (Sprite));
                 Item_View.Detail_Buff[0, 1] = StaticData.MessageBoxStringArray[308];
                 this.Buff_Icon[1].SetActive(true);
-                Item_View.Detail_Buff[1, 0] = "Texture/F1_UI_WeaponType/Weapon_Ico_" + (object) (int.Parse(InventoryDataSheet.ArmorData[int.Parse(Item_View.View_Item_Num), 5]) + 8);
+                Item_View.Detail_Buff[1, 0] = "Texture/F1_UI_WeaponType/Weapon_Ico_" + (int.Parse(InventoryDataSheet.ArmorData[int.Parse(Item_View.View_Item_Num), 5]) + 8);
                 this.Buff_Icon[1].GetComponent<Image>().sprite = (Sprite) Resources.Load(Item_View.Detail_Buff[1, 0], typeof (Sprite));
                 Item_View.Detail_Buff[1, 1] = StaticData.MessageBoxStringArray[115];
                 switch (InventoryDataSheet.ArmorData[int.Parse(Item_View.View_Item_Num), 5])
@@ -1181,13 +1181,13 @@ public class Item_View : MonoBehaviour
             this.St_EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 4]);
             this.St_EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 5]) * 0.01f + 1f;
             this.St_EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 6]);
-            this.St_EquipPlus_Resist = (float) int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 7]);
+            this.St_EquipPlus_Resist = int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 7]);
             this.St_EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 8]);
             this.St_EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 9]);
             this.St_EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 10]);
             this.St_EquipPlus_CriticalBlock = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 11]);
           }
-          this.St_Equip_Acc = (int) ((float) int.Parse(InventoryDataSheet.ArmorData[int.Parse(this.St_Equip_Num[0]), 13]) + this.St_EquipPlus_Acc);
+          this.St_Equip_Acc = (int) (int.Parse(InventoryDataSheet.ArmorData[int.Parse(this.St_Equip_Num[0]), 13]) + this.St_EquipPlus_Acc);
           this.St_Equip_Attack = Mathf.CeilToInt((float) ((double) float.Parse(InventoryDataSheet.ArmorData[int.Parse(this.St_Equip_Num[0]), 6]) + (double) this.St_EquipPlus_Attak));
           this.St_Equip_Critical = Mathf.CeilToInt((float) ((double) float.Parse(InventoryDataSheet.ArmorData[int.Parse(this.St_Equip_Num[0]), 22]) + (double) this.St_EquipPlus_Critical));
           this.St_Equip_Counter = Mathf.CeilToInt((float) ((double) float.Parse(InventoryDataSheet.ArmorData[int.Parse(this.St_Equip_Num[0]), 8]) + (double) this.St_EquipPlus_Counter));
@@ -1305,7 +1305,7 @@ public class Item_View : MonoBehaviour
             this.St_EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 4]);
             this.St_EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 5]) * 0.01f + 1f;
             this.St_EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 6]);
-            this.St_EquipPlus_Resist = (float) int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 7]);
+            this.St_EquipPlus_Resist = int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 7]);
             this.St_EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 8]);
             this.St_EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 9]);
             this.St_EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(this.St_Equip_Buff), 10]);
@@ -1351,7 +1351,7 @@ public class Item_View : MonoBehaviour
   public static void CloseButton()
   {
     Inventory_UI.Now_ItemView_On = false;
-    UnityEngine.Object.Destroy((UnityEngine.Object) StaticData.Item_View_Canvas);
+    UnityEngine.Object.Destroy(StaticData.Item_View_Canvas);
   }
 
   public virtual void X_CloseButton()
@@ -1401,7 +1401,7 @@ public class Item_View : MonoBehaviour
     for (this.Draw_Buff_i = 0; this.Draw_Buff_i < this.Draw_Buff_Dummy.Length; ++this.Draw_Buff_i)
     {
       print((object) this.Draw_Buff_i);
-      print((object) Buff_1.Length);
+      print(Buff_1.Length);
       this.Draw_Buff_Dummy2 = this.Draw_Buff_Dummy[this.Draw_Buff_i].Replace("B", string.Empty);
       this.Draw_Buff_Dummy2 = this.Draw_Buff_Dummy2.Replace("D", string.Empty);
       this.Draw_Buff_Dummy2 = this.Draw_Buff_Dummy2.Replace("U", string.Empty);
@@ -1540,8 +1540,8 @@ public class Item_View : MonoBehaviour
 
   public static void Return_ItemView()
   {
-    Item_View.Static_ItemView_Rect.offsetMax = new Vector2(Item_View.Static_ItemView_Rect.offsetMax.x - (float) Item_View.Static_ItemView_Rect.offsetMax.x, Item_View.Static_ItemView_Rect.offsetMax.y);
-    Item_View.Static_ItemView_Rect.offsetMin = new Vector2(Item_View.Static_ItemView_Rect.offsetMin.x - (float) Item_View.Static_ItemView_Rect.offsetMin.x, Item_View.Static_ItemView_Rect.offsetMin.y);
+    Item_View.Static_ItemView_Rect.offsetMax = new Vector2(Item_View.Static_ItemView_Rect.offsetMax.x - Static_ItemView_Rect.offsetMax.x, Item_View.Static_ItemView_Rect.offsetMax.y);
+    Item_View.Static_ItemView_Rect.offsetMin = new Vector2(Item_View.Static_ItemView_Rect.offsetMin.x - Static_ItemView_Rect.offsetMin.x, Item_View.Static_ItemView_Rect.offsetMin.y);
   }
 
   public virtual void ChageTextColor(string ChageColor)

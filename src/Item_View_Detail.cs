@@ -100,38 +100,38 @@ public class Item_View_Detail : MonoBehaviour
 			switch (detail_Cover)
 			{
 			case "Equip_Up":
-				((Behaviour)QuickItemMark).enabled = false;
+				QuickItemMark.enabled = false;
 				Cover.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Up", typeof(Sprite));
-				((Behaviour)Detail_Icon).enabled = true;
-				((Behaviour)Detail_Item_Icon).enabled = false;
+				Detail_Icon.enabled = true;
+				Detail_Item_Icon.enabled = false;
 				Detail_Icon.sprite = (Sprite)Resources.Load(Item_View.Detail_Icon, typeof(Sprite));
 				Detail_Level.sprite = (Sprite)Resources.Load(Item_View.Detail_Level, typeof(Sprite));
-				((Graphic)Detail_Level).color = new Color(1f, 1f, 1f, 1f);
+				Detail_Level.color = new Color(1f, 1f, 1f, 1f);
 				break;
 			case "Equip":
-				((Behaviour)QuickItemMark).enabled = false;
+				QuickItemMark.enabled = false;
 				Cover.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail", typeof(Sprite));
-				((Behaviour)Detail_Icon).enabled = true;
-				((Behaviour)Detail_Item_Icon).enabled = false;
+				Detail_Icon.enabled = true;
+				Detail_Item_Icon.enabled = false;
 				Detail_Icon.sprite = (Sprite)Resources.Load(Item_View.Detail_Icon, typeof(Sprite));
 				Detail_Level.sprite = (Sprite)Resources.Load(Item_View.Detail_Level, typeof(Sprite));
-				((Graphic)Detail_Level).color = new Color(1f, 1f, 1f, 1f);
+				Detail_Level.color = new Color(1f, 1f, 1f, 1f);
 				break;
 			case "Item":
 				if (Item_View.QuickItem == true)
 				{
-					((Behaviour)QuickItemMark).enabled = true;
+					QuickItemMark.enabled = true;
 				}
 				else
 				{
-					((Behaviour)QuickItemMark).enabled = false;
+					QuickItemMark.enabled = false;
 				}
 				Cover.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Item", typeof(Sprite));
-				((Behaviour)Detail_Icon).enabled = false;
-				((Behaviour)Detail_Item_Icon).enabled = true;
+				Detail_Icon.enabled = false;
+				Detail_Item_Icon.enabled = true;
 				Detail_Item_Icon.sprite = (Sprite)Resources.Load(Item_View.Detail_Icon, typeof(Sprite));
 				Detail_Level.sprite = null;
-				((Graphic)Detail_Level).color = new Color(0f, 0f, 0f, 1f);
+				Detail_Level.color = new Color(0f, 0f, 0f, 1f);
 				break;
 			}
 			StrongWeak_UI_On = false;
@@ -150,7 +150,7 @@ public class Item_View_Detail : MonoBehaviour
 				{
 					Armor_DefenseType[Dtail_i].SetActive(true);
 					Armor_DefenseType[Dtail_i].transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View.Detail_Armor_DefenseType[Dtail_i, 0], typeof(Sprite));
-					((Graphic)Armor_DefenseType[Dtail_i].transform.GetChild(0).GetComponent<Image>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+					Armor_DefenseType[Dtail_i].transform.GetChild(0).GetComponent<Image>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 					Weapon_More_Strong_Weak.SetActive(false);
 				}
 				else
@@ -161,11 +161,11 @@ public class Item_View_Detail : MonoBehaviour
 				Detail_Strong_Weak[Dtail_i].SetActive(true);
 				Detail_Strong_Weak_Contents[Dtail_i].SetActive(true);
 				Detail_Strong_Weak[Dtail_i].transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View.Detail_Armor_DefenseType[Dtail_i, 0], typeof(Sprite));
-				((Graphic)Detail_Strong_Weak[Dtail_i].transform.GetChild(0).GetComponent<Image>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+				Detail_Strong_Weak[Dtail_i].transform.GetChild(0).GetComponent<Image>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 				Detail_Strong_Weak_Contents[Dtail_i].GetComponent<Text>().text = Item_View.Detail_Armor_DefenseType[Dtail_i, 2];
 				if (Item_View.Detail_Armor_DefenseType[Dtail_i, 3] != "Armor")
 				{
-					((Graphic)Weapon_More_Strong_Weak.transform.GetChild(0).GetComponent<Image>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 0f);
+					Weapon_More_Strong_Weak.transform.GetChild(0).GetComponent<Image>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 0f);
 					Weapon_More_Strong_Weak.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/WeaponMoreStrongWeak", typeof(Sprite));
 				}
 				StrongWeak_UI_On = true;
@@ -183,12 +183,12 @@ public class Item_View_Detail : MonoBehaviour
 			{
 				if (Item_View.Detail_Sub[Dtail_i, 0] == "false")
 				{
-					((Behaviour)Sub_Icon[Dtail_i].GetComponent<Image>()).enabled = false;
-					((Behaviour)Sub_Text[Dtail_i].GetComponent<Text>()).enabled = false;
+					Sub_Icon[Dtail_i].GetComponent<Image>().enabled = false;
+					Sub_Text[Dtail_i].GetComponent<Text>().enabled = false;
 					continue;
 				}
-				((Behaviour)Sub_Icon[Dtail_i].GetComponent<Image>()).enabled = true;
-				((Behaviour)Sub_Text[Dtail_i].GetComponent<Text>()).enabled = true;
+				Sub_Icon[Dtail_i].GetComponent<Image>().enabled = true;
+				Sub_Text[Dtail_i].GetComponent<Text>().enabled = true;
 				Sub_Icon[Dtail_i].GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View.Detail_Sub[Dtail_i, 0], typeof(Sprite));
 				Sub_Text[Dtail_i].GetComponent<Text>().text = Item_View.Detail_Sub[Dtail_i, 2];
 			}
@@ -201,11 +201,11 @@ public class Item_View_Detail : MonoBehaviour
 					if (Item_View.Detail_Buff[Dtail_i, 0] == "false")
 					{
 						Detail_Buff[Dtail_i].transform.GetChild(2).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Buff_Back", typeof(Sprite));
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 						Detail_M_Buff[Dtail_i].SetActive(true);
 						Detail_M_Buff[Dtail_i].GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_BG_Block", typeof(Sprite));
 					}
@@ -215,21 +215,21 @@ public class Item_View_Detail : MonoBehaviour
 						Detail_Buff[Dtail_i].transform.GetChild(2).GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View.Detail_Buff_Cover[Dtail_i], typeof(Sprite));
 						if (Item_View.Detail_Buff[Dtail_i, 3] == null)
 						{
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = true;
 							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 1];
 							Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 2];
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 						}
 						else
 						{
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
 							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 1];
 							Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 2];
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = true;
 							switch (Item_View.Detail_Buff[Dtail_i, 3])
 							{
 							case "Buff":
@@ -253,7 +253,7 @@ public class Item_View_Detail : MonoBehaviour
 								Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().text = StaticData.MessageBoxStringArray[271];
 								break;
 							}
-							((Graphic)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+							Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 						}
 						Detail_M_Buff[Dtail_i].SetActive(true);
 						Detail_M_Buff[Dtail_i].GetComponent<Image>().sprite = Detail_Buff[Dtail_i].transform.GetChild(1).GetComponent<Image>().sprite;
@@ -270,11 +270,11 @@ public class Item_View_Detail : MonoBehaviour
 					if (Item_View.Detail_Buff[Dtail_i, 0] == "false")
 					{
 						Detail_Buff[Dtail_i].transform.GetChild(2).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Buff_Back", typeof(Sprite));
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 						Detail_Item_Buff[Dtail_i].SetActive(true);
 						Detail_Item_Buff[Dtail_i].GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_BG_Block", typeof(Sprite));
 					}
@@ -286,29 +286,29 @@ public class Item_View_Detail : MonoBehaviour
 						Detail_Item_Buff[Dtail_i].GetComponent<Image>().sprite = Detail_Buff[Dtail_i].transform.GetChild(1).GetComponent<Image>().sprite;
 						if (Item_View.Detail_Buff[Dtail_i, 0].Contains("_xRed"))
 						{
-							((Graphic)Detail_Item_Buff[Dtail_i].GetComponent<Image>()).color = new Color(1f, 0f, 0f, 1f);
+							Detail_Item_Buff[Dtail_i].GetComponent<Image>().color = new Color(1f, 0f, 0f, 1f);
 						}
 						else
 						{
-							((Graphic)Detail_Item_Buff[Dtail_i].GetComponent<Image>()).color = new Color(1f, 1f, 1f, 1f);
+							Detail_Item_Buff[Dtail_i].GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
 						}
 						if (Item_View.Detail_Buff[Dtail_i, 3] == null)
 						{
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = true;
 							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 1];
 							Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 2];
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 						}
 						else
 						{
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
+							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
 							Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 1];
 							Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().text = Item_View.Detail_Buff[Dtail_i, 2];
-							((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = true;
+							Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = true;
 							switch (Item_View.Detail_Buff[Dtail_i, 3])
 							{
 							case "Buff":
@@ -332,7 +332,7 @@ public class Item_View_Detail : MonoBehaviour
 								Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().text = StaticData.MessageBoxStringArray[271];
 								break;
 							}
-							((Graphic)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+							Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 						}
 					}
 					Dtail_i++;
@@ -349,33 +349,33 @@ public class Item_View_Detail : MonoBehaviour
 			Draw_Detail_Type(Item_View.Detail_Type);
 			return;
 		}
-		((Behaviour)QuickItemMark).enabled = false;
+		QuickItemMark.enabled = false;
 		string detail_Cover2 = Item_View_2.Detail_Cover;
 		switch (detail_Cover2)
 		{
 		case "Equip_Up":
 			Cover.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Up", typeof(Sprite));
-			((Behaviour)Detail_Icon).enabled = true;
-			((Behaviour)Detail_Item_Icon).enabled = false;
+			Detail_Icon.enabled = true;
+			Detail_Item_Icon.enabled = false;
 			Detail_Icon.sprite = (Sprite)Resources.Load(Item_View_2.Detail_Icon, typeof(Sprite));
 			Detail_Level.sprite = (Sprite)Resources.Load(Item_View_2.Detail_Level, typeof(Sprite));
-			((Graphic)Detail_Level).color = new Color(1f, 1f, 1f, 1f);
+			Detail_Level.color = new Color(1f, 1f, 1f, 1f);
 			break;
 		case "Equip":
 			Cover.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail", typeof(Sprite));
-			((Behaviour)Detail_Icon).enabled = true;
-			((Behaviour)Detail_Item_Icon).enabled = false;
+			Detail_Icon.enabled = true;
+			Detail_Item_Icon.enabled = false;
 			Detail_Icon.sprite = (Sprite)Resources.Load(Item_View_2.Detail_Icon, typeof(Sprite));
 			Detail_Level.sprite = (Sprite)Resources.Load(Item_View_2.Detail_Level, typeof(Sprite));
-			((Graphic)Detail_Level).color = new Color(1f, 1f, 1f, 1f);
+			Detail_Level.color = new Color(1f, 1f, 1f, 1f);
 			break;
 		case "Item":
 			Cover.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Item", typeof(Sprite));
-			((Behaviour)Detail_Icon).enabled = false;
-			((Behaviour)Detail_Item_Icon).enabled = true;
+			Detail_Icon.enabled = false;
+			Detail_Item_Icon.enabled = true;
 			Detail_Item_Icon.sprite = (Sprite)Resources.Load(Item_View_2.Detail_Icon, typeof(Sprite));
 			Detail_Level.sprite = null;
-			((Graphic)Detail_Level).color = new Color(0f, 0f, 0f, 1f);
+			Detail_Level.color = new Color(0f, 0f, 0f, 1f);
 			break;
 		}
 		StrongWeak_UI_On = false;
@@ -394,7 +394,7 @@ public class Item_View_Detail : MonoBehaviour
 			{
 				Armor_DefenseType[Dtail_i].SetActive(true);
 				Armor_DefenseType[Dtail_i].transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View_2.Detail_Armor_DefenseType[Dtail_i, 0], typeof(Sprite));
-				((Graphic)Armor_DefenseType[Dtail_i].transform.GetChild(0).GetComponent<Image>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+				Armor_DefenseType[Dtail_i].transform.GetChild(0).GetComponent<Image>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 				Weapon_More_Strong_Weak.SetActive(false);
 			}
 			else
@@ -405,7 +405,7 @@ public class Item_View_Detail : MonoBehaviour
 			Detail_Strong_Weak[Dtail_i].SetActive(true);
 			Detail_Strong_Weak_Contents[Dtail_i].SetActive(true);
 			Detail_Strong_Weak[Dtail_i].transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View_2.Detail_Armor_DefenseType[Dtail_i, 0], typeof(Sprite));
-			((Graphic)Detail_Strong_Weak[Dtail_i].transform.GetChild(0).GetComponent<Image>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+			Detail_Strong_Weak[Dtail_i].transform.GetChild(0).GetComponent<Image>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 			Detail_Strong_Weak_Contents[Dtail_i].GetComponent<Text>().text = Item_View_2.Detail_Armor_DefenseType[Dtail_i, 2];
 			if (Item_View_2.Detail_Armor_DefenseType[Dtail_i, 3] != "Armor")
 			{
@@ -422,7 +422,7 @@ public class Item_View_Detail : MonoBehaviour
 					ChageTextColor("Gold");
 					break;
 				}
-				((Graphic)Weapon_More_Strong_Weak.transform.GetChild(0).GetComponent<Image>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+				Weapon_More_Strong_Weak.transform.GetChild(0).GetComponent<Image>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 			}
 			StrongWeak_UI_On = true;
 		}
@@ -439,12 +439,12 @@ public class Item_View_Detail : MonoBehaviour
 		{
 			if (Item_View_2.Detail_Sub[Dtail_i, 0] == "false")
 			{
-				((Behaviour)Sub_Icon[Dtail_i].GetComponent<Image>()).enabled = false;
-				((Behaviour)Sub_Text[Dtail_i].GetComponent<Text>()).enabled = false;
+				Sub_Icon[Dtail_i].GetComponent<Image>().enabled = false;
+				Sub_Text[Dtail_i].GetComponent<Text>().enabled = false;
 				continue;
 			}
-			((Behaviour)Sub_Icon[Dtail_i].GetComponent<Image>()).enabled = true;
-			((Behaviour)Sub_Text[Dtail_i].GetComponent<Text>()).enabled = true;
+			Sub_Icon[Dtail_i].GetComponent<Image>().enabled = true;
+			Sub_Text[Dtail_i].GetComponent<Text>().enabled = true;
 			Sub_Icon[Dtail_i].GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View_2.Detail_Sub[Dtail_i, 0], typeof(Sprite));
 			Sub_Text[Dtail_i].GetComponent<Text>().text = Item_View_2.Detail_Sub[Dtail_i, 2];
 		}
@@ -457,11 +457,11 @@ public class Item_View_Detail : MonoBehaviour
 				if (Item_View_2.Detail_Buff[Dtail_i, 0] == "false")
 				{
 					Detail_Buff[Dtail_i].transform.GetChild(2).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Buff_Back", typeof(Sprite));
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 					Detail_M_Buff[Dtail_i].SetActive(false);
 				}
 				else
@@ -470,21 +470,21 @@ public class Item_View_Detail : MonoBehaviour
 					Detail_Buff[Dtail_i].transform.GetChild(2).GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View_2.Detail_Buff_Cover[Dtail_i], typeof(Sprite));
 					if (Item_View_2.Detail_Buff[Dtail_i, 3] == null)
 					{
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = true;
 						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 1];
 						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 2];
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 					}
 					else
 					{
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
 						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 1];
 						Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 2];
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = true;
 						switch (Item_View_2.Detail_Buff[Dtail_i, 3])
 						{
 						case "Buff":
@@ -508,7 +508,7 @@ public class Item_View_Detail : MonoBehaviour
 							Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().text = StaticData.MessageBoxStringArray[271];
 							break;
 						}
-						((Graphic)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+						Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 					}
 					Detail_M_Buff[Dtail_i].SetActive(true);
 					Detail_M_Buff[Dtail_i].GetComponent<Image>().sprite = Detail_Buff[Dtail_i].transform.GetChild(1).GetComponent<Image>().sprite;
@@ -525,11 +525,11 @@ public class Item_View_Detail : MonoBehaviour
 				if (Item_View_2.Detail_Buff[Dtail_i, 0] == "false")
 				{
 					Detail_Buff[Dtail_i].transform.GetChild(2).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/ItemView_Detail_Buff_Back", typeof(Sprite));
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-					((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+					Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 					Detail_Item_Buff[Dtail_i].SetActive(false);
 				}
 				else
@@ -538,21 +538,21 @@ public class Item_View_Detail : MonoBehaviour
 					Detail_Buff[Dtail_i].transform.GetChild(2).GetComponent<Image>().sprite = (Sprite)Resources.Load(Item_View_2.Detail_Buff_Cover[Dtail_i], typeof(Sprite));
 					if (Item_View_2.Detail_Buff[Dtail_i, 3] == null)
 					{
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = true;
 						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 1];
 						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 2];
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).enabled = false;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>()).enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().enabled = false;
 					}
 					else
 					{
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>()).enabled = true;
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>()).enabled = false;
+						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(4).GetComponent<Text>().enabled = false;
 						Detail_Buff[Dtail_i].transform.GetChild(3).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 1];
 						Detail_Buff[Dtail_i].transform.GetChild(7).GetComponent<Text>().text = Item_View_2.Detail_Buff[Dtail_i, 2];
-						((Behaviour)Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>()).enabled = true;
+						Detail_Buff[Dtail_i].transform.GetChild(5).GetComponent<Image>().enabled = true;
 						switch (Item_View_2.Detail_Buff[Dtail_i, 3])
 						{
 						case "Buff":
@@ -576,17 +576,17 @@ public class Item_View_Detail : MonoBehaviour
 							Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().text = StaticData.MessageBoxStringArray[271];
 							break;
 						}
-						((Graphic)Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>()).color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
+						Detail_Buff[Dtail_i].transform.GetChild(6).GetComponent<Text>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1f);
 					}
 					Detail_Item_Buff[Dtail_i].SetActive(true);
 					Detail_Item_Buff[Dtail_i].GetComponent<Image>().sprite = Detail_Buff[Dtail_i].transform.GetChild(1).GetComponent<Image>().sprite;
 					if (Item_View_2.Detail_Buff[Dtail_i, 0].Contains("_xRed"))
 					{
-						((Graphic)Detail_Item_Buff[Dtail_i].GetComponent<Image>()).color = new Color(1f, 0f, 0f, 1f);
+						Detail_Item_Buff[Dtail_i].GetComponent<Image>().color = new Color(1f, 0f, 0f, 1f);
 					}
 					else
 					{
-						((Graphic)Detail_Item_Buff[Dtail_i].GetComponent<Image>()).color = new Color(1f, 1f, 1f, 1f);
+						Detail_Item_Buff[Dtail_i].GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
 					}
 				}
 				Dtail_i++;
@@ -612,8 +612,8 @@ public class Item_View_Detail : MonoBehaviour
 		if (TypeDataDummy.Length > 1)
 		{
 			Detail_Type.text = null;
-			((Behaviour)Wapon_Group.transform.GetChild(4).GetComponent<Image>()).enabled = true;
-			((Behaviour)Wapon_Group.transform.GetChild(5).GetComponent<Image>()).enabled = true;
+			Wapon_Group.transform.GetChild(4).GetComponent<Image>().enabled = true;
+			Wapon_Group.transform.GetChild(5).GetComponent<Image>().enabled = true;
 			if (TypeDataDummy[1] == "true")
 			{
 				Wapon_Group.transform.GetChild(5).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_State_Icon_0D", typeof(Sprite));
@@ -627,8 +627,8 @@ public class Item_View_Detail : MonoBehaviour
 		}
 		else
 		{
-			((Behaviour)Wapon_Group.transform.GetChild(4).GetComponent<Image>()).enabled = false;
-			((Behaviour)Wapon_Group.transform.GetChild(5).GetComponent<Image>()).enabled = false;
+			Wapon_Group.transform.GetChild(4).GetComponent<Image>().enabled = false;
+			Wapon_Group.transform.GetChild(5).GetComponent<Image>().enabled = false;
 			Wapon_Group.transform.GetChild(6).GetComponent<Text>().text = null;
 			Wapon_Group.transform.GetChild(7).GetComponent<Text>().text = null;
 			if (TypeDataDummy[0].Contains("Headgear"))

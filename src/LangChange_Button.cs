@@ -40,7 +40,7 @@ public class LangChange_Button : MonoBehaviour
             StaticSystemFunction.Gamming_Change_Language = true;
             StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
             StaticDataSheet.LanguageInt++;
-            if (StaticDataSheet.LanguageInt >= ((Array)StaticData.Language).Length)
+            if (StaticDataSheet.LanguageInt >= StaticData.Language.Length)
             {
                 StaticDataSheet.LanguageInt = 0;
             }

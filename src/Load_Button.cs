@@ -43,7 +43,7 @@ public class Load_Button : MonoBehaviour
         {
             if (StaticSystemFunction.SaveGameData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == true)
             {
-                First_Line.text = (string)RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
+                First_Line.text = RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
                 Second_Line.text = StaticSystemFunction.Load_DateTimeStringArray[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])];
                 Close_Object.SetActive(false);
                 Click_Button.interactable = true;
@@ -51,21 +51,21 @@ public class Load_Button : MonoBehaviour
                 {
                     Select_Object.SetActive(true);
                     ChageTextColor("Black");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     ChageTextColor("Yellow");
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
                 else
                 {
                     Select_Object.SetActive(false);
                     ChageTextColor("White");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
             }
             else
             {
-                First_Line.text = (string)RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
+                First_Line.text = RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
                 Second_Line.text = "    -  -     :  ";
                 Close_Object.SetActive(false);
                 Click_Button.interactable = true;
@@ -73,16 +73,16 @@ public class Load_Button : MonoBehaviour
                 {
                     Select_Object.SetActive(true);
                     ChageTextColor("Black");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     ChageTextColor("Yellow");
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
                 else
                 {
                     Select_Object.SetActive(false);
                     ChageTextColor("White");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
             }
         }
@@ -90,7 +90,7 @@ public class Load_Button : MonoBehaviour
         {
             if (StaticSystemFunction.SaveGameData_On[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])] == true)
             {
-                First_Line.text = (string)RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
+                First_Line.text = RuntimeServices.op_Addition(StaticData.SL_SystemCountString[Bar_Num_Int], StaticData.MessageBoxStringArray[155]);
                 Second_Line.text = StaticSystemFunction.Load_DateTimeStringArray[int.Parse(StaticData.SL_SystemCountString[Bar_Num_Int])];
                 Close_Object.SetActive(false);
                 Click_Button.interactable = true;
@@ -98,16 +98,16 @@ public class Load_Button : MonoBehaviour
                 {
                     Select_Object.SetActive(true);
                     ChageTextColor("Black");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     ChageTextColor("Yellow");
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
                 else
                 {
                     Select_Object.SetActive(false);
                     ChageTextColor("White");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
             }
             else
@@ -128,16 +128,16 @@ public class Load_Button : MonoBehaviour
                 {
                     Select_Object.SetActive(true);
                     ChageTextColor("Black");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                     ChageTextColor("Yellow");
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
                 else
                 {
                     Select_Object.SetActive(false);
                     ChageTextColor("White");
-                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
-                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+                    First_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
+                    Second_Line.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 }
             }
             else

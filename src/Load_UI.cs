@@ -25,7 +25,7 @@ public class Load_UI : MonoBehaviour//UIを更新する
 	private float Game_Click_Time;
 	public virtual void Page_Prev()
 	{
-		if ((bool)(Game_Click_On == true))
+		if (Game_Click_On == true)
 		{
 			Game_Click_On = false;
 			Game_Click_Time = Time.time + GameManager.Game_Click_Delay;
@@ -39,7 +39,7 @@ public class Load_UI : MonoBehaviour//UIを更新する
 	public virtual void Page_Next()
 	{
 
-		if ((bool)(Game_Click_On == true))
+		if (Game_Click_On == true)
 		{
 			Game_Click_On = false;
 			Game_Click_Time = Time.time + GameManager.Game_Click_Delay;
@@ -80,7 +80,7 @@ public class Load_UI : MonoBehaviour//UIを更新する
 
 	public virtual void LoadButton(int Button_Num)
 	{
-		if ((bool)(Game_Click_On == true))
+		if (Game_Click_On == true)
 		{
 			Game_Click_On = false;
 			Game_Click_Time = Time.time + GameManager.Game_Click_Delay;
@@ -116,7 +116,7 @@ public class Load_UI : MonoBehaviour//UIを更新する
 
 	public virtual void Load_Ok_Button()
 	{
-		if ((bool)(Game_Click_On == true))
+		if (Game_Click_On == true)
 		{
 			Game_Click_On = false;
 			Game_Click_Time = Time.time + GameManager.Game_Click_Delay;
@@ -151,7 +151,7 @@ public class Load_UI : MonoBehaviour//UIを更新する
 		Data_Text.resizeTextMaxSize = (int)(40*(StaticData.Screen_H / StaticData.Text_Size_Scrren));
 		PageNum.resizeTextMaxSize = (int)(40*(StaticData.Screen_H / StaticData.Text_Size_Scrren));
 		if (StaticData.SystemListPart == "LoadStage") HardLevelClear.SetActive(false);
-		Data_Title.color = new Color((float)1, (float)(0.7), (float)0, (float)1);
+		Data_Title.color = new Color(1, (float)(0.7), 0, 1);
 	}
 
 	public virtual void EraseButton()
@@ -165,7 +165,7 @@ public class Load_UI : MonoBehaviour//UIを更新する
 
 	public virtual void Update()
 	{
-		if ((bool)(!Game_Click_On))
+		if (!Game_Click_On)
 		{
 			if(! (Game_Click_Time >= Time.time)) Game_Click_On = true;
 		}

@@ -28,11 +28,11 @@ public class MessageBox_Character : MonoBehaviour//戦闘中に会話テキス�
 		Face.sprite = (Sprite)Resources.Load("Texture/A1_FaceTexture/Game_Face_" + FaceNum, typeof(Sprite));
 		//名前
         ChageTextColor("Gold");
-		Data_Name.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+		Data_Name.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 		Data_Name.text = CharacterName;
 		//テキスト
 		ChageTextColor("White");
-		Data_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+		Data_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 		Data_Text.text = CharacterStoryData;
 	}
 
@@ -51,43 +51,43 @@ public class MessageBox_Character : MonoBehaviour//戦闘中に会話テキス�
 				TextColor_2 = 0;
 				break;
 			case "Yellow":
-				TextColor_0 = (float)(1);
+				TextColor_0 = 1;
 				TextColor_1 = (float)(0.94);
 				TextColor_2 = (float)(0.03);
 				break;
 			case "Purple":
-				TextColor_0 = (float)(1);
-				TextColor_1 = (float)(0);
+				TextColor_0 = 1;
+				TextColor_1 = 0;
 				TextColor_2 = (float)(0.89);
 
 				break;
 			case "Blue":
 				TextColor_0 = (float)(0.13);
 				TextColor_1 = (float)(0.5);
-				TextColor_2 = (float)(1);
+				TextColor_2 = 1;
 				break;
 			case "Green":
 				TextColor_0 = (float)(0.28);
-				TextColor_1 = (float)(1);
+				TextColor_1 = 1;
 				TextColor_2 = (float)(0.2);
 				break;
 			case "White":
-				TextColor_0 = (float)(1);
-				TextColor_1 = (float)(1);
-				TextColor_2 = (float)(1);
+				TextColor_0 = 1;
+				TextColor_1 = 1;
+				TextColor_2 = 1;
 				break;
 			case "Red":
-				TextColor_0 = (float)(1);
-				TextColor_1 = (float)(0);
-				TextColor_2 = (float)(0);
+				TextColor_0 = 1;
+				TextColor_1 = 0;
+				TextColor_2 = 0;
 				break;
 			case "Gold":
-				TextColor_0 = (float)(1);
+				TextColor_0 = 1;
 				TextColor_1 = (float)(0.7);
-				TextColor_2 = (float)(0);
+				TextColor_2 = 0;
 				break;
 			case "Pink":
-				TextColor_0 = (float)(1);
+				TextColor_0 = 1;
 				TextColor_1 = (float)(0.7);
 				TextColor_2 = (float)(0.95);
 				break;

@@ -42,22 +42,22 @@ public class MessageBox_MomBuff : MonoBehaviour//ターン終了時バフのメ�
 		{
 			case "Ally":
 				ChageTextColor("Blue");
-				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 				Target_Text.text = StaticData.MessageBoxStringArray[383] + " " + StaticData.MessageBoxStringArray[281];
 				break;
 			case "enemy":
 				ChageTextColor("Red");
-				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 				Target_Text.text = StaticData.MessageBoxStringArray[384] + " " + StaticData.MessageBoxStringArray[281];
 				break;
 			case "AllyTarget":
 				ChageTextColor("Blue");
-				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 				Target_Text.text = StaticData.MessageBoxStringArray[40];
 				break;
 			case "EnemyTarget":
 				ChageTextColor("Red");
-				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+				Target_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 				Target_Text.text = StaticData.MessageBoxStringArray[41];
 				break;
 		}
@@ -67,7 +67,7 @@ public class MessageBox_MomBuff : MonoBehaviour//ターン終了時バフのメ�
 
 	public virtual void CloseButton()
 	{
-		if (!(bool)(MessageFaceData))
+		if (!MessageFaceData)
 		{
 			if (GameManager.TurnPhase == "hero") GameManager.Mom_Phase = "Momentum_Bonuse_Buff_Message_Destroy";
 		}
@@ -88,43 +88,43 @@ public class MessageBox_MomBuff : MonoBehaviour//ターン終了時バフのメ�
 				TextColor_2 = 0;
 				break;
 			case "Yellow":
-				TextColor_0 = (float)(1);
+				TextColor_0 = 1;
 				TextColor_1 = (float)(0.94);
 				TextColor_2 = (float)(0.03);
 				break;
 			case "Purple":
-				TextColor_0 = (float)(1);
-				TextColor_1 = (float)(0);
+				TextColor_0 = 1;
+				TextColor_1 = 0;
 				TextColor_2 = (float)(0.89);
 
 				break;
 			case "Blue":
 				TextColor_0 = (float)(0.13);
 				TextColor_1 = (float)(0.5);
-				TextColor_2 = (float)(1);
+				TextColor_2 = 1;
 				break;
 			case "Green":
 				TextColor_0 = (float)(0.28);
-				TextColor_1 = (float)(1);
+				TextColor_1 = 1;
 				TextColor_2 = (float)(0.2);
 				break;
 			case "White":
-				TextColor_0 = (float)(1);
-				TextColor_1 = (float)(1);
-				TextColor_2 = (float)(1);
+				TextColor_0 = 1;
+				TextColor_1 = 1;
+				TextColor_2 = 1;
 				break;
 			case "Red":
-				TextColor_0 = (float)(1);
-				TextColor_1 = (float)(0);
-				TextColor_2 = (float)(0);
+				TextColor_0 = 1;
+				TextColor_1 = 0;
+				TextColor_2 = 0;
 				break;
 			case "Gold":
-				TextColor_0 = (float)(1);
+				TextColor_0 = 1;
 				TextColor_1 = (float)(0.7);
-				TextColor_2 = (float)(0);
+				TextColor_2 = 0;
 				break;
 			case "Pink":
-				TextColor_0 = (float)(1);
+				TextColor_0 = 1;
 				TextColor_1 = (float)(0.7);
 				TextColor_2 = (float)(0.95);
 				break;

@@ -94,7 +94,7 @@ Data_Name.text = StaticData.MessageBoxStringArray[71];
 Data_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Discript_Data, "%"), " "), StaticData.MessageBoxStringArray[350]);
 break;
 case "OffenseType":Data_Icon_Guide.sprite = (Sprite) Resources.Load("Texture/B6_NewButton/Icon_Guide_1", typeof(Sprite));
-Data_Dummy = Discript_Data.Split(new []{((char) '_')});
+Data_Dummy = Discript_Data.Split(new []{ '_' });
 if (Data_Dummy[0] == "Normal")
 {
 ChageTextColor("Black");
@@ -137,7 +137,7 @@ Data_Text.text = Defense_Dummy;
 break;
 case "DefenseType":Data_Icon_Guide.sprite = (Sprite) Resources.Load("Texture/B6_NewButton/Icon_Guide_2", typeof(Sprite));
 Data_Name.text = StaticData.MessageBoxStringArray[211];
-Data_Dummy = Discript_Data.Split(new []{((char) '_')});
+Data_Dummy = Discript_Data.Split(new []{ '_' });
 Data_Icon.sprite = (Sprite) Resources.Load(RuntimeServices.op_Addition("Texture/B6_NewButton/Skill/AttackTypeIcon_", Data_Dummy[0]), typeof(Sprite));
 switch (Data_Dummy[0])
 {case "0":
@@ -168,7 +168,7 @@ switch (Data_Dummy[1])
 case "0":
 if (StaticData.Language[StaticDataSheet.LanguageInt] == "Eng")
 {
-StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[195].Split(new []{((char) '(')});
+StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[195].Split(new []{ '(' });
 Data_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StrongWeakMessage_EngDummy[0], Convert.ToChar(34)), Defense_Dummy), Convert.ToChar(34)), StrongWeakMessage_EngDummy[1]);
 }
 else
@@ -180,7 +180,7 @@ break;
 case "1":
 if (StaticData.Language[StaticDataSheet.LanguageInt] == "Eng")
 {
-StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[193].Split(new []{((char) '(')});
+StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[193].Split(new []{ '(' });
 Data_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StrongWeakMessage_EngDummy[0], Convert.ToChar(34)), Defense_Dummy), Convert.ToChar(34)), StrongWeakMessage_EngDummy[1]);
 }
 else
@@ -192,7 +192,7 @@ break;
 case "2":
 if (StaticData.Language[StaticDataSheet.LanguageInt] == "Eng")
 {
-StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[194].Split(new []{((char) '(')});
+StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[194].Split(new []{ '(' });
 Data_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StrongWeakMessage_EngDummy[0], Convert.ToChar(34)), Defense_Dummy), Convert.ToChar(34)), StrongWeakMessage_EngDummy[1]);
 }
 else
@@ -204,7 +204,7 @@ break;
 case "3":
 if (StaticData.Language[StaticDataSheet.LanguageInt] == "Eng")
 {
-StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[196].Split(new []{((char) '(')});
+StrongWeakMessage_EngDummy = StaticData.MessageBoxStringArray[196].Split(new []{ '(' });
 Data_Text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(StrongWeakMessage_EngDummy[0], Convert.ToChar(34)), Defense_Dummy), Convert.ToChar(34)), StrongWeakMessage_EngDummy[1]);
 }
 else

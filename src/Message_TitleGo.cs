@@ -40,7 +40,7 @@ public class Message_TitleGo : MonoBehaviour//ゲーム中にタイトルに戻�
 
 	public virtual void OnGUI()
 	{
-		if ((bool)(FadeOut  == true))
+		if (FadeOut == true)
 		{
 			alpha_Logo += (float)(0.5) * Time.deltaTime;
 			alpha_Logo = Mathf.Clamp01(alpha_Logo);
@@ -49,7 +49,7 @@ public class Message_TitleGo : MonoBehaviour//ゲーム中にタイトルに戻�
 			guiColor2 = GUI.color;
 			guiColor2.a = alpha_Logo;
 			GUI.color = guiColor2;
-			GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture)(Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
+			GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
 
 
 

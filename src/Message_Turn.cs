@@ -25,8 +25,8 @@ public class Message_Turn : MonoBehaviour
 		Message_Text.text = StaticData.MessageBoxStringArray[473]; // 무승부의 위기에 봉착했습니다
 		Turn_Text.text = StaticData.MessageBoxStringArray[17] + " : " + GameManager.StageTurnInt.ToString() + "/" + GameManager.StageMaxTurn.ToString(); // 턴 : 1 / 20
 
-		StageTurnFloat = (float)GameManager.StageTurnInt;
-		StageMaxTurnFloat = (float)GameManager.StageMaxTurn;
+		StageTurnFloat = GameManager.StageTurnInt;
+		StageMaxTurnFloat = GameManager.StageMaxTurn;
 
 		if (!((StageTurnFloat / StageMaxTurnFloat) >= 0.75f))
 			Turn_Text.color = new Color (0.28f, 1, 0.2f, 1);

@@ -58,7 +58,7 @@ public class Momentum_Script : MonoBehaviour
 		{
 			AI_Delay = 0.09f * Test_Delay;
 		}
-		AI_Text.resizeTextMaxSize = (int)((float)(40 * 1) * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
+		AI_Text.resizeTextMaxSize = (int)(40 * 1 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
 		GameManager.Momentum_Count = 0;
 		GameManager.Momentum_AI_Count = 0;
 		float[] momentum_Data = GameManager.Momentum_Data;
@@ -104,7 +104,7 @@ public class Momentum_Script : MonoBehaviour
 	{
 		Bar_Data = 0.5f + GameManager.Momentum_Count + GameManager.Momentum_AI_Count;
 		AI_DamagePercent = (int)Mathf.Ceil((Bar_Data - 0.5f) * 10000f);
-		GameManager.Momentum_DamagePercent = Mathf.Ceil((float)AI_DamagePercent * 0.01f * 2f);
+		GameManager.Momentum_DamagePercent = Mathf.Ceil(AI_DamagePercent * 0.01f * 2f);
 		if (AI_Part == true)
 		{
 			if (!(AI_CountTime >= Time.time))

@@ -13,7 +13,7 @@ public class Momentum_Text : MonoBehaviour
 
 	public virtual void Start()
 	{
-		GetComponent<Text>().resizeTextMaxSize = (int)((float)(32 * 1) * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
+		GetComponent<Text>().resizeTextMaxSize = (int)(32 * 1 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
 	}
 
 	public virtual void Update()

@@ -16,7 +16,7 @@ public class PrologueManager : MonoBehaviour{
 	bool PrologueTextOn = false;
 	bool PageLoading=false;
 	//텍스트 출현 스피드
-	private float PrologueTextSpeed = (float)0.12f;
+	private float PrologueTextSpeed = 0.12f;
 	[System.NonSerialized]
 	public static  bool PrologueTextFullDisplay = false;
 	[System.NonSerialized]

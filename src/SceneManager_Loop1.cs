@@ -275,7 +275,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 	{
 		SceneDataLoad1 = LoopScene_Data.text;
 		SceneDataLoad5 = SceneDataLoad1.Split("\n"[0]);
-		SceneArrayMaxLength = ((Array)SceneDataLoad5).Length;
+		SceneArrayMaxLength = SceneDataLoad5.Length;
 		SceneDataLoad2 = SceneDataLoad1.Replace("\n", ",");
 		SceneDataLoad3 = SceneDataLoad2.Replace(" ", string.Empty);
 		SceneDataLoad4 = SceneDataLoad3.Replace("\t", string.Empty);
@@ -354,13 +354,13 @@ public class SceneManager_Loop1 : MonoBehaviour
 	{
 		if (SceneArray[NowSceneData, 1] == "false")
 		{
-			EmotionObject = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/CharacterEmotion", typeof(GameObject)), new Vector3(int.Parse(SceneArray[NowSceneData, 3]) - 0.2f, int.Parse(SceneArray[NowSceneData, 4]) + 0.7f, StaticData.GameEmotionObjectDepth), Quaternion.Euler(0f, -180f, 0f));
+			EmotionObject = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/CharacterEmotion", typeof(GameObject)), new Vector3(int.Parse(SceneArray[NowSceneData, 3]) - 0.2f, int.Parse(SceneArray[NowSceneData, 4]) + 0.7f, StaticData.GameEmotionObjectDepth), Quaternion.Euler(0f, -180f, 0f));
 		}
 		else
 		{
-			EmotionObject = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/CharacterEmotion", typeof(GameObject)), new Vector3(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.x - 0.2f, GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.y + 0.7f, StaticData.GameEmotionObjectDepth), Quaternion.Euler(0f, -180f, 0f));
+			EmotionObject = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/CharacterEmotion", typeof(GameObject)), new Vector3(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.x - 0.2f, GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.y + 0.7f, StaticData.GameEmotionObjectDepth), Quaternion.Euler(0f, -180f, 0f));
 		}
-		EmotionScript = (CharacterEmotion)(((Component)EmotionObject.transform).gameObject).GetComponent("CharacterEmotion");
+		EmotionScript = (CharacterEmotion)(EmotionObject.transform.gameObject).GetComponent("CharacterEmotion");
 		if (SceneArray[NowSceneData, 5] == "true")
 		{
 			EmotionScript.ClipSoundOn = true;
@@ -465,10 +465,10 @@ public class SceneManager_Loop1 : MonoBehaviour
 			break;
 		}
 		StaticData.Emotion_Path = "Texture/A0_Emotion_Icon/Emotion_" + EmotionPrefabSelect;
-		((Component)EmotionObject.transform).GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.Emotion_Path, typeof(Texture2D));
+		EmotionObject.transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.Emotion_Path, typeof(Texture2D));
 		if (EmotionSelect == "!" && SceneArray[NowSceneData, 1] != "false")
 		{
-			CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+			CharacterStateScript = (CharacterState)(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject).GetComponent("CharacterState");
 			CharacterStateScript.SceneObject = true;
 			CharacterStateScript.ObjectCameraCenter = false;
 			CharacterStateScript.Jump_X_BackUp = (int)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.position.x;
@@ -493,8 +493,8 @@ public class SceneManager_Loop1 : MonoBehaviour
 		{
 			S_EventObject = (GameObject)Resources.Load("Prefab/Event/EventPrefabBackGround", typeof(GameObject));
 		}
-		S_Event[int.Parse(SceneArray[NowSceneData, 1])] = (GameObject)UnityEngine.Object.Instantiate(S_EventObject, new Vector3(float.Parse(SceneArray[NowSceneData, 4]), float.Parse(SceneArray[NowSceneData, 5]), StaticData.EventDepth), Quaternion.Euler(0f, -180f, 0f));
-		EventStateScript = (EventState)(((Component)S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("EventState");
+		S_Event[int.Parse(SceneArray[NowSceneData, 1])] = UnityEngine.Object.Instantiate(S_EventObject, new Vector3(float.Parse(SceneArray[NowSceneData, 4]), float.Parse(SceneArray[NowSceneData, 5]), StaticData.EventDepth), Quaternion.Euler(0f, -180f, 0f));
+		EventStateScript = (EventState)(S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject).GetComponent("EventState");
 		S_EventDummyArray = SceneArray[NowSceneData, 3].Split("_"[0]);
 		EventStateScript.TextureTiling_x = float.Parse(S_EventDummyArray[0]);
 		EventStateScript.TextureTiling_y = float.Parse(S_EventDummyArray[1]);
@@ -503,7 +503,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 		EventStateScript.TextureOffset_x = float.Parse(S_EventDummyArray[0]);
 		EventStateScript.TextureOffset_y = float.Parse(S_EventDummyArray[1]);
 		StaticData.GameCharacterTexture_Path = "Texture/A0_Event/Event_" + SceneArray[NowSceneData, 6];
-		((Component)S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform).GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+		S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 		StaticData.GameCharacterTexture_Path = null;
 		NowSceneData++;
 		PlayEvent = true;
@@ -511,7 +511,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void ChangeEvent()
 	{
-		EventStateScript = (EventState)(((Component)S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("EventState");
+		EventStateScript = (EventState)(S_Event[int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject).GetComponent("EventState");
 		if (SceneArray[NowSceneData, 2] != "false")
 		{
 			S_EventDummyArray = SceneArray[NowSceneData, 2].Split("_"[0]);
@@ -538,7 +538,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 	{
 		width_Imagesize = ScrollImageTexture.width;
 		height_Imagesize = ScrollImageTexture.height;
-		H_Size = StaticData.Screen_H / StaticData.Screen_W * (float)width_Imagesize / (float)height_Imagesize;
+		H_Size = StaticData.Screen_H / StaticData.Screen_W * width_Imagesize / height_Imagesize;
 		ScrollImageOn = true;
 		if (Game_SceneManager.BlackScreen == true)
 		{
@@ -564,7 +564,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void ChangeLight()
 	{
-		if (!(LightStrength < ((Component)Camera.main).GetComponent<Light>().intensity))
+		if (!(LightStrength < Camera.main.GetComponent<Light>().intensity))
 		{
 			LightPM = 1;
 		}
@@ -574,10 +574,10 @@ public class SceneManager_Loop1 : MonoBehaviour
 		}
 		if (LightChageTime == 0f)
 		{
-			((Component)Camera.main).GetComponent<Light>().intensity = LightStrength;
-			if (((Array)LightColorChange).Length == 4)
+			Camera.main.GetComponent<Light>().intensity = LightStrength;
+			if (LightColorChange.Length == 4)
 			{
-				((Component)Camera.main).GetComponent<Light>().color = ChangeLightColor;
+				Camera.main.GetComponent<Light>().color = ChangeLightColor;
 			}
 			NowSceneData++;
 			PlayEvent = true;
@@ -598,13 +598,13 @@ public class SceneManager_Loop1 : MonoBehaviour
 	{
 		if ((LightPM == 1 && LightStrength > NowLightChaging) || (LightPM == -1 && !(LightStrength >= NowLightChaging)))
 		{
-			NowLightChaging += (float)LightPM * (0.3f * LightChageTime) * Time.deltaTime;
-			((Component)Camera.main).GetComponent<Light>().intensity = NowLightChaging;
+			NowLightChaging += LightPM * (0.3f * LightChageTime) * Time.deltaTime;
+			Camera.main.GetComponent<Light>().intensity = NowLightChaging;
 		}
-		if (((Array)LightColorChange).Length == 4)
+		if (LightColorChange.Length == 4)
 		{
 			NowTime = (Time.time - StartTime) * LightChageTime;
-			((Component)Camera.main).GetComponent<Light>().color = Color.Lerp(LightColor, ChangeLightColor, NowTime);
+			Camera.main.GetComponent<Light>().color = Color.Lerp(LightColor, ChangeLightColor, NowTime);
 		}
 	}
 
@@ -614,25 +614,25 @@ public class SceneManager_Loop1 : MonoBehaviour
 		{
 			wait(float.Parse(SceneArray[NowSceneData, 1]));
 		}
-		if (Game_SceneManager.MainScriptOn == true && ((Array)Game_SceneManager.LoopScript).Length > 1 && Game_SceneManager.LoopScript[1] == true)
+		if (Game_SceneManager.MainScriptOn == true && Game_SceneManager.LoopScript.Length > 1 && Game_SceneManager.LoopScript[1] == true)
 		{
 			if (LightChangeOn == true)
 			{
 				LightChanging();
 				if (LightChageTimeWait == "Wait")
 				{
-					if (((Array)LightColorChange).Length < 4 && ((LightPM == 1 && LightStrength <= NowLightChaging) || (LightPM == -1 && !(LightStrength < NowLightChaging))))
+					if (LightColorChange.Length < 4 && ((LightPM == 1 && LightStrength <= NowLightChaging) || (LightPM == -1 && !(LightStrength < NowLightChaging))))
 					{
 						NowSceneData++;
 						PlayEvent = true;
-						((Component)Camera.main).GetComponent<Light>().intensity = LightStrength;
+						Camera.main.GetComponent<Light>().intensity = LightStrength;
 						LightChangeOn = false;
 					}
-					if (((Array)LightColorChange).Length == 4 && ((LightPM == 1 && LightStrength <= NowLightChaging) || (LightPM == -1 && !(LightStrength < NowLightChaging))) && !(NowTime < 1f))
+					if (LightColorChange.Length == 4 && ((LightPM == 1 && LightStrength <= NowLightChaging) || (LightPM == -1 && !(LightStrength < NowLightChaging))) && !(NowTime < 1f))
 					{
 						NowSceneData++;
 						PlayEvent = true;
-						((Component)Camera.main).GetComponent<Light>().intensity = LightStrength;
+						Camera.main.GetComponent<Light>().intensity = LightStrength;
 						LightChangeOn = false;
 						LightColorChange = new string[0];
 					}
@@ -641,7 +641,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 				{
 					if ((LightPM == 1 && LightStrength <= NowLightChaging) || (LightPM == -1 && !(LightStrength < NowLightChaging)))
 					{
-						((Component)Camera.main).GetComponent<Light>().intensity = LightStrength;
+						Camera.main.GetComponent<Light>().intensity = LightStrength;
 						LightChangeOn = false;
 						LightColorChange = new string[0];
 					}
@@ -692,12 +692,12 @@ public class SceneManager_Loop1 : MonoBehaviour
 						break;
 					case "S_ChangeLight":
 						PlayEvent = false;
-						NowLightChaging = ((Component)Camera.main).GetComponent<Light>().intensity;
+						NowLightChaging = Camera.main.GetComponent<Light>().intensity;
 						LightChageTimeWait = SceneArray[NowSceneData, 3];
 						LightChageTime = float.Parse(SceneArray[NowSceneData, 2]);
 						LightStrength = float.Parse(SceneArray[NowSceneData, 1]);
 						LightColorChange = SceneArray[NowSceneData, 4].Split("_"[0]);
-						if (((Array)LightColorChange).Length == 4)
+						if (LightColorChange.Length == 4)
 						{
 							ChangeLightColorRed = float.Parse(LightColorChange[0]) / 255f;
 							ChangeLightColorGreen = float.Parse(LightColorChange[1]) / 255f;
@@ -707,7 +707,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 							ChangeLightColor[1] = float.Parse(ChangeLightColorGreen.ToString());
 							ChangeLightColor[2] = float.Parse(ChangeLightColorBlue.ToString());
 							ChangeLightColor[3] = float.Parse(ChangeLightColorWhite.ToString());
-							LightColor = ((Component)Camera.main).GetComponent<Light>().color;
+							LightColor = Camera.main.GetComponent<Light>().color;
 							StartTime = Time.time;
 						}
 						ChangeLight();
@@ -731,7 +731,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						}
 						else
 						{
-							StaticData.GameMouseCursor = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/Character_Select_Cursor", typeof(GameObject)), new Vector3(int.Parse(SceneArray[NowSceneData, 1]), int.Parse(SceneArray[NowSceneData, 2]), StaticData.GameMouseCursorDepth), Quaternion.Euler(0f, -180f, 0f));
+							StaticData.GameMouseCursor = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/Character_Select_Cursor", typeof(GameObject)), new Vector3(int.Parse(SceneArray[NowSceneData, 1]), int.Parse(SceneArray[NowSceneData, 2]), StaticData.GameMouseCursorDepth), Quaternion.Euler(0f, -180f, 0f));
 						}
 						NowSceneData++;
 						break;
@@ -767,7 +767,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						PlayEvent = false;
 						if (MoveArrayFirstCount == true)
 						{
-							CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+							CharacterStateScript = (CharacterState)(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject).GetComponent("CharacterState");
 							if (SceneArray[NowSceneData, 3] == "0")
 							{
 								if (SceneArray[NowSceneData, 0] == "S_MoveCharacter")
@@ -859,7 +859,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						break;
 					case "S_CreatCharacter":
 						PlayEvent = false;
-						GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/3_SceneNormalPrefab", typeof(GameObject)), new Vector3(int.Parse(SceneArray[NowSceneData, 3]), int.Parse(SceneArray[NowSceneData, 4]), StaticData.characterDepth), Quaternion.Euler(0f, -180f, 0f));
+						GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])] = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/A_Character/3_SceneNormalPrefab", typeof(GameObject)), new Vector3(int.Parse(SceneArray[NowSceneData, 3]), int.Parse(SceneArray[NowSceneData, 4]), StaticData.characterDepth), Quaternion.Euler(0f, -180f, 0f));
 						if (SceneArray[NowSceneData, 5] == "NPC")
 						{
 							StaticData.GameCharacterTexture_Path = "Texture/A1_NPCTextureNormal/NPC_Normal_" + SceneArray[NowSceneData, 6];
@@ -868,9 +868,9 @@ public class SceneManager_Loop1 : MonoBehaviour
 						{
 							StaticData.GameCharacterTexture_Path = "Texture/A2_GameCharacterTexture/Game_Char_" + SceneArray[NowSceneData, 6];
 						}
-						((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).GetComponent<Renderer>().material.mainTexture = (Texture)(Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
+						GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.GetComponent<Renderer>().material.mainTexture = (Texture2D)Resources.Load(StaticData.GameCharacterTexture_Path, typeof(Texture2D));
 						StaticData.GameCharacterTexture_Path = null;
-						CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+						CharacterStateScript = (CharacterState)(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject).GetComponent("CharacterState");
 						if (SceneArray[NowSceneData, 2] == "Down")
 						{
 							CharacterStateScript.in_direction = 3;
@@ -894,7 +894,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						break;
 					case "S_CharacterWalkLoop":
 						PlayEvent = false;
-						CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform).gameObject).GetComponent("CharacterState");
+						CharacterStateScript = (CharacterState)(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 1])].transform.gameObject).GetComponent("CharacterState");
 						if (SceneArray[NowSceneData, 2] == "true")
 						{
 							CharacterStateScript.Character_Walk = 0;
@@ -935,7 +935,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 						}
 						else
 						{
-							StaticData.GameMouseCursor = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/Character_Select_Cursor", typeof(GameObject)), new Vector3(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 4])].transform.position.x, GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 4])].transform.position.y, StaticData.GameMouseCursorDepth), Quaternion.Euler(0f, -180f, 0f));
+							StaticData.GameMouseCursor = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/Effect/Character_Select_Cursor", typeof(GameObject)), new Vector3(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 4])].transform.position.x, GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData, 4])].transform.position.y, StaticData.GameMouseCursorDepth), Quaternion.Euler(0f, -180f, 0f));
 						}
 						TalkOn = true;
 						if (SceneArray[NowSceneData, 2] != "false")
@@ -959,31 +959,31 @@ public class SceneManager_Loop1 : MonoBehaviour
 					case "S_FullImageView":
 						if ((bool)Loop_FullImage1)
 						{
-							((Component)Loop_FullImage1.transform.GetChild(0)).GetComponent<Image>().sprite = (Sprite)Resources.Load("Illust/Illust_" + SceneArray[NowSceneData, 1], typeof(Sprite));
+							Loop_FullImage1.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load("Illust/Illust_" + SceneArray[NowSceneData, 1], typeof(Sprite));
 							try
 							{
 								LFA = float.Parse(SceneArray[NowSceneData, 5]) * 0.01f;
-								((Graphic)((Component)Loop_FullImage1.transform.GetChild(0)).GetComponent<Image>()).color = new Color(1f, 1f, 1f, LFA);
+								Loop_FullImage1.transform.GetChild(0).GetComponent<Image>().color = new Color(1f, 1f, 1f, LFA);
 							}
 							catch (Exception)
 							{
-								((Graphic)((Component)Loop_FullImage1.transform.GetChild(0)).GetComponent<Image>()).color = new Color(1f, 1f, 1f, 1f);
+								Loop_FullImage1.transform.GetChild(0).GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
 							}
 						}
 						else
 						{
-							Loop_FullImage1 = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/UI/Scene/Scene_LoopFull_Image", typeof(GameObject)), new Vector3(0f, 0f, 0f), Quaternion.Euler(0f, 0f, 0f));
-							((Component)Loop_FullImage1.transform.GetChild(0)).GetComponent<Image>().sprite = (Sprite)Resources.Load("Illust/Illust_" + SceneArray[NowSceneData, 1], typeof(Sprite));
+							Loop_FullImage1 = UnityEngine.Object.Instantiate((GameObject)Resources.Load("Prefab/UI/Scene/Scene_LoopFull_Image", typeof(GameObject)), new Vector3(0f, 0f, 0f), Quaternion.Euler(0f, 0f, 0f));
+							Loop_FullImage1.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)Resources.Load("Illust/Illust_" + SceneArray[NowSceneData, 1], typeof(Sprite));
 							try
 							{
 								LFA = float.Parse(SceneArray[NowSceneData, 5]) * 0.01f;
-								((Graphic)((Component)Loop_FullImage1.transform.GetChild(0)).GetComponent<Image>()).color = new Color(1f, 1f, 1f, LFA);
+								Loop_FullImage1.transform.GetChild(0).GetComponent<Image>().color = new Color(1f, 1f, 1f, LFA);
 							}
 							catch (Exception)
 							{
-								((Graphic)((Component)Loop_FullImage1.transform.GetChild(0)).GetComponent<Image>()).color = new Color(1f, 1f, 1f, 1f);
+								Loop_FullImage1.transform.GetChild(0).GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
 							}
-							((Behaviour)((Component)Loop_FullImage1.transform.GetChild(0)).GetComponent<Image>()).enabled = true;
+							Loop_FullImage1.transform.GetChild(0).GetComponent<Image>().enabled = true;
 						}
 						NowSceneData++;
 						PlayEvent = true;
@@ -1069,7 +1069,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 	public virtual void Scene_IllustTexture_Action()
 	{
 		Scene_Illust_j = 0;
-		while (Scene_Illust_j < ((Array)Scene_IllustTexture).Length)
+		while (Scene_Illust_j < Scene_IllustTexture.Length)
 		{
 			if (Scene_FullIllust_Action[Scene_Illust_j] == "FadeOutContinue" || Scene_FullIllust_Action[Scene_Illust_j] == "FadeOutEnd")
 			{
@@ -1103,7 +1103,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (Game_SceneManager.MainScriptOn == true && ((Array)Game_SceneManager.LoopScript).Length > 1 && Game_SceneManager.LoopScript[1] == true)
+		if (Game_SceneManager.MainScriptOn == true && Game_SceneManager.LoopScript.Length > 1 && Game_SceneManager.LoopScript[1] == true)
 		{
 			if (ScrollImageOn == true)
 			{
@@ -1289,7 +1289,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 		Text_Play_Box_RectY = int.Parse(Text_Play_ArrayDummy[1]);
 		Text_Play_Box_RectW = int.Parse(Text_Play_ArrayDummy[2]);
 		Text_Play_Box_RectH = int.Parse(Text_Play_ArrayDummy[3]);
-		Text_Play_Box_Rect = new Rect(StaticData.Screen_W * (float)Text_Play_Box_RectX * 0.01f, StaticData.Screen_H * (float)Text_Play_Box_RectY * 0.01f, StaticData.Screen_W * (float)Text_Play_Box_RectW * 0.01f, StaticData.Screen_H * (float)Text_Play_Box_RectH * 0.01f);
+		Text_Play_Box_Rect = new Rect(StaticData.Screen_W * Text_Play_Box_RectX * 0.01f, StaticData.Screen_H * Text_Play_Box_RectY * 0.01f, StaticData.Screen_W * Text_Play_Box_RectW * 0.01f, StaticData.Screen_H * Text_Play_Box_RectH * 0.01f);
 		Text_Play_ArrayDummy = Text_Play_Style.Split("_"[0]);
 		Text_Play_ColorStyle = Text_Play_ArrayDummy[0];
 		Text_Play_FontSize = Text_Play_ArrayDummy[1];
@@ -1331,9 +1331,9 @@ public class SceneManager_Loop1 : MonoBehaviour
 
 	public virtual void AddMoveArray()
 	{
-		SceneCameraCenterMarginX = GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform.position.x - ((Component)Camera.main).transform.position.x;
-		SceneCameraCenterMarginY = GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform.position.y - ((Component)Camera.main).transform.position.y;
-		CharacterStateScript = (CharacterState)(((Component)GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform).gameObject).GetComponent("CharacterState");
+		SceneCameraCenterMarginX = GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform.position.x - Camera.main.transform.position.x;
+		SceneCameraCenterMarginY = GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform.position.y - Camera.main.transform.position.y;
+		CharacterStateScript = (CharacterState)(GameManager.StageHeroImgArray[int.Parse(SceneArray[NowSceneData - MoveCharacterCount, 1])].transform.gameObject).GetComponent("CharacterState");
 		CharacterStateScript.SceneContinue = false;
 		CharacterStateScript.ANI_Count_MAX = MoveCharacterCount + 1;
 		CharacterStateScript.ANI_Move_Position_X = new float[MoveCharacterCount + 1];
@@ -1345,7 +1345,7 @@ public class SceneManager_Loop1 : MonoBehaviour
 		CharacterStateScript.SceneCameraCenterMarginX = SceneCameraCenterMarginX;
 		CharacterStateScript.SceneCameraCenterMarginY = SceneCameraCenterMarginY;
 		AddMoveArray_DummyArray = SceneArray[NowSceneData - MoveCharacterCount, 6].Split("_"[0]);
-		if (((Array)AddMoveArray_DummyArray).Length > 1 && AddMoveArray_DummyArray[1] == "On")
+		if (AddMoveArray_DummyArray.Length > 1 && AddMoveArray_DummyArray[1] == "On")
 		{
 			CharacterStateScript.ObjectCameraCenter = true;
 		}
@@ -1403,13 +1403,13 @@ public class SceneManager_Loop1 : MonoBehaviour
 				}
 				if (MoveAniCount_i == 0)
 				{
-					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.x;
-					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.y + (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.transform.position.x;
+					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.transform.position.y + int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
 				}
 				else
 				{
 					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i - 1];
-					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i - 1] + (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i - 1] + int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
 				}
 			}
 			else if (SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 2] == "Right")
@@ -1424,12 +1424,12 @@ public class SceneManager_Loop1 : MonoBehaviour
 				}
 				if (MoveAniCount_i == 0)
 				{
-					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.x + (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
-					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.y;
+					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.transform.position.x + int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.transform.position.y;
 				}
 				else
 				{
-					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i - 1] + (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i - 1] + int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
 					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i - 1];
 				}
 			}
@@ -1445,12 +1445,12 @@ public class SceneManager_Loop1 : MonoBehaviour
 				}
 				if (MoveAniCount_i == 0)
 				{
-					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.x - (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
-					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.y;
+					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.transform.position.x - int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.transform.position.y;
 				}
 				else
 				{
-					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i - 1] - (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i - 1] - int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
 					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i - 1];
 				}
 			}
@@ -1466,13 +1466,13 @@ public class SceneManager_Loop1 : MonoBehaviour
 				}
 				if (MoveAniCount_i == 0)
 				{
-					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.x;
-					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = ((Component)CharacterStateScript).transform.position.y - (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.transform.position.x;
+					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.transform.position.y - int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
 				}
 				else
 				{
 					CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_X[MoveAniCount_i - 1];
-					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i - 1] - (float)int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
+					CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i] = CharacterStateScript.ANI_Move_Position_Y[MoveAniCount_i - 1] - int.Parse(SceneArray[NowSceneData - MoveCharacterCount + MoveAniCount_i, 3]);
 				}
 			}
 			MoveAniCount_i++;

@@ -51,7 +51,7 @@ public class Sell_Item_Object : MonoBehaviour
 			}
 			else if (objectRef == "WeaponData")
 			{
-				if (InventoryDataSheet.WeaponData[int.Parse(Shop_UI_Script.SellItemArray[2]), 6] == (string) "true")
+				if (InventoryDataSheet.WeaponData[int.Parse(Shop_UI_Script.SellItemArray[2]), 6] == "true")
 					DW.enabled = true;
 				else
 					DW.enabled = false;

@@ -51,11 +51,11 @@ public class Skill_Passive_Drag : MonoBehaviour{
 		{
 			if (Skill_Bar_Script.Now_PassiveNum == ING_ButtonNum)
 			{
-				Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Return_PassiveNum].GetComponent<Slider>().value = (float)1 - GetComponent<Slider>().value;
+				Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Return_PassiveNum].GetComponent<Slider>().value = 1 - GetComponent<Slider>().value;
 			}
 			else
 			{
-				Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Now_PassiveNum].GetComponent<Slider>().value = (float)1 - GetComponent<Slider>().value;
+				Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Now_PassiveNum].GetComponent<Slider>().value = 1 - GetComponent<Slider>().value;
 			}
 		}
 	}
@@ -66,14 +66,14 @@ public class Skill_Passive_Drag : MonoBehaviour{
 		{
 			if (!(GetComponent<Slider>().value <= 0.5f))
 			{
-				GetComponent<Slider>().value = (float)1;
+				GetComponent<Slider>().value = 1;
 				print("Passive Up");
 				if (Skill_Bar_Script.Now_PassiveNum != END_ButtonNum)
 				{
 					Skill_Bar_Script.Return_PassiveNum = Skill_Bar_Script.Now_PassiveNum;
 				}
 				Skill_Bar_Script.Now_PassiveNum = END_ButtonNum;
-				Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Return_PassiveNum].GetComponent<Slider>().value = (float)0;
+				Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Return_PassiveNum].GetComponent<Slider>().value = 0;
 				Slider_i = 0;
 				while (Slider_i < 3)
 				{
@@ -87,11 +87,11 @@ public class Skill_Passive_Drag : MonoBehaviour{
 			}
 			else
 			{
-				GetComponent<Slider>().value = (float)0;
+				GetComponent<Slider>().value = 0;
 				print("Passive Down");
 				if (Skill_Bar_Script.Now_PassiveNum == END_ButtonNum)
 				{
-					Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Return_PassiveNum].GetComponent<Slider>().value = (float)1;
+					Skill_Bar_Script.Static_Passive_Skill_Slider[Skill_Bar_Script.Return_PassiveNum].GetComponent<Slider>().value = 1;
 					Skill_Bar_Script.Now_PassiveNum = Skill_Bar_Script.Return_PassiveNum;
 					Skill_Bar_Script.Return_PassiveNum = END_ButtonNum;
 					Slider_i = 0;

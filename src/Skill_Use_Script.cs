@@ -49,7 +49,7 @@ public partial class GameManager : MonoBehaviour
                             CharacterP_ConditionSearch_Insert = SkillDataSheet.SkillData[Passive_SkillSelectNum, 28].Split("/"[0]);
                             Skill_CP_Condition_x = 0;
 
-                            while (Skill_CP_Condition_x < ((Array)CharacterP_ConditionSearch_Insert).Length)
+                            while (Skill_CP_Condition_x < CharacterP_ConditionSearch_Insert.Length)
                             {
                                 Skill_CPCondition_Dummy_Insert = CharacterP_ConditionSearch_Insert[Skill_CP_Condition_x].Replace("D", string.Empty);
                                 Skill_CPCondition_Dummy_Insert = Skill_CPCondition_Dummy_Insert.Replace("U", string.Empty);

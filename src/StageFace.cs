@@ -70,28 +70,28 @@ public class StageFace : MonoBehaviour{
 		{
 			ChageTextColor(Exp_Color);
 			print(Exp_Color);
-			Exp_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+			Exp_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 			ChageTextColor(CharacterTypeColor);
-			CharacterType.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+			CharacterType.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 			HP_Bar.fillAmount = HP_Bar_Percent;
 			MP_Bar.fillAmount = MP_Bar_Percent;
 			A_Type_Color_String_Dummy = A_Type_Color_String.Replace("D_", null);
 			ChageTextColor((string)A_Type_Color_String_Dummy);
 			if (A_Type_Color_String.Contains("D_"))
 			{
-				A_Type.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
-				A_Type_Color.color = new Color(0, 0, 0, (float)1);
+				A_Type.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
+				A_Type_Color.color = new Color(0, 0, 0, 1);
 			}
 			else
 			{
-				A_Type.color = new Color(1, 1, 1, (float)1);
-				A_Type_Color.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+				A_Type.color = new Color(1, 1, 1, 1);
+				A_Type_Color.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 			}
 			C_i = 0;
 			while (C_i < 6)
 			{
 				ChageTextColor(DT_Color_String[C_i]);
-				DT_Color[C_i].color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+				DT_Color[C_i].color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 				C_i++;
 			}
 			if (Defense_Per.text.Contains("+"))
@@ -106,7 +106,7 @@ public class StageFace : MonoBehaviour{
 			{
 				ChageTextColor("White");
 			}
-			Defense_Per.color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+			Defense_Per.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 			DataCal = false;
 		}
 		if (HP_Bar_Ani == true)

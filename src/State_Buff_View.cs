@@ -320,15 +320,15 @@ public class State_Buff_View : MonoBehaviour
 								{
 												case "Black":
 												{
-																TextColor_0 = (float)0;
-																TextColor_1 = (float)0;
-																TextColor_2 = (float)0;
+																TextColor_0 = 0;
+																TextColor_1 = 0;
+																TextColor_2 = 0;
 												}
 												break;
 
 												case "Yellow":
 												{
-																TextColor_0 = (float)1;
+																TextColor_0 = 1;
 																TextColor_1 = (float)0.94;
 																TextColor_2 = (float)0.03;
 												}
@@ -336,8 +336,8 @@ public class State_Buff_View : MonoBehaviour
 
 												case "Purple":
 												{
-																TextColor_0 = (float)1;
-																TextColor_1 = (float)0;
+																TextColor_0 = 1;
+																TextColor_1 = 0;
 																TextColor_2 = (float)0.89;
 												}
 												break;
@@ -346,45 +346,45 @@ public class State_Buff_View : MonoBehaviour
 												{
 																TextColor_0 = (float)0.13;
 																TextColor_1 = (float)0.5;
-																TextColor_2 = (float)1;
+																TextColor_2 = 1;
 												}
 												break;
 
 												case "Green":
 												{
 																TextColor_0 = (float)0.28;
-																TextColor_1 = (float)1;
+																TextColor_1 = 1;
 																TextColor_2 = (float)0.2;
 												}
 												break;
 
 												case "White":
 												{
-																TextColor_0 = (float)1;
-																TextColor_1 = (float)1;
-																TextColor_2 = (float)1;
+																TextColor_0 = 1;
+																TextColor_1 = 1;
+																TextColor_2 = 1;
 												}
 												break;
 
 												case "Red":
 												{
-																TextColor_0 = (float)1;
-																TextColor_1 = (float)0;
-																TextColor_2 = (float)0;
+																TextColor_0 = 1;
+																TextColor_1 = 0;
+																TextColor_2 = 0;
 												}
 												break;
 
 												case "Gold":
 												{
-																TextColor_0 = (float)1;
+																TextColor_0 = 1;
 																TextColor_1 = (float)0.7;
-																TextColor_2 = (float)0;
+																TextColor_2 = 0;
 												}
 												break;
 
 												case "Pink":
 												{
-																TextColor_0 = (float)1;
+																TextColor_0 = 1;
 																TextColor_1 = (float)0.7;
 																TextColor_2 = (float)0.95;
 												}

@@ -72,7 +72,7 @@ public class State_Item_View : MonoBehaviour
 		{
 			if (Inven_Name == "4")
 			{
-				DropPercent.resizeTextMaxSize = (int)((float)32 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
+				DropPercent.resizeTextMaxSize = (int)(32 * (StaticData.Screen_H / StaticData.Text_Size_Scrren));
 			}
 		}
 	}
@@ -97,136 +97,136 @@ public class State_Item_View : MonoBehaviour
 						DropPercent.text = null;
 						if (!(Accessory_Dummy[0] == null) && int.Parse(Accessory_Dummy[0]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.ArmorData[int.Parse(Accessory_Dummy[0]), 10], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B3_UI_Armor_Ico/Armor_Ico_" + InventoryDataSheet.ArmorData[int.Parse(Accessory_Dummy[0]), 0], typeof(Sprite));
 							if (Accessory_Dummy[1] != "null")
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 1f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 1f);
 							}
 							else
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 							}
 						}
 						else
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
+							Item_Image.color = new Color(1f, 1f, 1f, 0f);
+							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 					else if (text == "0")
 					{
 						if (!(Weapon0_Dummy[0] == null) && int.Parse(Weapon0_Dummy[0]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.WeaponData[int.Parse(Weapon0_Dummy[0]), 12], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Weapon0_Dummy[0]), 0], typeof(Sprite));
 							if (Weapon0_Dummy[1] != "null")
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 1f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 1f);
 							}
 							else
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 							}
 						}
 						else
 						{
 							if (GameManager.StageHeroArray[State_Script.State_Character_Num, 79] == "false" && !(Weapon1_Dummy[0] == null) && int.Parse(Weapon1_Dummy[0]) >= 0 && InventoryDataSheet.WeaponData[int.Parse(Weapon1_Dummy[0]), 6] == "true")
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0.5f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0.5f);
 								Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Weapon1_Dummy[0]), 0], typeof(Sprite));
 							}
 							else
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0f);
 							}
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
+							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 					else if (text == "1")
 					{
 						if (!(Weapon1_Dummy[0] == null) && int.Parse(Weapon1_Dummy[0]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.WeaponData[int.Parse(Weapon1_Dummy[0]), 12], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Weapon1_Dummy[0]), 0], typeof(Sprite));
 							if (Weapon1_Dummy[1] != "null")
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 1f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 1f);
 							}
 							else
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 							}
 						}
 						else
 						{
 							if (GameManager.StageHeroArray[State_Script.State_Character_Num, 79] == "false" && !(Weapon0_Dummy[0] == null) && int.Parse(Weapon0_Dummy[0]) >= 0 && InventoryDataSheet.WeaponData[int.Parse(Weapon0_Dummy[0]), 6] == "true")
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0.5f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0.5f);
 								Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Weapon0_Dummy[0]), 0], typeof(Sprite));
 							}
 							else
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0f);
 							}
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
+							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 					else if (text == "2")
 					{
 						if (!(Headgear_Dummy[0] == null) && int.Parse(Headgear_Dummy[0]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.ArmorData[int.Parse(Headgear_Dummy[0]), 10], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B3_UI_Armor_Ico/Armor_Ico_" + InventoryDataSheet.ArmorData[int.Parse(Headgear_Dummy[0]), 0], typeof(Sprite));
 							if (Headgear_Dummy[1] != "null")
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 1f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 1f);
 							}
 							else
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 							}
 						}
 						else
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
+							Item_Image.color = new Color(1f, 1f, 1f, 0f);
+							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 					else if (text == "3")
 					{
 						if (!(Armor_Dummy[0] == null) && int.Parse(Armor_Dummy[0]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.ArmorData[int.Parse(Armor_Dummy[0]), 10], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B3_UI_Armor_Ico/Armor_Ico_" + InventoryDataSheet.ArmorData[int.Parse(Armor_Dummy[0]), 0], typeof(Sprite));
 							if (Armor_Dummy[1] != "null")
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 1f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 1f);
 							}
 							else
 							{
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 							}
 						}
 						else
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
+							Item_Image.color = new Color(1f, 1f, 1f, 0f);
+							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 				}
@@ -264,51 +264,51 @@ public class State_Item_View : MonoBehaviour
 							DropPercent.text = null;
 							if (Enemy_Equip_Drop_Item[0] != "false")
 							{
-								((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+								Item_Level.color = new Color(1f, 1f, 1f, 1f);
+								Item_Image.color = new Color(1f, 1f, 1f, 1f);
 								Item_Image.sprite = (Sprite)Resources.Load("Texture/B3_UI_Armor_Ico/Armor_Ico_" + InventoryDataSheet.ArmorData[int.Parse(Enemy_Equip_Drop_Item[0]), 0], typeof(Sprite));
 								Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.ArmorData[int.Parse(Enemy_Equip_Drop_Item[0]), 10], typeof(Sprite));
 								if (Enemy_Equip_Drop_Item[1] != "null")
 								{
-									((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 1f);
+									Item_Build_Up.color = new Color(1f, 1f, 1f, 1f);
 								}
 								else
 								{
-									((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+									Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 								}
 							}
 							else
 							{
-								((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
-								((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+								Item_Level.color = new Color(1f, 1f, 1f, 0f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0f);
+								Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 							}
 						}
 						else
 						{
-							((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 							if (StaticData.View_All_Drop_Item == "true")
 							{
 								if (Enemy_Equip_Drop_Per[0] == "false")
 								{
-									((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
-									((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
+									Item_Image.color = new Color(1f, 1f, 1f, 0f);
+									Item_Level.color = new Color(1f, 1f, 1f, 0f);
 									DropPercent.text = null;
 								}
 								else
 								{
-									((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0.75f);
+									Item_Image.color = new Color(1f, 1f, 1f, 0.75f);
 									Item_Image.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/chest", typeof(Sprite));
-									((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
+									Item_Level.color = new Color(1f, 1f, 1f, 1f);
 									Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_0", typeof(Sprite));
 									DropPercent.text = Enemy_Equip_Drop_Per[0] + "%";
 								}
 							}
 							else
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+								Item_Image.color = new Color(1f, 1f, 1f, 1f);
 								Item_Image.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/question", typeof(Sprite));
-								((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
+								Item_Level.color = new Color(1f, 1f, 1f, 1f);
 								Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_0", typeof(Sprite));
 								DropPercent.text = null;
 							}
@@ -316,11 +316,11 @@ public class State_Item_View : MonoBehaviour
 					}
 					else if (text2 == "0")
 					{
-						((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+						Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						if (int.Parse(Enemy_Equip_Dummy[0]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[0]), 12], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[0]), 0], typeof(Sprite));
 						}
@@ -328,23 +328,23 @@ public class State_Item_View : MonoBehaviour
 						{
 							if (int.Parse(Enemy_Equip_Dummy[1]) >= 0 && InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[1]), 6] == "true")
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0.5f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0.5f);
 								Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[1]), 0], typeof(Sprite));
 							}
 							else
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0f);
 							}
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 					else if (text2 == "1")
 					{
-						((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+						Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						if (int.Parse(Enemy_Equip_Dummy[1]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[1]), 12], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[1]), 0], typeof(Sprite));
 						}
@@ -352,46 +352,46 @@ public class State_Item_View : MonoBehaviour
 						{
 							if (int.Parse(Enemy_Equip_Dummy[0]) >= 0 && InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[0]), 6] == "true")
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0.5f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0.5f);
 								Item_Image.sprite = (Sprite)Resources.Load("Texture/B2_UI_Weapon_Ico/Weapon_Ico_" + InventoryDataSheet.WeaponData[int.Parse(Enemy_Equip_Dummy[0]), 0], typeof(Sprite));
 							}
 							else
 							{
-								((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
+								Item_Image.color = new Color(1f, 1f, 1f, 0f);
 							}
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 					else if (text2 == "2")
 					{
-						((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+						Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						if (int.Parse(Enemy_Equip_Dummy[2]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.ArmorData[int.Parse(Enemy_Equip_Dummy[2]), 10], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B3_UI_Armor_Ico/Armor_Ico_" + InventoryDataSheet.ArmorData[int.Parse(Enemy_Equip_Dummy[2]), 0], typeof(Sprite));
 						}
 						else
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
+							Item_Image.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 					else if (text2 == "3")
 					{
-						((Graphic)Item_Build_Up).color = new Color(1f, 1f, 1f, 0f);
+						Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						if (int.Parse(Enemy_Equip_Dummy[3]) >= 0)
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 1f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 1f);
+							Item_Level.color = new Color(1f, 1f, 1f, 1f);
+							Item_Image.color = new Color(1f, 1f, 1f, 1f);
 							Item_Level.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_" + InventoryDataSheet.ArmorData[int.Parse(Enemy_Equip_Dummy[3]), 10], typeof(Sprite));
 							Item_Image.sprite = (Sprite)Resources.Load("Texture/B3_UI_Armor_Ico/Armor_Ico_" + InventoryDataSheet.ArmorData[int.Parse(Enemy_Equip_Dummy[3]), 0], typeof(Sprite));
 						}
 						else
 						{
-							((Graphic)Item_Level).color = new Color(1f, 1f, 1f, 0f);
-							((Graphic)Item_Image).color = new Color(1f, 1f, 1f, 0f);
+							Item_Level.color = new Color(1f, 1f, 1f, 0f);
+							Item_Image.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
 				}

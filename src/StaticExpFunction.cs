@@ -118,7 +118,7 @@ public class StaticExpFunction : MonoBehaviour
                 EquipPlus_Acc = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 4]);
                 EquipPlus_Defense = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 5]) * 0.01f + 1;
                 EquipPlus_Counter = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 6]);
-                EquipPlus_Resist = (float)int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 7]);
+                EquipPlus_Resist = int.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 7]);
                 EquipPlus_Evasion = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 8]);
                 EquipPlus_Invest = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 9]);
                 EquipPlus_Blood = float.Parse(ConditionDataSheet.EquipConditionData[int.Parse(EX_StrenghCheckDummy), 10]);

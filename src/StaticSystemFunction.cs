@@ -165,7 +165,7 @@ public class StaticSystemFunction : MonoBehaviour
     {
         StaticDataSheet.CameraTouch = false;
 
-        StaticData.System_Canvas = (GameObject)Instantiate(
+        StaticData.System_Canvas = Instantiate(
             (GameObject)Resources.Load("Prefab/UI/SystemGroup/System_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)),
             new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 
@@ -197,7 +197,7 @@ public class StaticSystemFunction : MonoBehaviour
     {
         StaticFunction.ButtonClickSound(StaticSoundData.SystemButton_ClipSound);
 
-        StaticData.SystemSubCanvas = (GameObject)Instantiate(
+        StaticData.SystemSubCanvas = Instantiate(
             (GameObject)Resources.Load("Prefab/UI/SystemGroup/SaveDataCanvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)),
             new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 
@@ -222,7 +222,7 @@ public class StaticSystemFunction : MonoBehaviour
 
         Option_Box.LanguageSelectView();
 
-        StaticData.SystemSubCanvas = (GameObject)Instantiate(
+        StaticData.SystemSubCanvas = Instantiate(
             (GameObject)Resources.Load("Prefab/UI/SystemGroup/Option_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)),
             new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 
@@ -241,7 +241,7 @@ public class StaticSystemFunction : MonoBehaviour
     {
         StaticFunction.ButtonClickSound(StaticSoundData.SystemButton_ClipSound);
 
-        StaticData.SystemSubCanvas = (GameObject)Instantiate(
+        StaticData.SystemSubCanvas = Instantiate(
             (GameObject)Resources.Load("Prefab/UI/SystemGroup/LoadDataCanvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)),
             new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 
@@ -267,7 +267,7 @@ public class StaticSystemFunction : MonoBehaviour
     {
         StaticFunction.ButtonClickSound(StaticSoundData.SystemButton_ClipSound);
 
-        StaticData.SystemSubCanvas = (GameObject)Instantiate(
+        StaticData.SystemSubCanvas = Instantiate(
             (GameObject)Resources.Load("Prefab/UI/SystemGroup/LoadStageCanvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)),
             new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 
@@ -293,7 +293,7 @@ public class StaticSystemFunction : MonoBehaviour
     {
         StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 
-        StaticData.Select_Message_Canvas = (GameObject)Instantiate(
+        StaticData.Select_Message_Canvas = Instantiate(
             (GameObject)Resources.Load("Prefab/UI/SystemGroup/Title_Message_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)),
             new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 
@@ -305,7 +305,7 @@ public class StaticSystemFunction : MonoBehaviour
     {
         StaticFunction.ButtonClickSound(StaticSoundData.Help_Click);
 
-        StaticData.Select_Message_Canvas = (GameObject)Instantiate(
+        StaticData.Select_Message_Canvas = Instantiate(
             (GameObject)Resources.Load("Prefab/UI/SystemGroup/Quit_Message_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)),
             new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 

@@ -33,7 +33,7 @@ public class TextScript: MonoBehaviour {
 			} else GetComponent<Text>().text = StaticData.MessageBoxStringArray[MessageBoxStringNum];
 		
 		ChageTextColor(TextColor);
-		GetComponent<Text>().color = new Color(TextColor_0, TextColor_1, TextColor_2, (float)1);
+		GetComponent<Text>().color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
 		GetComponent<Text>().resizeTextMaxSize = (int)(TextMaxSize * (StaticData.Screen_H/StaticData.Text_Size_Scrren));
 	}
 	
@@ -41,55 +41,55 @@ public class TextScript: MonoBehaviour {
 	public virtual void  ChageTextColor (string ChageColor){
 		switch (ChageColor) {
 		case "Black":
-			TextColor_0 = (float)0;
-			TextColor_1 = (float)0;
-			TextColor_2 = (float)0;
+			TextColor_0 = 0;
+			TextColor_1 = 0;
+			TextColor_2 = 0;
 			break;
 			
 		case "Yellow":
-			TextColor_0 = (float)1;
+			TextColor_0 = 1;
 			TextColor_1 = (float)0.94;
 			TextColor_2 = (float)0.03;
 			break;
 			
 		case "Purple":
-			TextColor_0 = (float)1;
-			TextColor_1 = (float)0;
+			TextColor_0 = 1;
+			TextColor_1 = 0;
 			TextColor_2 = (float)0.89;
 			break;
 			
 		case "Blue":
 			TextColor_0 = (float)0.13;
 			TextColor_1 = (float)0.5;
-			TextColor_2 = (float)1;
+			TextColor_2 = 1;
 			break;
 			
 		case "Green":
 			TextColor_0 = (float)0.28;
-			TextColor_1 = (float)1;
+			TextColor_1 = 1;
 			TextColor_2 = (float)0.2;
 			break;
 			
 		case "White":
-			TextColor_0 = (float)1;
-			TextColor_1 = (float)1;
-			TextColor_2 = (float)1;
+			TextColor_0 = 1;
+			TextColor_1 = 1;
+			TextColor_2 = 1;
 			break;
 			
 		case "Red":
-			TextColor_0 = (float)1;
-			TextColor_1 = (float)0;
-			TextColor_2 = (float)0;
+			TextColor_0 = 1;
+			TextColor_1 = 0;
+			TextColor_2 = 0;
 			break;
 			
 		case "Gold":
-			TextColor_0 = (float)1;
+			TextColor_0 = 1;
 			TextColor_1 = (float)0.7;
-			TextColor_2 = (float)0;
+			TextColor_2 = 0;
 			break;
 
 		case "Pink":
-			TextColor_0 = (float)1;
+			TextColor_0 = 1;
 			TextColor_1 = (float)0.7;
 			TextColor_2 = (float)0.95;
 			break;

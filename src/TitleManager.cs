@@ -369,7 +369,7 @@ if (StaticData.TestGame == true)
 			}
 
 			// 인벤토리 생성
-			Inventory_Object = (GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/Inventory_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
+			Inventory_Object = Instantiate((GameObject)Resources.Load("Prefab/UI/Inventory_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 			Inventory_UI.Shop_Button_On = true;
 			Inventory_UI.Static_Scene_Button_UI.SetActive(true);
 				}
@@ -402,7 +402,7 @@ if (StaticData.TestGame == true)
 				DestroyImmediate(StaticData.BGM_SoundObject_Sub);
 			}
 
-			StaticData.Level_Select_Canvas = (GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/Title/Level_Select_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
+			StaticData.Level_Select_Canvas = Instantiate((GameObject)Resources.Load("Prefab/UI/Title/Level_Select_Canvas" + StaticData.Canvas_Screen_Data, typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
 			StaticData.Level_Select_Canvas.SetActive(true);
 
 			Title_Page = "WatchPrologue?";

@@ -42,7 +42,7 @@ public class TouchShop : MonoBehaviour
                                 StaticData.SL_SystemListPage = 0;
                                 StaticData.ShopSelectCursorInt = -1;
                                 StaticData.S_Touch_Cover
-                                = (GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/S_Touch_Cover", typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
+                                = Instantiate((GameObject)Resources.Load("Prefab/UI/S_Touch_Cover", typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
                             }
                 }
             }
@@ -66,7 +66,7 @@ public class TouchShop : MonoBehaviour
                                     StaticData.SL_SystemListPage = 0;
                                     StaticData.ShopSelectCursorInt = -1;
                                     StaticData.S_Touch_Cover
-                                    = (GameObject)Instantiate((GameObject)Resources.Load("Prefab/UI/S_Touch_Cover", typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
+                                    = Instantiate((GameObject)Resources.Load("Prefab/UI/S_Touch_Cover", typeof(GameObject)), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
                                 }
                     }
             }

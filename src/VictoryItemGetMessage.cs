@@ -103,7 +103,7 @@ public class VictoryItemGetMessage : MonoBehaviour
                 Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 Item_Name_Text.text = StaticData.ItemStringArray[System.Int32.Parse(InventoryDataSheet.ItemData[System.Int32.Parse(ItemDataArray[0]),1])].Replace("\n", " ");
                 Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("Texture/B4_UI_Ico/Icon_", InventoryDataSheet.ItemData[System.Int32.Parse(ItemDataArray[0]),0]), typeof(Sprite));
-                Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)null;
+                Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = null;
                 Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(0, 0, 0, 1);
                 Item_Group.transform.GetChild(3).GetComponent<Image>().enabled = false;
                 if (StaticData.Language[StaticDataSheet.LanguageInt] == "Kor") Item_Message_Text.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[161]);
@@ -116,7 +116,7 @@ public class VictoryItemGetMessage : MonoBehaviour
                 Item_Name_Text.color = new Color(TextColor_0, TextColor_1, TextColor_2, 1);
                 Item_Name_Text.text =StaticData.MessageBoxStringArray[162];
                 Item_Group.transform.GetChild(1).GetComponent<Image>().sprite = (Sprite)Resources.Load("Texture/B6_NewButton/Skill/Gold_Mark", typeof(Sprite));
-                Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = (Sprite)null;
+                Item_Group.transform.GetChild(0).GetComponent<Image>().sprite = null;
                 Item_Group.transform.GetChild(0).GetComponent<Image>().color = new Color(0, 0, 0, 1);
                 Item_Group.transform.GetChild(3).GetComponent<Image>().enabled = false;
                 if (StaticData.Language[StaticDataSheet.LanguageInt] == "Kor") Item_Message_Text.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Get_Item_Count, StaticData.MessageBoxStringArray[162]), StaticData.MessageBoxStringArray[163]);
