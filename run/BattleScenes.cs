@@ -1,4 +1,4 @@
-// The host's scene table and prefab table for the battle scene "Stage" (jobs.md J9-J13): the objects and scripts it
+// The host's scene table and prefab table for the battle scene "Stage": the objects and scripts it
 // holds and the prefabs the battle loads, with the inspector values they need.
 using StandIn;
 using UnityEngine;
@@ -103,7 +103,7 @@ public static partial class Scenes
 		Engine.Prefabs["Prefab/E_Tiles/GamObjectTile_7"] = p => Collider(p).tag = "moveTile";
 		Engine.Prefabs["Prefab/E_Tiles/Range_GuideTile/*"] = p => Carry<RangeTileGuide>(p);
 		Engine.Prefabs["EffectAnimation/EffectArray_*"] = p => Carry<EffectAniState>(p, e => e.EffectArrayData = Resources.Load<TextAsset>("_txt/Effect/" + p.name));
-		// The bonus page after a stage with a BonusItem row (StageClose loads it, J13): VictoryScript rates the victory (1-3
+		// The bonus page after a stage with a BonusItem row (StageClose loads it): VictoryScript rates the victory (1-3
 		// stars) and shows as many boxes, at x -2, 0, 2 in front of the camera. VictoryBoxScript.OnMouseDown is empty in the
 		// code, so each box holds its item page (BonusItem_Message_<n>, the n-th of GameManager.BonusItemSearchArray), which
 		// wakes with it; VictoryItemGetMessage.CloseButton on the last one goes on to the next stage or the end shop.

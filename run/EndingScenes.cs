@@ -1,4 +1,4 @@
-// The host's scene table for the ending (jobs.md J6 end, J22): the epilogue picture-book (Prologue_Scene_Script; its
+// The host's scene table for the ending: the epilogue picture-book (Prologue_Scene_Script; its
 // scene's name is not in the code, here "Epilogue"), the ending film "48_Scene" and "49_Scene" and the album's
 // ending film "48_OST" (class Ending_Scene_Script), with the inspector arrays as the scripts index them.
 using System;

@@ -1,6 +1,5 @@
-// The host's prefab table for the options, the in-game system menu and its return-to-title question (jobs.md J16, J17,
-// J21), the stage list of a replay (J15 "Load stage") and the title's album canvas (J22): the scripts they carry, with the
-// inspector values they need.
+// The host's prefab table for the options, the in-game system menu and its return-to-title question, the stage list of
+// a replay ("Load stage") and the title's album canvas: the scripts they carry, with the inspector values they need.
 using StandIn;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
-// The host's scene table and prefab table for the stage's end shop (jobs.md J13 continue, J19 shop, J20 build-up): the
+// The host's scene table and prefab table for the stage's end shop: the
 // shop scene and the shop and build-up pages of the inventory canvas, with the dialogs they open; the canvas's status page
-// and the item detail (J18).
+// and the item detail.
 using System;
 using StandIn;
 using UnityEngine;
@@ -42,7 +42,7 @@ public static partial class Scenes
 			Carry<Build_Up_Slot>(Engine.NewObject("Build_Up_Slot", ui.Build_Up_UI));
 			Gift_Slot gift = Carry<Gift_Slot>(Engine.NewObject("Gift_Slot", ui.Build_Up_UI));
 			Carry<BuildUpGift_Ani>(gift.Gift_Guide_Ani);
-			// The status page (State_Script, jobs.md J18): the five equipment slots Slot_<n> (State_Item_View: 0 right hand,
+			// The status page (State_Script): the five equipment slots Slot_<n> (State_Item_View: 0 right hand,
 			// 1 left hand, 2 headgear, 3 armour, 4 accessory), their stand-ins and covers, the defence colours and weapon types.
 			Carry<State_Script>(ui.State_UI, st =>
 			{

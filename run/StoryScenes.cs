@@ -1,4 +1,4 @@
-// The host's scene table and prefab table for the way from a new game to the first battle (jobs.md J4-J7): the loading
+// The host's scene table and prefab table for the way from a new game to the first battle: the loading
 // scene, the prologue and the story scenes played by Game_SceneManager, with the prefabs they load.
 using StandIn;
 using UnityEngine;
@@ -54,7 +54,7 @@ public static partial class Scenes
 			m.ButtonGroup_3 = SelectButtons(p, "ButtonGroup_3", 3);
 		});
 
-		// Save and load pages (jobs.md J14, J15): Load_UI with a page of six slot buttons (Load_Button reads its number from
+		// Save and load pages: Load_UI with a page of six slot buttons (Load_Button reads its number from
 		// its name LoadButton_<n>), and the overwrite question.
 		Engine.Prefabs["Prefab/UI/SystemGroup/SaveDataCanvas_All"] = p => SaveLoadPage(p);
 		Engine.Prefabs["Prefab/UI/SystemGroup/LoadDataCanvas_All"] = p => SaveLoadPage(p);

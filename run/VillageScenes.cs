@@ -1,4 +1,4 @@
-// The host's scene table and prefab table for the village (jobs.md J8): Village_01, a story scene whose script
+// The host's scene table and prefab table for the village: Village_01, a story scene whose script
 // (_txt/Scene/Village_01, first row Village) shows the village menu and makes a shopkeeper and a move point, the touch
 // objects they stand on (TouchShop, TouchLoadScene) and the move question (TouchLoadMassage_Script).
 using StandIn;

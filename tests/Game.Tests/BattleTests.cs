@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// The battle scene "Stage" (jobs.md J9, J12): the stage set up, the heroes ending their turn, the ally and enemy turn
+// The battle scene "Stage": the stage set up, the heroes ending their turn, the ally and enemy turn
 // driven by GameManager.AI_turn_Update, and the turn back to the heroes.
 public class BattleTests
 {
@@ -61,7 +61,7 @@ public class BattleTests
 		s.Do(TapTile(x, y), "frames 2", TapTile(x, y), "frames 100");
 	}
 
-	// Stage 1, turn 1 (jobs.md J10): hero 0 walks from 1,2 round the wall to 4,1; its row, image and the tile arrays follow.
+	// Stage 1, turn 1: hero 0 walks from 1,2 round the wall to 4,1; its row, image and the tile arrays follow.
 	[Fact]
 	public void AHeroTappedMovesToTheTappedTile()
 	{
@@ -116,7 +116,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// An item used in the battle from a later cell (J18, GameManager.ItemUseButton): the test build's weapons fill cells 0-82,
+	// An item used in the battle from a later cell (GameManager.ItemUseButton): the test build's weapons fill cells 0-82,
 	// so a Potion goes into cell 83, the fourth (Slot_3) of page 5. Hero 0 chosen, the inventory opened and turned to page
 	// 5 (five drags to the left), the cell tapped (its detail) and dragged: the Potion is the hero's skill 10, and two taps
 	// on the hero use it: 30 HP come back, the cell is empty and the hero has acted.
@@ -144,7 +144,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// After the first enemy turn enemy 1 stands on 5,1 (J11): hero 0 walks to 4,1 beside it, takes the attack on the skill
+	// After the first enemy turn enemy 1 stands on 5,1: hero 0 walks to 4,1 beside it, takes the attack on the skill
 	// bar (button 0, its weapon), taps the enemy and taps it again to strike; the game's damage comes off the enemy's HP.
 	[Fact]
 	public void AHeroAttacksAnAdjacentEnemyAndItsHpFallsByTheDamage()
@@ -375,7 +375,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 3 (_txt/StageSatting/3_Stage_TurnEventData): after the AI turn of turn 1 the turn-2 event plays (J12): a talk
+	// Stage 3 (_txt/StageSatting/3_Stage_TurnEventData): after the AI turn of turn 1 the turn-2 event plays: a talk
 	// (S_Talk, talk 3), which waits for the talk button, then two of item 1 put in the inventory (S_ItemInsert); then the
 	// heroes' turn 2 starts.
 	[Fact]
@@ -404,7 +404,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 3, turn 1 (J11): hero 0 walks to 4,1 and uses its skill (button 1, Skill_1, 5 MP, column 20 of the skill
+	// Stage 3, turn 1: hero 0 walks to 4,1 and uses its skill (button 1, Skill_1, 5 MP, column 20 of the skill
 	// sheet) on the enemy on 5,1: the hero's MP (column 8) falls by 5 and the enemy's HP by the score.
 	[Fact]
 	public void AHeroSkillCostsItsMpAndStrikesTheEnemy()
@@ -425,7 +425,7 @@ public class BattleTests
 		s.NoExceptions();
 	}
 
-	// Stage 26, the last, a copy of stage 3 with a BonusItem row (J11, J13): hero 0 strikes the one enemy at 1 HP, it dies,
+	// Stage 26, the last, a copy of stage 3 with a BonusItem row: hero 0 strikes the one enemy at 1 HP, it dies,
 	// the victory check finds Kill_All_Enemy and the victory page comes; no hero fell and no stage item was left, so the
 	// victory has three stars and the three bonuses (two of item 1, weapon 1, 100 gold) go into the inventory and the gold.
 	// StageClose loads the bonus page (Victory_Scene_All): the stars, then three boxes with their item pages; closing the

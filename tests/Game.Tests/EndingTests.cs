@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The ending (jobs.md J6 end, J22): the epilogue picture-book, the ending film 48_Scene, then 49_Scene, and the
+// The ending: the epilogue picture-book, the ending film 48_Scene, then 49_Scene, and the
 // album's ending film 48_OST (class Ending_Scene_Script).
 public class EndingTests
 {

@@ -1,7 +1,7 @@
 using StandIn;
 using Xunit;
 
-// Inventory (jobs.md J18) in a story scene: an item dragged from its cell onto the bin and the throw-away dialog
+// Inventory in a story scene: an item dragged from its cell onto the bin and the throw-away dialog
 // (Empty_Message_UI), the item detail of a cell (Item_View) and a weapon dragged onto an equipment slot of the status page.
 public class InventoryTests
 {

@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The options (jobs.md J16), the language change in them (J17), the in-game system menu back to the title (J21), the
-// title's album (J22) and the replay of a stage from its stage-start save (J15 "Load stage").
+// The options, the language change in them, the in-game system menu back to the title, the
+// title's album and the replay of a stage from its stage-start save ("Load stage").
 public class MenuTests
 {
 	static Session AtTitle(int language = 1)
@@ -145,8 +145,8 @@ public class MenuTests
 		s.NoExceptions();
 	}
 
-	// A battle saved in slot 0 from the system menu of Stage after the first enemy turn (jobs.md J14), loaded at the next
-	// start from the title (J15): GameManager.GameLoadFile_ING brings back the turn and the units where they stood.
+	// A battle saved in slot 0 from the system menu of Stage after the first enemy turn, loaded at the next
+	// start from the title: GameManager.GameLoadFile_ING brings back the turn and the units where they stood.
 	[Fact]
 	public void ABattleSavedFromTheSystemMenuLoadsFromTheTitleAtItsTurnWithItsUnits()
 	{

@@ -2,7 +2,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// The stage's end shop (jobs.md J13 continue, J19, J20): buy, sell, build-up and Continue, from the shop page of the
+// The stage's end shop: buy, sell, build-up and Continue, from the shop page of the
 // inventory canvas.
 public class ShopTests
 {

@@ -140,7 +140,7 @@ public class StoryTests
 		return s.Until("02_Scene", 60).Do("frames 40");
 	}
 
-	// 02_Scene's S_InsertTitleImage (J3, col1 1, col2 1) unlocks title picture 1 and stores it (SceneViewMax); at the next
+	// 02_Scene's S_InsertTitleImage (col1 1, col2 1) unlocks title picture 1 and stores it (SceneViewMax); at the next
 	// start the title shows it, and a swipe goes to picture 0 and another back to 1.
 	[Fact]
 	public void TheSecondSceneUnlocksATitlePictureWhichTheTitleSwipeReaches()

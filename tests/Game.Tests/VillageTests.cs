@@ -2,8 +2,8 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// The village (jobs.md J8): Village_01, a story scene whose script's first row is Village, with its menu, a shopkeeper
-// standing on a TouchShop and a move point (TouchLoadScene); and a save there (J14), loaded from the title (J15).
+// The village: Village_01, a story scene whose script's first row is Village, with its menu, a shopkeeper
+// standing on a TouchShop and a move point (TouchLoadScene); and a save there, loaded from the title.
 public class VillageTests
 {
 	// The village by a test build's --StartTestVillage Village_01 (its party: TitleManager's test heroes).
