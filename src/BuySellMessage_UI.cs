@@ -116,12 +116,11 @@ public class BuySellMessage_UI : MonoBehaviour
 		{
 			Cost_Bar.transform.GetChild(3).GetComponent<Text>().text = RuntimeServices.op_Addition(StaticData.MessageBoxStringArray[243], " :");
 		}
-		string text = Item_Type;
-		if (!(text == "ArmorData"))
+		if (!(Item_Type == "ArmorData"))
 		{
-			if (!(text == "WeaponData"))
+			if (!(Item_Type == "WeaponData"))
 			{
-				if (!(text == "ItemData"))
+				if (!(Item_Type == "ItemData"))
 				{
 					return;
 				}

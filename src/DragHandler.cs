@@ -476,8 +476,7 @@ public class DragHandler : MonoBehaviour
             if (GameManager.Character_Mouse_Change_Direction == null)
             {
                 this.Direction_Random = UnityEngine.Random.Range(0, 4);
-                int num2 = this.Direction_Random;
-                switch (num2)
+                switch (this.Direction_Random)
                 {
                     case 0:
                         GameManager.Character_Mouse_Change_Direction = "Up";

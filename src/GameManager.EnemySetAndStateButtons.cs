@@ -220,8 +220,7 @@ public partial class GameManager : MonoBehaviour
 	{
 		Buff_i = 0;
 		while(Buff_i < StaticData.ConditionSheet_Max){
-		string a = Buff_Character_Type;
-		switch(a){
+		switch(Buff_Character_Type){
 		case "hero":
 		{
 		if(HeroConditionNum[Buff_Data_Character_Num,Buff_i] != 0){

@@ -17,12 +17,11 @@ public partial class GameManager : UnityEngine.MonoBehaviour
 			GameManager.Static_Face_Right_Object.SetActive(true);
 			GameManager.Static_Face_Right_Buff_Object.SetActive(true);
 			GameManager.RightFace_Script.SkillButton.SetActive(true);
-			string text = RightFace_Type;
-			if (!(text == "3") && !(text == "enemy"))
+			if (!(RightFace_Type == "3") && !(RightFace_Type == "enemy"))
 			{
-				if (!(text == "4") && !(text == "friend"))
+				if (!(RightFace_Type == "4") && !(RightFace_Type == "friend"))
 				{
-					if (text == "2" || text == "hero")
+					if (RightFace_Type == "2" || RightFace_Type == "hero")
 					{
 						if (RightFace_Num >= 0 && GameManager.MaxHeroCount > RightFace_Num && GameManager.StageHeroImgArray[RightFace_Num])
 						{

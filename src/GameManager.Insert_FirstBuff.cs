@@ -6,10 +6,9 @@ public partial class GameManager : MonoBehaviour
 {
 	public virtual void Insert_FirstBuff()
 	{
-		string text = Insert_FirstBuff_Phase;
 		int num;
 		int num2;
-		switch (text)
+		switch (Insert_FirstBuff_Phase)
 		{
 		case "Start":
 			First_Condition_Target_Array = ConditionDataSheet.FirstConditionData[StartFirstBuff_Int, 3];

@@ -6,8 +6,7 @@ public partial class GameManager : MonoBehaviour
 	public static void CharacterWACal(string CharacterWACal_ArrayType, int CharacterWACal_ArrayNum)
 	{
 		BlackCharacter = null;
-		string text = CharacterWACal_ArrayType;
-		if (text == "hero" || text == "2")
+		if (CharacterWACal_ArrayType == "hero" || CharacterWACal_ArrayType == "2")
 		{
 			if ((bool)StageHeroImgArray[CharacterWACal_ArrayNum])
 			{
@@ -64,7 +63,7 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 		}
-		else if (text == "friend" || text == "4")
+		else if (CharacterWACal_ArrayType == "friend" || CharacterWACal_ArrayType == "4")
 		{
 			if ((bool)StageFriendImgArray[CharacterWACal_ArrayNum])
 			{
@@ -121,7 +120,7 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 		}
-		else if ((text == "enemy" || text == "3") && (bool)StageEnemyImgArray[CharacterWACal_ArrayNum])
+		else if ((CharacterWACal_ArrayType == "enemy" || CharacterWACal_ArrayType == "3") && (bool)StageEnemyImgArray[CharacterWACal_ArrayNum])
 		{
 			HP_Cal = StaticData.BuffActiveImage_HPPercent * float.Parse(StageEnemyArray[CharacterWACal_ArrayNum, 47]);
 			CharacterState_WACalScript = (CharacterState)StageEnemyImgArray[CharacterWACal_ArrayNum].transform.gameObject.GetComponent("CharacterState");

@@ -175,13 +175,12 @@ public partial class GameManager : MonoBehaviour
 		{
 			MOTD_Direction = 2;
 		}
-		string a = DirectionArray;
-		if (a == "4" || a == "friend")
+		if (DirectionArray == "4" || DirectionArray == "friend")
 		{
 			StageFriendArray[Direction_Int, 38] = MOTD_Direction.ToString();
 			CharacterStateScript.in_direction = MOTD_Direction;
 		}
-		else if (a == "3" || a == "enemy")
+		else if (DirectionArray == "3" || DirectionArray == "enemy")
 		{
 			StageEnemyArray[Direction_Int, 38] = MOTD_Direction.ToString();
 			CharacterStateScript.in_direction = MOTD_Direction;
@@ -266,8 +265,7 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void DestroyCharacterCalculation(int DestroyImmediate_Array, int DestroyImmediate_SelectCheck)
 	{
-		int num = DestroyImmediate_Array;
-		if (num == 2)
+		if (DestroyImmediate_Array == 2)
 		{
 			if (!(StageHeroArray[DestroyImmediate_SelectCheck, 35] != "1"))
 			{
@@ -282,7 +280,7 @@ public partial class GameManager : MonoBehaviour
 				StageTileCharArray[DestroyCharacterCalculation_X, DestroyCharacterCalculation_Y] = null;
 			}
 		}
-		else if (num == 3)
+		else if (DestroyImmediate_Array == 3)
 		{
 			if (StageEnemyArray[DestroyImmediate_SelectCheck, 35] == "1" && !(StageEnemyArray[DestroyImmediate_SelectCheck, 73] != "false"))
 			{
@@ -297,7 +295,7 @@ public partial class GameManager : MonoBehaviour
 				StageTileCharArray[DestroyCharacterCalculation_X, DestroyCharacterCalculation_Y] = null;
 			}
 		}
-		else if (num == 4)
+		else if (DestroyImmediate_Array == 4)
 		{
 			if (StageFriendArray[DestroyImmediate_SelectCheck, 35] == "1" && !(StageFriendArray[DestroyImmediate_SelectCheck, 73] != "false"))
 			{
@@ -319,8 +317,7 @@ public partial class GameManager : MonoBehaviour
 
 	public virtual void CreatTargetDirectionPoint(int AI_TargetDirectionTo, int AI_DirectionSearchStartX, int AI_DirectionSearchStartY, string AI_Attack_Direction)
 	{
-		string a = AI_Attack_Direction;
-		if (a == "Back")
+		if (AI_Attack_Direction == "Back")
 		{
 			AI_DPoint[0] = 0;
 			AI_DPoint[1] = 1;
@@ -328,7 +325,7 @@ public partial class GameManager : MonoBehaviour
 			AI_DPoint[3] = 3;
 			AI_DPoint[4] = 4;
 		}
-		else if (a == "Random")
+		else if (AI_Attack_Direction == "Random")
 		{
 			AI_DPoint[0] = UnityEngine.Random.Range(0, 10);
 			AI_DPoint[1] = UnityEngine.Random.Range(0, 10);
@@ -336,7 +333,7 @@ public partial class GameManager : MonoBehaviour
 			AI_DPoint[3] = UnityEngine.Random.Range(0, 10);
 			AI_DPoint[4] = UnityEngine.Random.Range(0, 10);
 		}
-		else if (a == "Front")
+		else if (AI_Attack_Direction == "Front")
 		{
 			AI_DPoint[0] = 4;
 			AI_DPoint[1] = 3;
@@ -344,8 +341,7 @@ public partial class GameManager : MonoBehaviour
 			AI_DPoint[3] = 1;
 			AI_DPoint[4] = 0;
 		}
-		int num = AI_TargetDirectionTo;
-		if (num == 0)
+		if (AI_TargetDirectionTo == 0)
 		{
 			AI_TargetDirection_Y = 0;
 			while (AI_TargetDirection_Y < tileMaxY)
@@ -388,7 +384,7 @@ public partial class GameManager : MonoBehaviour
 				AI_TargetDirection_Y++;
 			}
 		}
-		else if (num == 1)
+		else if (AI_TargetDirectionTo == 1)
 		{
 			AI_TargetDirection_Y = 0;
 			while (AI_TargetDirection_Y < tileMaxY)
@@ -431,7 +427,7 @@ public partial class GameManager : MonoBehaviour
 				AI_TargetDirection_Y++;
 			}
 		}
-		else if (num == 2)
+		else if (AI_TargetDirectionTo == 2)
 		{
 			AI_TargetDirection_Y = 0;
 			while (AI_TargetDirection_Y < tileMaxY)
@@ -474,7 +470,7 @@ public partial class GameManager : MonoBehaviour
 				AI_TargetDirection_Y++;
 			}
 		}
-		else if (num == 3)
+		else if (AI_TargetDirectionTo == 3)
 		{
 			AI_TargetDirection_Y = 0;
 			while (AI_TargetDirection_Y < tileMaxY)

@@ -205,8 +205,7 @@ public partial class GameManager : MonoBehaviour
 	
 	public virtual void CharacterOverDataCal (int CalHeroArray, int CalHeroInt)
 	{
-        int a = CalHeroArray;
-		if (a == 2) {
+		if (CalHeroArray == 2) {
 			if (int.Parse(StageHeroArray[CalHeroInt, 7]) > int.Parse(StageHeroArray[CalHeroInt, 50])) {
 				StageHeroArray[CalHeroInt, 7] = StageHeroArray[CalHeroInt, 50];
 			}
@@ -214,7 +213,7 @@ public partial class GameManager : MonoBehaviour
 				StageHeroArray[CalHeroInt, 8] = StageHeroArray[CalHeroInt, 51];
 			}
 		}
-		else if (a == 3) {
+		else if (CalHeroArray == 3) {
 			if (int.Parse(StageEnemyArray[CalHeroInt, 7]) > int.Parse(StageEnemyArray[CalHeroInt, 47])) {
 				StageEnemyArray[CalHeroInt, 7] = StageEnemyArray[CalHeroInt, 47];
 			}
@@ -222,7 +221,7 @@ public partial class GameManager : MonoBehaviour
 				StageEnemyArray[CalHeroInt, 8] = StageEnemyArray[CalHeroInt, 48];
 			}
 		}
-		else if (a == 4) {
+		else if (CalHeroArray == 4) {
 			if (int.Parse(StageFriendArray[CalHeroInt, 7]) > int.Parse(StageFriendArray[CalHeroInt, 47])) {
 				StageFriendArray[CalHeroInt, 7] = StageFriendArray[CalHeroInt, 47];
 			}

@@ -86,20 +86,19 @@ public partial class GameManager : MonoBehaviour
 		if (Defense_Cursor_On == true && AttackTypeCursor != "false" && int.Parse(AttackTypeCursor) >= 0 &&
 		    int.Parse(AttackTypeCursor) < 6)
 		{
-			string text = CDTE_X_DefenseType;
-			if (text == "hero" || text == "2")
+			if (CDTE_X_DefenseType == "hero" || CDTE_X_DefenseType == "2")
 			{
 				CDTE_DefenseStrongWeak_Array = StageHeroArray[CDTE_X_DefenseTargetInt, 66].Split("_"[0]);
 				CDTE_X_position = int.Parse(StageHeroArray[CDTE_X_DefenseTargetInt, 36]);
 				CDTE_Y_position = int.Parse(StageHeroArray[CDTE_X_DefenseTargetInt, 37]);
 			}
-			else if (text == "enemy" || text == "3")
+			else if (CDTE_X_DefenseType == "enemy" || CDTE_X_DefenseType == "3")
 			{
 				CDTE_DefenseStrongWeak_Array = StageEnemyArray[CDTE_X_DefenseTargetInt, 58].Split("_"[0]);
 				CDTE_X_position = int.Parse(StageEnemyArray[CDTE_X_DefenseTargetInt, 36]);
 				CDTE_Y_position = int.Parse(StageEnemyArray[CDTE_X_DefenseTargetInt, 37]);
 			}
-			else if (text == "friend" || text == "4")
+			else if (CDTE_X_DefenseType == "friend" || CDTE_X_DefenseType == "4")
 			{
 				CDTE_DefenseStrongWeak_Array = StageFriendArray[CDTE_X_DefenseTargetInt, 58].Split("_"[0]);
 				CDTE_X_position = int.Parse(StageFriendArray[CDTE_X_DefenseTargetInt, 36]);

@@ -41,20 +41,19 @@ public class Momentum_Script : MonoBehaviour
 	public virtual void Start()
 	{
 		Test_Delay = 1.8f;
-		int num = StaticDataSheet.Difficult_Num;
-		if (num == 3)
+		if (StaticDataSheet.Difficult_Num == 3)
 		{
 			AI_Delay = 0.17f * Test_Delay;
 		}
-		else if (num == 0)
+		else if (StaticDataSheet.Difficult_Num == 0)
 		{
 			AI_Delay = 0.14f * Test_Delay;
 		}
-		else if (num == 1)
+		else if (StaticDataSheet.Difficult_Num == 1)
 		{
 			AI_Delay = 0.1f * Test_Delay;
 		}
-		else if (num == 2)
+		else if (StaticDataSheet.Difficult_Num == 2)
 		{
 			AI_Delay = 0.09f * Test_Delay;
 		}

@@ -1147,9 +1147,8 @@ public class SceneManager_Loop1 : MonoBehaviour
 			{
 				alpha_FadeIn += -0.7f * Time.deltaTime;
 				alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
-				float a = alpha_FadeIn;
 				Color color = GUI.color;
-				color.a = a;
+				color.a = alpha_FadeIn;
 				GUI.color = color;
 				GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
 				Game_SceneManager.BlackScreen = false;
@@ -1177,9 +1176,8 @@ public class SceneManager_Loop1 : MonoBehaviour
 			{
 				alpha_FadeIn += -0.7f * Time.deltaTime;
 				alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
-				float a2 = alpha_FadeIn;
 				Color color4 = GUI.color;
-				color4.a = a2;
+				color4.a = alpha_FadeIn;
 				GUI.color = color4;
 				GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
 				Game_SceneManager.BlackScreen = false;
@@ -1196,9 +1194,8 @@ public class SceneManager_Loop1 : MonoBehaviour
 			{
 				alpha_FadeOut += 0.7f * Time.deltaTime;
 				alpha_FadeOut = Mathf.Clamp01(alpha_FadeOut);
-				float a3 = alpha_FadeOut;
 				Color color7 = GUI.color;
-				color7.a = a3;
+				color7.a = alpha_FadeOut;
 				GUI.color = color7;
 				GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));
 				if (!(alpha_FadeOut < 1f))

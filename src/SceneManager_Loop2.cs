@@ -1325,9 +1325,8 @@ public class SceneManager_Loop2 : MonoBehaviour
                     {
                         alpha_FadeIn += -0.7f * Time.deltaTime;
                         alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
-                        float a = alpha_FadeIn;
                         Color b = GUI.color;
-                        GUI.color = b = new Color(b.r, b.g, b.b, a);
+                        GUI.color = b = new Color(b.r, b.g, b.b, alpha_FadeIn);
                         GUI.DrawTexture(RectNGUISkin.FullScreenRect, Resources.Load("Illust/Illust_11", typeof(Texture2D)) as Texture2D);
                         Game_SceneManager.BlackScreen = false;
                         if (alpha_FadeIn <= 0)
@@ -1358,9 +1357,8 @@ public class SceneManager_Loop2 : MonoBehaviour
                     {
                         alpha_FadeIn += -0.7f * Time.deltaTime;
                         alpha_FadeIn = Mathf.Clamp01(alpha_FadeIn);
-                        float a = alpha_FadeIn;
                         Color b = GUI.color;
-                        GUI.color = b = new Color(b.r, b.g, b.b, a);
+                        GUI.color = b = new Color(b.r, b.g, b.b, alpha_FadeIn);
                         GUI.DrawTexture(RectNGUISkin.FullScreenRect, Resources.Load("Illust/Illust_11", typeof(Texture2D)) as Texture2D);
                         Game_SceneManager.BlackScreen = false;
                         if (alpha_FadeIn <= 0)
@@ -1377,9 +1375,8 @@ public class SceneManager_Loop2 : MonoBehaviour
                     {
                         alpha_FadeOut += 0.7f * Time.deltaTime;
                         alpha_FadeOut = Mathf.Clamp01(alpha_FadeOut);
-                        float a = alpha_FadeOut;
                         Color b = GUI.color;
-                        GUI.color = b = new Color(b.r, b.g, b.b, a);
+                        GUI.color = b = new Color(b.r, b.g, b.b, alpha_FadeOut);
 
                         GUI.DrawTexture(RectNGUISkin.FullScreenRect, Resources.Load("Illust/Illust_11", typeof(Texture2D)) as Texture2D);
                         if (alpha_FadeOut >= 1)

@@ -27,10 +27,9 @@ public class StageClose : MonoBehaviour{
 		if (Victory_Page_On == true)
 		{
 			alpha_Continue += 0.5f * Time.deltaTime;
-			float a = alpha_Continue;
 			Color white = GUI.color;
 			float alphaValue;
-			white.a = alphaValue = a;
+			white.a = alphaValue = alpha_Continue;
 			Color appliedColor;
 			GUI.color = appliedColor = white;
 			GUI.DrawTexture(RectNGUISkin.FullScreenRect, (Texture2D)Resources.Load("Illust/Illust_11", typeof(Texture2D)));

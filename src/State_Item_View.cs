@@ -89,10 +89,9 @@ public class State_Item_View : MonoBehaviour
 				Headgear_Dummy = GameManager.StageHeroArray[State_Script.State_Character_Num, 26].Split(new char[1] { '_' });
 				Armor_Dummy = GameManager.StageHeroArray[State_Script.State_Character_Num, 27].Split(new char[1] { '_' });
 				Item_Build_Up.sprite = (Sprite)Resources.Load("Texture/B5_State_Inventory/Item_Level_BuildUp", typeof(Sprite));
-				string text = Inven_Name;
 				if (true)
 				{
-					if (text == "4")
+					if (Inven_Name == "4")
 					{
 						DropPercent.text = null;
 						if (!(Accessory_Dummy[0] == null) && int.Parse(Accessory_Dummy[0]) >= 0)
@@ -117,7 +116,7 @@ public class State_Item_View : MonoBehaviour
 							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
-					else if (text == "0")
+					else if (Inven_Name == "0")
 					{
 						if (!(Weapon0_Dummy[0] == null) && int.Parse(Weapon0_Dummy[0]) >= 0)
 						{
@@ -149,7 +148,7 @@ public class State_Item_View : MonoBehaviour
 							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
-					else if (text == "1")
+					else if (Inven_Name == "1")
 					{
 						if (!(Weapon1_Dummy[0] == null) && int.Parse(Weapon1_Dummy[0]) >= 0)
 						{
@@ -181,7 +180,7 @@ public class State_Item_View : MonoBehaviour
 							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
-					else if (text == "2")
+					else if (Inven_Name == "2")
 					{
 						if (!(Headgear_Dummy[0] == null) && int.Parse(Headgear_Dummy[0]) >= 0)
 						{
@@ -205,7 +204,7 @@ public class State_Item_View : MonoBehaviour
 							Item_Build_Up.color = new Color(1f, 1f, 1f, 0f);
 						}
 					}
-					else if (text == "3")
+					else if (Inven_Name == "3")
 					{
 						if (!(Armor_Dummy[0] == null) && int.Parse(Armor_Dummy[0]) >= 0)
 						{
@@ -687,16 +686,15 @@ public class State_Item_View : MonoBehaviour
 		StaticFunction.ButtonClickSound(StaticSoundData.MenuListCilck);
 		if (State_Script.State_Character_Type == "hero")
 		{
-			string text = Inven_Name;
 			if (true)
 			{
-				if (text == "4")
+				if (Inven_Name == "4")
 				{
 					ToInventoryItem = GameManager.StageHeroArray[State_Script.State_Character_Num, 28].Split(new char[1] { '_' });
 					ToInventoryItemType = "ArmorData";
 					GameManager.StageHeroArray[State_Script.State_Character_Num, 28] = InventoryDataSheet.DragInventory[2] + "_" + InventoryDataSheet.DragInventory[4];
 				}
-				else if (text == "0")
+				else if (Inven_Name == "0")
 				{
 					ToInventoryItem = GameManager.StageHeroArray[State_Script.State_Character_Num, 24].Split(new char[1] { '_' });
 					ToInventoryItemType = "WeaponData";
@@ -708,7 +706,7 @@ public class State_Item_View : MonoBehaviour
 						GameManager.StageHeroArray[State_Script.State_Character_Num, 25] = "-1_null";
 					}
 				}
-				else if (text == "1")
+				else if (Inven_Name == "1")
 				{
 					ToInventoryItem = GameManager.StageHeroArray[State_Script.State_Character_Num, 25].Split(new char[1] { '_' });
 					ToInventoryItemType = "WeaponData";
@@ -720,13 +718,13 @@ public class State_Item_View : MonoBehaviour
 						GameManager.StageHeroArray[State_Script.State_Character_Num, 24] = "-1_null";
 					}
 				}
-				else if (text == "2")
+				else if (Inven_Name == "2")
 				{
 					ToInventoryItem = GameManager.StageHeroArray[State_Script.State_Character_Num, 26].Split(new char[1] { '_' });
 					ToInventoryItemType = "ArmorData";
 					GameManager.StageHeroArray[State_Script.State_Character_Num, 26] = InventoryDataSheet.DragInventory[2] + "_" + InventoryDataSheet.DragInventory[4];
 				}
-				else if (text == "3")
+				else if (Inven_Name == "3")
 				{
 					ToInventoryItem = GameManager.StageHeroArray[State_Script.State_Character_Num, 27].Split(new char[1] { '_' });
 					ToInventoryItemType = "ArmorData";
@@ -821,10 +819,9 @@ public class State_Item_View : MonoBehaviour
 		{
 			Equip_Dummy = GameManager.StageEnemyArray[State_Script.State_Character_Num, 57].Split(new char[1] { '_' });
 		}
-		string text = Inven_Name;
 		if (true)
 		{
-			if (text == "0")
+			if (Inven_Name == "0")
 			{
 				if (State_Script.State_Character_Type == "hero")
 				{
@@ -840,7 +837,7 @@ public class State_Item_View : MonoBehaviour
 					Equip_Type = "WeaponData";
 				}
 			}
-			else if (text == "1")
+			else if (Inven_Name == "1")
 			{
 				if (State_Script.State_Character_Type == "hero")
 				{
@@ -856,7 +853,7 @@ public class State_Item_View : MonoBehaviour
 					Equip_Type = "WeaponData";
 				}
 			}
-			else if (text == "2")
+			else if (Inven_Name == "2")
 			{
 				if (State_Script.State_Character_Type == "hero")
 				{
@@ -872,7 +869,7 @@ public class State_Item_View : MonoBehaviour
 					Equip_Type = "ArmorData";
 				}
 			}
-			else if (text == "3")
+			else if (Inven_Name == "3")
 			{
 				if (State_Script.State_Character_Type == "hero")
 				{
@@ -888,7 +885,7 @@ public class State_Item_View : MonoBehaviour
 					Equip_Type = "ArmorData";
 				}
 			}
-			else if (text == "4")
+			else if (Inven_Name == "4")
 			{
 				if (State_Script.State_Character_Type == "hero")
 				{
@@ -954,10 +951,9 @@ public class State_Item_View : MonoBehaviour
 		Inventory_UI.Drag_Equip[5] = Inven_Name;
 		if (State_Script.State_Character_Type == "hero")
 		{
-			string text = Inven_Name;
 			if (true)
 			{
-				if (text == "4")
+				if (Inven_Name == "4")
 				{
 					Inventory_UI.Drag_Equip[0] = "28";
 					Inventory_UI.Drag_Equip[1] = "ArmorData";
@@ -966,7 +962,7 @@ public class State_Item_View : MonoBehaviour
 					Inventory_UI.Drag_Equip[3] = Inventory_UI.Drag_Equip_Dummy[1];
 					Inventory_UI.Drag_Equip[4] = "Accessory";
 				}
-				else if (text == "0")
+				else if (Inven_Name == "0")
 				{
 					Inventory_UI.Drag_Equip[0] = "24";
 					Inventory_UI.Drag_Equip[1] = "WeaponData";
@@ -975,7 +971,7 @@ public class State_Item_View : MonoBehaviour
 					Inventory_UI.Drag_Equip[3] = Inventory_UI.Drag_Equip_Dummy[1];
 					Inventory_UI.Drag_Equip[4] = "Weapon";
 				}
-				else if (text == "1")
+				else if (Inven_Name == "1")
 				{
 					Inventory_UI.Drag_Equip[0] = "25";
 					Inventory_UI.Drag_Equip[1] = "WeaponData";
@@ -984,7 +980,7 @@ public class State_Item_View : MonoBehaviour
 					Inventory_UI.Drag_Equip[3] = Inventory_UI.Drag_Equip_Dummy[1];
 					Inventory_UI.Drag_Equip[4] = "Weapon";
 				}
-				else if (text == "2")
+				else if (Inven_Name == "2")
 				{
 					Inventory_UI.Drag_Equip[0] = "26";
 					Inventory_UI.Drag_Equip[1] = "ArmorData";
@@ -993,7 +989,7 @@ public class State_Item_View : MonoBehaviour
 					Inventory_UI.Drag_Equip[3] = Inventory_UI.Drag_Equip_Dummy[1];
 					Inventory_UI.Drag_Equip[4] = "Headgear";
 				}
-				else if (text == "3")
+				else if (Inven_Name == "3")
 				{
 					Inventory_UI.Drag_Equip[0] = "27";
 					Inventory_UI.Drag_Equip[1] = "ArmorData";
