@@ -12,8 +12,13 @@ public class BattleTests
 	// prologue and the first-play notice, goes there through the loading screen.
 	internal static Session AtStage(string stage = "1", params string[] testBuild)
 	{
-		return new Session().Start(new[] { "--StartTestStage", stage }.Concat(testBuild).ToArray()).Until("00_Title", 400)
-			.Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 0", "press Level_Select.PlayButton",
+		return ToStage(new Session().Start(new[] { "--StartTestStage", stage }.Concat(testBuild).ToArray()).Until("00_Title", 400));
+	}
+
+	// From the title page of a test build, the new game on Easy to its stage.
+	static Session ToStage(Session s)
+	{
+		return s.Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 0", "press Level_Select.PlayButton",
 				"press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton").Until("Stage", 300).Do("frames 100");
 	}
 
@@ -474,8 +479,7 @@ public class BattleTests
 	{
 		var s = new Session().Start("--StartTestStage", "26").Until("00_Title", 400);
 		InventoryDataSheet.WeaponData[1, 25] = "1";
-		s.Do("press TitleManager.FirstLanguage 1", "frames 80", "press TitleManager.NewGameButton", "frames 2", "press Level_Select.Difficult_Button 0", "press Level_Select.PlayButton",
-			"press TitleManager.MessageButton_1", "press TitleManager.FirstHelpButton").Until("Stage", 300).Do("frames 100");
+		ToStage(s);
 		Assert.Equal(3, GameManager.BonusItemSearchArray.Length);
 		Assert.Contains("Gold_0", GameManager.BonusItemSearchArray);
 		Assert.DoesNotContain(GameManager.BonusItemSearchArray, b => b == null);
