@@ -1000,6 +1000,13 @@ public class SceneManager_Loop : MonoBehaviour
                                 break;
                             case "S_GoNextPage": // 다음 페이지 이동하는 함수
                                 GetComponent<AudioSource>().Stop();
+                                NextStage = Game_SceneManager.NextStage;
+                                if (NextStage.Contains("Stage"))
+                                {
+                                    StaticSystemFunction.GameNextStage_Target = "Stage";
+                                    StaticSystemFunction.GameNextStage_Target_Num = NextStage.Replace("Stage", null);
+                                    NextStage = "00_LoadingScene";
+                                }
                                 SceneManager.LoadScene(NextStage);
                                 Resources.UnloadUnusedAssets(); // 사용하지 않는 에셋 자동 지우기
                                 break;

@@ -1028,6 +1028,13 @@ public class SceneManager_Loop1 : MonoBehaviour
 						break;
 					case "S_GoNextPage":
 						((Component)this).GetComponent<AudioSource>().Stop();
+						NextStage = Game_SceneManager.NextStage;
+						if (NextStage.Contains("Stage"))
+						{
+							StaticSystemFunction.GameNextStage_Target = "Stage";
+							StaticSystemFunction.GameNextStage_Target_Num = NextStage.Replace("Stage", null);
+							NextStage = "00_LoadingScene";
+						}
 						SceneManager.LoadScene(NextStage);
 						Resources.UnloadUnusedAssets();
 						break;

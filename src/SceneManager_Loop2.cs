@@ -1182,6 +1182,13 @@ public class SceneManager_Loop2 : MonoBehaviour
 
                                     case "S_GoNextPage":
                                         GetComponent<AudioSource>().Stop();
+                                        NextStage = Game_SceneManager.NextStage;
+                                        if (NextStage.Contains("Stage"))
+                                        {
+                                            StaticSystemFunction.GameNextStage_Target = "Stage";
+                                            StaticSystemFunction.GameNextStage_Target_Num = NextStage.Replace("Stage", null);
+                                            NextStage = "00_LoadingScene";
+                                        }
                                         SceneManager.LoadScene(NextStage);
                                         Resources.UnloadUnusedAssets();
                                         break;

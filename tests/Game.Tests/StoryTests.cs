@@ -233,6 +233,20 @@ public class StoryTests
 		s.NoExceptions();
 	}
 
+	// A loop script that reaches S_GoNextPage takes the scene to the main script's next page, 04_Scene's first battle.
+	[Fact]
+	public void ALoopScriptThatGoesToTheNextPageTakesTheSceneToTheMainScriptsNextPage()
+	{
+		foreach (System.Type loop in new[] { typeof(SceneManager_Loop), typeof(SceneManager_Loop1), typeof(SceneManager_Loop2) })
+		{
+			var s = NewGame("04_Scene", "--StartTestScene", "4");
+			loop.GetField("LoopScene_Data").SetValue(Engine.FindLive(loop), new TextAsset("S_GoNextPage,,,,,,,\nEND,,,,,,,"));
+			s.Until("Stage", 300);
+			Assert.Equal("1", StaticSystemFunction.GameNextStage_Target_Num);
+			s.NoExceptions();
+		}
+	}
+
 	// After the talk, S_NextScene_Switch opens the choice (Select_Message, group of two buttons); the second costs 100 gold and
 	// names 05_Scene, whose script records switch 0 = 1 (S_Switch) and goes on to the village.
 	[Fact]
